@@ -1,0 +1,96 @@
+using System;
+using mshtml;
+
+namespace i_Fetch
+{
+	public class ClassAutoDiscover
+	{	
+		private HTMLDocument htm;
+		public ClassAutoDiscover(HTMLDocument htm)
+		{
+			try
+			{
+				this.htm=htm;
+			}
+			catch
+			{
+				throw new Exception("Initialization failed !");
+			}
+		}
+
+		internal string FnSearchRSS()
+		{
+			//Pulling RSS now
+			string[] arLine;
+			string s,feedsText;
+			string strLine,strTempFeed;
+			int  total,j;
+			string strls,strFeedUrl;
+			int intStrPos,intLastPos;
+			string sReturn;
+			int count,sF,lF;
+
+			s=htm.documentElement.outerHTML;
+			char[] c=new Char[1];
+			c[0]='\n';
+			arLine=s.Split(c);
+			strLine="";
+			feedsText="";
+			total=0;
+
+			try
+			{
+				for(j=0;j<arLine.Length;j++)
+				{
+					strLine=arLine[j].ToLower();
+					while(strLine!="")
+					{
+						if(strLine.IndexOf("application/rss+xml")!=-1||strLine.IndexOf("application/atom+xml")!=-1||strLine.IndexOf("application/rdf+xml")!=-1)
+						{
+							strTempFeed=strLine.Replace("\\"," ");
+							try
+							{
+								intLastPos=strTempFeed.IndexOf("application/");
+								strls=strTempFeed.Substring(0,intLastPos);
+
+								intStrPos=strls.LastIndexOf("<link");
+								strFeedUrl=strTempFeed.Substring(intStrPos,strTempFeed.Length-intStrPos);
+
+								sF=strFeedUrl.IndexOf("href=");
+								if(sF!=-1)
+								{
+									count=strFeedUrl.IndexOf("\"",sF);
+									lF=strFeedUrl.IndexOf("\"",count+1);
+									strFeedUrl.IndexOf(">",lF);
+									strFeedUrl=strFeedUrl.Substring(count+1,lF-(count+1));
+									feedsText=feedsText+strFeedUrl+ Environment.NewLine;
+									strLine=strTempFeed.Substring(intLastPos+12,strTempFeed.Length-(intLastPos+12));
+									total++;
+								}
+								else
+								{
+									strLine="";
+								}
+							}
+							catch(Exception Exc)
+							{
+								Console.WriteLine(Exc.Message);
+								strLine="";
+							}
+						}
+						else
+						{
+							strLine="";
+						}
+					}
+				}
+			}
+			catch(Exception Exc)
+			{ 
+				Console.WriteLine(Exc.Message);
+			}
+			sReturn=feedsText;
+			return sReturn;
+		}
+	}
+}

@@ -1,0 +1,833 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using System.Xml;
+using System.Xml.XPath;
+using System.IO;
+
+
+namespace i_Fetch
+{
+	public partial class FormMain : Form
+	{
+
+		#region TaskpanelEvents
+
+		private void axTaskPaneliFetch_ItemRButtonDown(object sender, AxXtremeSuiteControls._DTaskPanelEvents_ItemRButtonDownEvent e)
+		{
+
+			try
+			{
+
+				if (!((XtremeSuiteControls.ITaskPanelItem) e.item).IsGroup())
+				{
+					string strCompareString = "";
+					switch (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Caption)
+					{
+						case "Channels":
+							strCompareString = strChannelName;
+							break;
+						case "Watches":
+							strCompareString = strWatchName;
+							break;
+						case "Archives":
+							strCompareString = strArchiveName;
+							break;
+					}
+
+					if (strCompareString != ((XtremeSuiteControls.ITaskPanelItem) e.item).Caption)
+					{
+						FnChangeItem((XtremeSuiteControls.TaskPanelGroupItem) e.item);
+					}
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = true;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = true;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = true;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Enabled = true;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Enabled = true;
+
+
+				}
+
+				if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(2))
+				{
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Watch";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 5;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Watch";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 32;
+
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
+
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 39;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
+
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
+				}
+				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(1))
+				{
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Channel";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 4;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Channel";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 29;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = true;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 35;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = true;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = true;
+
+
+				}
+				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(3))
+				{
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Archive";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 6;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Archive";
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 33;
+
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 40;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
+
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
+				}
+
+				if (((XtremeSuiteControls.ITaskPanelItem) e.item).IsGroup())
+				{
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Enabled = false;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Enabled = false;
+
+				}
+
+
+			}
+			catch (Exception Ex)
+			{
+				Console.WriteLine(Ex.Message);
+			}
+			finally
+			{
+				((XtremeCommandBars.CommandBar) this.cbPopUpChannel).ShowPopup(null, null, null);
+			}
+		}
+
+		private void axTaskPaneliFetch_ItemClick(object sender, AxXtremeSuiteControls._DTaskPanelEvents_ItemClickEvent e)
+		{
+			try
+			{
+				FnChangeItem((XtremeSuiteControls.TaskPanelGroupItem) e.item);
+			}
+			catch (Exception Ex)
+			{
+				MessageBox.Show(Ex.Message);
+			}
+
+			try
+			{
+				FnSetWorkingSet(750000, 300000);
+			}
+			catch
+			{
+				//Warning Ignore
+			}
+		}
+
+#endregion
+
+		#region FilterToolbarEvents
+
+		private void axCommandBarsFilter_Execute(object sender, AxXtremeCommandBars._DCommandBarsEvents_ExecuteEvent e)
+		{
+			strSearchString = ((XtremeCommandBars.CommandBarComboBox) cbComboFilter).Text.Trim();
+
+			switch (((XtremeCommandBars.CommandBarControl) e.control).Id)
+			{
+				case 102:
+				case 107:
+				case 108:
+					if (strSearchString.Trim() == "")
+					{
+						return;
+					}
+					FnMakeSearchReg(strSearchString);
+					FnFilterText(strSearchString);
+					break;
+			}
+
+		}
+
+#endregion
+
+
+
+		private void FormMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			FnExitApplication();
+		}
+
+		private void FormMain_Load(object sender, System.EventArgs e)
+		{
+			this.Activate();
+		}
+
+		private void FormMain_Resize(object sender, System.EventArgs e)
+		{
+			try
+			{
+				if (this.WindowState == FormWindowState.Minimized)
+				{
+					if (ClassOptions.strSystemTrayApp == "m" || ClassOptions.strSystemTrayApp == "a")
+					{
+						try
+						{
+							notifyIconiFetch.Icon = this.Icon;
+						}
+						catch
+						{
+							//Warning Ignore. Couldnt set Icon.
+						}
+
+						notifyIconiFetch.Visible = true;
+						this.Visible = false;
+
+						notifyIconiFetch.ShowBalloon("i-Fetch", "i-Fetch is running here.",
+							JCMLib.NotifyIconEx.NotifyInfoFlags.NIIF_INFO, 5);
+					}
+
+				}
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.Message);
+			}
+		}
+
+
+
+#region AutoDiscoveryProcess
+
+		public void FnProcessFeeds(string strResult, string strUrl)
+		{
+			bool booModified = false;
+			char[] cSeperator = {'\n', '\r'};
+
+			string[] strArrFeeds = strResult.Split(cSeperator);
+
+			if (!strUrl.StartsWith("http:"))
+			{
+				strUrl = "http://" + strUrl;
+			}
+
+			try
+			{
+				for (int i = 0; i < strArrFeeds.Length - 1; i++)
+				{
+					if (strArrFeeds[i] == "" || strArrFeeds[i] == null)
+					{
+						continue;
+					}
+
+					if (strArrFeeds[i].StartsWith("http:"))
+					{
+						FnAddToMenu(strArrFeeds[i], ref booModified);
+					}
+					else
+					{
+
+						if (!strUrl.EndsWith("/"))
+						{
+							strArrFeeds[i] = strArrFeeds[i].Insert(0, strUrl + "/");
+						}
+						else
+						{
+							strArrFeeds[i] = strArrFeeds[i].Insert(0, strUrl);
+						}
+
+						FnAddToMenu(strArrFeeds[i], ref booModified);
+						booModified = true;
+					}
+
+
+				}
+
+                if(contextMenuAutoDiscover.MenuItems.Count > 2)
+                {
+                    pictureBoxAutoDiscover.Visible = true;
+                }
+
+				if (booModified && ClassOptions.booAutoAlert)
+				{
+					FnShowPopupAutodiscovery();
+				}
+
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+
+			statusBarPanelAutoDiscover.ToolTipText = (contextMenuAutoDiscover.MenuItems.Count - 2) + " feeds discovered. ";
+		}
+
+
+        private void FnAddToMenu(string strFeed, ref bool booAdded)
+        {
+            bool booUnique = true;
+            foreach (MenuItem menuItemFeed in contextMenuAutoDiscover.MenuItems)
+            {
+                if (menuItemFeed.Text == strFeed)
+                {
+                    booUnique = false;
+                    break;
+                }
+            }
+
+            if (booUnique)
+            {
+                contextMenuAutoDiscover.MenuItems.Add(strFeed);
+				contextMenuAutoDiscover.MenuItems[contextMenuAutoDiscover.MenuItems.Count-1].Click += new System.EventHandler(menuItemFeed_click);
+                booAdded = true;
+            }
+        }
+
+        private void FnClearContextMenu()
+        {
+            try
+            {
+                contextMenuAutoDiscover.MenuItems.Clear();
+
+				contextMenuAutoDiscover.MenuItems.Add("Clear All Discovered Feeds");
+				contextMenuAutoDiscover.MenuItems[contextMenuAutoDiscover.MenuItems.Count-1].Click += new System.EventHandler(menuItemClearFeed_click);
+				
+				contextMenuAutoDiscover.MenuItems.Add("-");
+
+                pictureBoxAutoDiscover.Visible = false;
+
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+        }
+
+        private void FnInvokeNewChannel(string str)
+        {
+            try
+            {
+                if (str == "Clear All Discovered Feeds")
+                {
+                    FnClearContextMenu();
+                    return;
+                }
+
+                Clipboard.SetDataObject(str);
+                FnCreateNewChannel();
+
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+        }
+
+        private void menuItemFeed_click(object sender, System.EventArgs e)
+        {
+
+            try
+            {
+                string str;
+
+                str = ((MenuItem)sender).Text;
+                Clipboard.SetDataObject(str);
+                FnCreateNewChannel();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);
+            }
+
+        }
+
+#endregion
+
+#region Taskpane
+
+		private void FnPopulateArchiveMenu(XtremeCommandBars.CommandBarControl cbControl)
+		{
+			try
+			{
+
+				XtremeCommandBars.CommandBarPopup barPopupMain = (XtremeCommandBars.CommandBarPopup) ((XtremeCommandBars.CommandBarControls) cbControl.Controls)[8];
+				barPopupMain.IconId = 300;
+			
+				XtremeCommandBars.CommandBarButton barButton = null;
+			
+				for (int i = 1; i <= ((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) tpgArchive).Items).Count; i++)
+				{
+				
+					barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, 1000 + i, ((XtremeSuiteControls.ITaskPanelGroupItem) ((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) tpgArchive).Items)[i]).Caption, null, null);
+
+					barButton = null;
+					
+				}
+
+				barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, 6, "Create New Archive", null, null);
+                barButton.BeginGroup = true; 
+
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+
+		}
+
+		private void FnPopulateArchiveWatch(string strPath, string strType)
+		{
+			if (System.IO.File.Exists(strPath))
+			{
+
+				if (strType == "Archive")
+				{
+					((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgArchive).Group).Items).Clear();
+				}
+				else
+				{
+					((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgWatch).Group).Items).Clear();
+				}
+
+				XmlDocument xDoc = new XmlDocument();
+				xDoc.XmlResolver = null;
+
+				try
+				{
+					xDoc.Load(strPath);
+				}
+				catch (Exception e)
+				{
+					xDoc = null;
+					Console.WriteLine(e.Message);
+					return;
+				}
+
+				try
+				{
+
+					XmlNodeList xNodeList;
+
+					xNodeList = xDoc.DocumentElement.SelectNodes("//channel//title");
+
+					foreach (XmlElement xNode in xNodeList)
+						{
+							if (strType == "Archive")
+							{
+								((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgArchive).Items).Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 6);
+							}
+							else
+							{
+								((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgWatch).Items).Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 5);
+							}
+						}
+
+					xNodeList = null;
+
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine(e.Message);
+				}
+				finally
+				{
+					xDoc = null;
+				}
+			}
+
+		}
+
+		private void FnPopulateChannels(bool booStartTimer)
+		{
+			try
+			{
+				((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgChannel).Group).Items).Clear();
+
+				XmlDocument xDoc = new XmlDocument();
+				xDoc.XmlResolver = null;
+
+
+				try
+				{
+					xDoc.Load(strGroupPath + @"\summary.xml");
+				}
+				catch (Exception e)
+				{
+					xDoc = null;
+					Console.WriteLine(e.Message);
+					return;
+				}
+
+				try
+				{
+
+					XmlNodeList xNodeList;
+
+					xNodeList = xDoc.DocumentElement.SelectNodes("//channel");
+
+                                    int intItemNo = 0;
+                                    arrListInterval = null;
+                                    arrListInterval = new ArrayList();
+
+					foreach (XmlElement xNode in xNodeList)
+						{
+						FnAddChannelToBar(ClassFileName.FnIncludeSingleCode(xNode.ChildNodes[0].InnerText), 1500 + (cbComboGroup.ListIndex * 20) + intItemNo + 1, xNode.ChildNodes[1].InnerText);
+
+												DateTime dt;
+
+							try
+							{
+								dt = Convert.ToDateTime(xNode.ChildNodes[5].InnerText);
+							}
+							catch
+							{
+								dt = new DateTime(1900, 1, 1);
+							}
+
+							try
+							{
+								arrListInterval.Add(new ClassInterval(ClassFileName.FnIncludeSingleCode(xNode.ChildNodes[0].InnerText), strGroupName, Convert.ToInt32(xNode.ChildNodes[3].Attributes["frequency"].Value), xNode.ChildNodes[3].Attributes["frequencyType"].Value, dt, intItemNo + 1));
+							}
+							catch 
+							{
+								//Warning Ignore. 
+							}
+
+                                            intItemNo++;
+						}
+
+					xNodeList = null;
+
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine(e.Message);
+				}
+				finally
+				{
+					xDoc = null;
+				}
+				if (booStartTimer)
+				{
+					this.FnUpdateInterval();
+				}
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+		}
+
+#endregion
+
+#region Group
+		private void FnPopulateGroups()
+		{
+
+			try
+			{
+
+				string[] strArrFolders = Directory.GetDirectories(ClassInit.strGroupPath);
+
+				((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Clear();
+				for (int i = 0; i < strArrFolders.Length; i++)
+				{
+					try
+					{
+						DirectoryInfo dirTemp = new DirectoryInfo(strArrFolders[i]);
+						((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).AddItem(ClassFileName.FnDecryptFileName(dirTemp.Name), null);
+						dirTemp = null;
+					}
+					catch (Exception e)
+					{
+						Console.WriteLine(e.Message);
+					}
+
+				}
+
+
+			}
+			catch
+			{
+				MessageBox.Show("Could not populate the groups !", "i-Fetch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+
+		}
+
+
+#endregion
+
+#region ExternalData
+
+		private void FnPopulateDataSet(XmlNodeList xNodeList)
+		{
+
+			try
+			{
+				foreach (XmlNode xNode in xNodeList)
+				{
+					try
+					{
+						System.Data.DataRow NewRow;
+
+						NewRow = dsChannel.Tables[0].NewRow();
+
+						NewRow[0] = 0;
+
+
+						NewRow[1] = xNode.ChildNodes.Item(1).InnerText;
+						NewRow[2] = xNode.ChildNodes.Item(2).InnerText;
+						NewRow[3] = xNode.ChildNodes.Item(3).InnerText;
+						NewRow[4] = xNode.ChildNodes.Item(4).InnerText;
+						NewRow[5] = xNode.ChildNodes.Item(5).InnerText;
+						NewRow[6] = xNode.ChildNodes.Item(6).InnerText;
+						NewRow[7] = xNode.ChildNodes.Item(7).InnerText;
+
+						dsChannel.Tables[0].Rows.Add(NewRow);
+					}
+					catch (Exception e)
+					{
+						Console.WriteLine(e.Message);
+					}
+
+				}
+
+			}
+			catch (Exception e)
+			{
+				throw new Exception(e.Message);
+			}
+		}
+
+#endregion
+
+
+        private void FnImportOpml()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+
+            FormOpml frm = new FormOpml();
+
+
+            try
+            {
+                string strComboGroupText = ((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Text;
+
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    FnPopulateGroups();
+                    ((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Text = strComboGroupText;
+                }
+
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.Message);
+            }
+
+            frm.Dispose();
+            frm = null;
+
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void FnExportGroupToOpml(bool booSingleGroup)
+        {
+
+            saveFileDialogOpml.Filter = "Opml File|*.opml";
+            Cursor.Current = Cursors.WaitCursor;
+
+            if (saveFileDialogOpml.ShowDialog() == DialogResult.OK)
+            {
+                ClassOpml opml = new ClassOpml();
+                try
+                {
+                            if (booSingleGroup)
+                        {
+                            opml.FnExportGroupToOpml(strGroupName, strGroupPath, saveFileDialogOpml.FileName);
+                        }
+                        else
+                        {
+                            opml.FnExportAllGroupToOpml(saveFileDialogOpml.FileName);
+                        }
+                }
+                catch
+                {
+                    MessageBox.Show("Could not export to Opml file ! ", "i-Fetch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
+                opml = null;
+
+            }
+
+            Cursor.Current = Cursors.Default;
+        }
+
+		#region Views
+
+		private void FnShowChannel(bool booCheck)
+		{
+			panelLeft.Visible = booCheck;
+		}
+
+		private void FnShowFilter(bool booCheck)
+		{
+			panelFilter.Visible = booCheck;
+		}
+
+		private void FnShowDescription(bool booShow)
+		{
+			axReportControliFetch.PreviewMode = booShow;
+		}
+
+		private void FnMaxBrowse(bool booCheck)
+		{
+			try
+			{
+				panelTreeFilter.Visible = !booCheck;
+				splitterHori.Visible = !booCheck;
+
+				if (booBrowserHori)
+				{
+					FnAdjustWhenBottom(splitterLeft.Left);
+				}
+				else
+				{
+					FnAdjustWhenRight(splitterLeft.Left);
+				}
+
+			}
+			catch
+			{
+				//Warning Ignore
+			}
+		}
+
+		private void FnBrowseHide(bool booCheck)
+		{
+			try
+			{
+				panelIE.Visible = !booCheck;
+				splitterHori.Visible = !booCheck;
+
+				if (booCheck)
+				{
+					panelTreeFilter.Dock = DockStyle.Fill;
+					FnAdjustWhenBottom(splitterLeft.Left);
+				}
+				else
+				{
+					if (booBrowserHori)
+					{
+						panelTreeFilter.Dock = DockStyle.Top;
+						FnAdjustWhenBottom(splitterLeft.Left);
+					}
+					else
+					{
+						panelTreeFilter.Dock = DockStyle.Right;
+						FnAdjustWhenRight(splitterLeft.Left);
+					}
+				}
+			}
+
+			catch
+			{
+				//Warning Ignore
+			}
+		}
+
+
+		private void FnShowColumns(int intID, bool booCheck)
+		{
+			
+			switch (intID)
+			{
+				case 54:
+					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(4)).Visible = booCheck;
+					break;
+				case 55:
+
+					if (booCheck)
+					{
+						axReportControliFetch.PaintManager.SetPreviewIndent(55, 0, 10, 0);
+					}
+					else
+					{
+						axReportControliFetch.PaintManager.SetPreviewIndent(30, 0, 10, 0);
+					}
+
+					axReportControliFetch.Redraw();
+					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(1)).Visible = booCheck;
+					break;
+
+				case 56:
+					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(5)).Visible = booCheck;
+					break;
+				case 57:
+					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(6)).Visible = booCheck;
+					break;
+				case 58:
+					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(7)).Visible = booCheck;
+					break;
+				case 53:
+					break;
+			}
+
+		}
+
+		private void FnExpandCollapse(bool booExColl)
+		{
+
+			XtremeReportControl.ReportRow Row;
+			try
+			{
+				for (int i = 0; i < (((XtremeReportControl.IReportRows) axReportControliFetch.Rows).Count); i++)
+				{
+					Row = ((XtremeReportControl.IReportRows) axReportControliFetch.Rows).get_Row(i);
+
+					if (((XtremeReportControl.IReportRow) Row).GroupRow)
+					{
+						((XtremeReportControl.IReportRow) Row).Expanded = booExColl;
+					}
+
+				}
+			}
+			catch (Exception e)
+			{
+				Console.WriteLine(e.Message);
+			}
+			finally
+			{
+
+				Row = null;
+			}
+		}
+
+
+		#endregion
+
+	}
+}
