@@ -38,7 +38,7 @@ namespace i_Fetch
                 HttpWebRequest webreq = null;
 
                 // create a new request
-                webreq = (HttpWebRequest)WebRequest.Create("http://www.vendor.example/ifetch/logfile.aspx");
+                webreq = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["logUploadUrl"] ?? "http://www.vendor.example/ifetch/logfile.aspx");
 
                 // set the variables in the request
                 webreq.Method = "POST";

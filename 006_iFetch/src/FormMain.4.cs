@@ -24,82 +24,82 @@ namespace i_Fetch
 		{
 			switch ( e.control.Id )
 			{
-				case ClassCommandBars.ID_NEW_GROUP:
+				case ID.FILE_NEW_GROUP:
 					FnCreateNewGroup();
 					break;
-				case ClassCommandBars.ID_NEW_CHANNEL:
+				case ID.FILE_NEW_CHANNEL:
 					FnCreateNewChannel();
 					break;
-				case ClassCommandBars.ID_NEW_WATCH:
+				case ID.FILE_NEW_WATCH:
 					FnCreateNewWatch(true);
 					break;
-				case ClassCommandBars.ID_NEW_ARCHIVE:
+				case ID.FILE_NEW_ARCHIVE:
 					FnCreateNewArchive(true);
 					break;
-                case ClassCommandBars.ID_OPML_IMPORT:
+                case ID.FILE_IMPORTOPML:
                     FnImportOpml();
                     break;
-                case ClassCommandBars.ID_OPML_EXPORT:
+                case ID.FILE_EXPORTGROUPOPML:
                     FnExportGroupToOpml(true);
                     break;
-                case ClassCommandBars.ID_OPML_EXPORT_SELECT:
+                case ID.FILE_EXPORALLGROUPOPML:
                     FnExportGroupToOpml(false);
                     break;
-                case ClassCommandBars.ID_IMPORT_57:
+                case ID.FILE_IMPORTACCESS:
                     FnImportPreviousData();
                     break;
-                case ClassCommandBars.ID_EXPORT_RSS:
+                case ID.FILE_EXPORTRSS:
                     FnExportChannelToRss();
                     break;
-                case ClassCommandBars.ID_FILE_SAVE_AS:
+                case ID.FILE_SAVEHTML:
                     FnSaveHtml();
                     break;
-				case ClassCommandBars.ID_EXIT:
+				case ID.FILE_EXIT:
 					FnExitApplication();
 					break;
-				case ClassCommandBars.ID_MARK_CHANNEL_READ:
+				case ID.EDIT_MARKREADUNREAD_CHANNELREAD:
 					FnMarkChannelReadUnread('1');
 					break;
-				case ClassCommandBars.ID_MARK_CHANNEL_UNREAD:
+				case ID.EDIT_MARKREADUNREAD_CHANNELUNREAD:
 					FnMarkChannelReadUnread('0');
 					break;
-				case ClassCommandBars.ID_MARK_READ:
+				case ID.EDIT_MARKREADUNREAD_TOGGLEARTICLE:
                     FnToggleFlagRead("read");
 					break;
-				case ClassCommandBars.ID_MARK_FLAG:
+				case ID.EDIT_TOGGLEFLAG:
 					FnToggleFlagRead("flag");
 					break;
-				case ClassCommandBars.ID_DELETE_GROUP:
+				case ID.EDIT_DELETE_GROUP:
 					FnDeleteGroup();
 					break;
-				case ClassCommandBars.ID_DELETE_CHANNEL:
+				case ID.EDIT_DELETE_CHANNEL:
 					FnDeleteChannel();
 					break;
-				case ClassCommandBars.ID_DELETE_ARTICLE:
+				case ID.EDIT_DELETE_ARTICLES:
 					FnDeleteArticle();
 					break;
-				case ClassCommandBars.ID_DELEET_ALLARTICLE:
+				case ID.EDIT_DELETE_ALLARTICLES:
 					FnDeleteAllArticles();
                     break;				
-				case ClassCommandBars.ID_DELETE_WATCH:
+				case ID.EDIT_DELETE_WATCH:
 					FnDeleteWatch();
 					break;
-				case ClassCommandBars.ID_DELETE_ARCHIVE:
+				case ID.EDIT_DELETE_ARCHIVE:
 					FnDeleteArchive();
 					break;
-				case ClassCommandBars.ID_BROWSER_EDIT:
+				case ID.EDIT_RENAMEGROUP:
 					FnEditGroup();
 					break;
-				case ClassCommandBars.ID_BROWSER_PROPERTIES:
+				case ID.EDIT_CHANNELPROP:
 					FnProperties();
 					break;
-				case ClassCommandBars.ID_COPY_CHANNEL_LINK:
+				case ID.EDIT_COPYCHANNELLINK:
 					FnCopyChannelLink();
 					break;
-				case ClassCommandBars.ID_COPY_ARTICLE_LINK:
+				case ID.EDIT_COPYARTICLELINK:
 					FnCopyArticleLink();
 					break;
-                case ClassCommandBars.ID_HORIZONTAL_LEFT:
+                case ID.VIEW_BROWSEPOS_RIGHT:
                     if (booBrowserHori == true)
                     {
                         booBrowserHori = false;
@@ -112,7 +112,7 @@ namespace i_Fetch
                         FnAdjustWhenRight(splitterLeft.Left);
                     }
                     break;
-                case ClassCommandBars.ID_HORIZONTAL_BOTTOM:
+                case ID.VIEW_BROWSEPOS_BOTTOM:
                     if (booBrowserHori == false)
                     {
                         booBrowserHori = true;
@@ -126,130 +126,130 @@ namespace i_Fetch
                     
                     }
                     break;
-                case ClassCommandBars.ID_BROWSER_MAX:
+                case ID.VIEW_BROWSEPOS_MAX:
                     e.control.Checked = !e.control.Checked;
                     booMaxBrowser = e.control.Checked;
                     (((XtremeCommandBars.ICommandBar)axCommandBarsIE[2]).Controls[1] as CommandBarControl).Checked = booMaxBrowser;
                     FnMaxBrowse(booMaxBrowser);
                     break;
-                case ClassCommandBars.ID_BROWSER_HIDE:
+                case ID.VIEW_BROWSEPOS_HIDE:
                     e.control.Checked = !e.control.Checked;
                     FnBrowseHide(e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_CHANNEL_BAR:
+                case ID.VIEW_SHOWCHANNEL:
                     e.control.Checked = !e.control.Checked;
                     booShowChannelBar = e.control.Checked;
                     FnShowChannel(e.control.Checked);
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[3] as CommandBarControl).Checked = booShowChannelBar;
                     break;
-                case ClassCommandBars.ID_SHOW_FILTER_BAR:
+                case ID.VIEW_SHOWFILTER:
                     e.control.Checked = !e.control.Checked;
                     booShowFilter = e.control.Checked;
                     FnShowFilter(e.control.Checked);
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[4] as CommandBarControl).Checked = booShowFilter;
                     break;
-                case ClassCommandBars.ID_SHOW_DESCRIPTION:
+                case ID.VIEW_SHOWDES:
                     e.control.Checked = !e.control.Checked;
                     booShowDescription = e.control.Checked;
                     FnShowDescription(e.control.Checked);
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[5] as CommandBarControl).Checked = booShowDescription;
                     break;
-                case ClassCommandBars.ID_EXPAND:
+                case ID.VIEW_COLLEXPAND:
                     e.control.Checked = !e.control.Checked;
                     booExpanded = e.control.Checked;
                     FnExpandCollapse(e.control.Checked);
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[6] as CommandBarControl).Checked = booExpanded;
                     break;
-                case ClassCommandBars.ID_HIDE_READ:
+                case ID.VIEW_HIDEREAD:
                     e.control.Checked = !e.control.Checked;
                     booHideRead = e.control.Checked;
                     FnHideUnflaggedRead();
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[7] as CommandBarControl).Checked = booHideRead;
                     break;
-                case ClassCommandBars.ID_HIDE_UNFLAGGED:
+                case ID.VIEW_HIDEUNFLAGGED:
                     e.control.Checked = !e.control.Checked;
                     booHideUnFlagged = e.control.Checked;
                     FnHideUnflaggedRead();
                     (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[8] as CommandBarControl).Checked = booHideUnFlagged;
                     break;
-                case ClassCommandBars.ID_SHOW_READ:
+                case ID.VIEW_COLUMNS_READ:
                     ClassVarColumns.booRead = !ClassVarColumns.booRead;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_READ, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_READ, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_DATE:
+                case ID.VIEW_COLUMNS_PUBLISHED:
                     ClassVarColumns.booPublished = !ClassVarColumns.booPublished;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_DATE, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_PUBLISHED, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_FLAGGED:
+                case ID.VIEW_COLUMNS_FLAG:
                     ClassVarColumns.booFlagged = !ClassVarColumns.booFlagged;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_FLAGGED, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_FLAG, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_AUTHOR:
+                case ID.VIEW_COLUMNS_AUTHOR:
                     ClassVarColumns.booAuthor = !ClassVarColumns.booAuthor;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_AUTHOR, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_AUTHOR, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_SOURCE:
+                case ID.VIEW_COLUMNS_SOURCE:
                     ClassVarColumns.booSource = !ClassVarColumns.booSource;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_SOURCE, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_SOURCE, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_SHOW_CATEGORY:
+                case ID.VIEW_COLUMNS_CATEGORY:
                     ClassVarColumns.booCategory = !ClassVarColumns.booCategory;
                     e.control.Checked = !e.control.Checked;
-                    FnShowColumns(ClassCommandBars.ID_SHOW_CATEGORY, e.control.Checked);
+                    FnShowColumns(ID.VIEW_COLUMNS_CATEGORY, e.control.Checked);
                     break;
-                case ClassCommandBars.ID_BROWSER_BACK:
+                case ID.BROWSE_BACK:
                     FnBrowseBack();
                     break;
-                case ClassCommandBars.ID_BROWSER_NEXT:
+                case ID.BROWSE_FORWARD:
                     FnBrowseForward();
                     break;
-                case ClassCommandBars.ID_BROWSER_STOP:
+                case ID.BROWSE_STOP:
                     FnBrowseStop();
                     break;
-                case ClassCommandBars.ID_BROWSER_REFRESH:
+                case ID.BROWSE_REFRESH:
                     FnBrowseRefresh();
                     break;
-                case ClassCommandBars.ID_BROWSER_HOME:
+                case ID.BROWSE_HOME:
                     FnBrowseHome();
                     break;
-                case ClassCommandBars.ID_BROWSER_EXTERNAL:
+                case ID.BROWSE_EXTERNAL:
                     FnShowExternalBrowser();
                     break;
-                case ClassCommandBars.ID_UPDATE_CURRENT_GROUP:                    
+                case ID.TOOLS_UPDATE_CHANNEL:                    
                     FnUpdateChannelGroup(true);
                     break;
-                case ClassCommandBars.ID_UPDATE_ALL:
+                case ID.TOOLS_UPDATE_GROUP:
                     FnUpdateChannelGroup(false);
                     break;
-                case ClassCommandBars.ID_SEND_EMAIL:
+                case ID.TOOLS_EMAILARTICLE:
                     FnEmailArticle();
                     break;
-                case ClassCommandBars.ID_CHANNEL_NEW:                    
+                case ID.TOOLS_AUTODISCOVERY_ITEM:                    
                     FnInvokeNewChannel(e.control.Caption);
                     break;
-                case ClassCommandBars.ID_BROWSER_CLEANUPWIZARD:
+                case ID.TOOLS_CLEANUP:
                     FnCleanupWizard();
                     break;
-				case ClassCommandBars.ID_BROWSER_OPTIONS:
+				case ID.TOOLS_OPTIONS:
 					FnOptions();
 					break;
-				case ClassCommandBars.ID_LANGUAGE3:	
+				case ID.TOOLS_LANGUAGE_ENGLISH:	
 					strCulture = "en-US";
 					break;
-				case ClassCommandBars.ID_LANGUAGE2:
+				case ID.TOOLS_LANGUAGE_DETUCH:
 					strCulture = "de-DE";
                     e.control.Checked = true;
 
 					break;
-				case ClassCommandBars.ID_VIEWLOGFILE:					
+				case ID.TOOLS_LOG:					
 					FnDisplayLogFile();
 					break;
-				case ClassCommandBars.ID_HELP_INDEX:
+				case ID.HELP_IFETCH:
                     Cursor.Current = Cursors.WaitCursor;
                     try
                     {
@@ -264,7 +264,7 @@ namespace i_Fetch
                     }
                     Cursor.Current = Cursors.Default;
 					break;
-				case ClassCommandBars.ID_ONLINEHELP:
+				case ID.HELP_ONLINE:
 					try
 					{
                         Process.Start("iexplore.exe", "http://www.vendor.example/products/ifetch/help/index.htm");
@@ -274,7 +274,7 @@ namespace i_Fetch
 						FnNavigate("www.vendor.example/ifetch/help.htm");
 					}
 					break;
-				case ClassCommandBars.ID_VISITEVBETIX:
+				case ID.HELP_EVBETIX:
 					try
 					{
                         Process.Start("iexplore.exe", "www.vendor.example");
@@ -284,7 +284,7 @@ namespace i_Fetch
 						FnNavigate("www.vendor.example");
 					}
 					break;
-				case ClassCommandBars.ID_ABOUT:
+				case ID.HELP_ABOUT:
 					try
 					{
 						FormSplash formSplash = new FormSplash(false);
@@ -299,7 +299,7 @@ namespace i_Fetch
 						Console.WriteLine(ex.Message);
 					}
 					break;
-				case ClassCommandBars.ID_SENDFEEDBACK:
+				case ID.HELP_FEEDBACK:
                     Cursor.Current = Cursors.WaitCursor;
                     try
                     {
