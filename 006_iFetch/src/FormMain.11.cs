@@ -19,6 +19,8 @@ namespace i_Fetch
     {
 
         private enum eSelectType { Channel, Archive, Watch }
+        private enum eIcon { iFetchIconUnread = 1, iFetchIconRead = 3, iFetchIconFlag = 4, iFetchIconUnflag = 5 }
+        private enum eGroupBy { GroupByFlagged = 6, GroupByRead = 8 }
 
         private void FnWriteSettingsInXml()
         {
