@@ -91,6 +91,12 @@ namespace System.Windows.Forms
 
         public new bool RightToLeft { get; set; }
 
+        public new virtual bool Enabled
+        {
+            get { return base.Enabled; }
+            set { base.Enabled = value; }
+        }
+
         public void BeginInit()
         {
         }

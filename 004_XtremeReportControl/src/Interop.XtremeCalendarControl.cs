@@ -1051,12 +1051,10 @@ namespace XtremeReportControl
             m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)ContainerControl;
         }
 		/// <summary>
-		/// Runs Finalize directly, then calls GC.SuppressFinalize so that the runtime does not run
-		/// it a second time; if Finalize throws, the suppression is skipped.
+		/// Calls GC.SuppressFinalize so that the runtime does not run Finalize.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

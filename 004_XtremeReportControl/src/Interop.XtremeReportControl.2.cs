@@ -38,6 +38,12 @@ namespace XtremeReportControl
     {
         [DispId(0x12), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void Move(int Index);
+        bool Visible { get; set; }
+        int Width { get; }
+        int Icon { get; set; }
+        bool TreeColumn { get; set; }
+        XTPColumnAlignment Alignment { get; set; }
+        bool SortAscending { get; set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("A87BCC77-27BF-4CB1-9ABF-1788D9835223")]
@@ -62,6 +68,8 @@ namespace XtremeReportControl
         ReportColumn Find([In] int ItemIndex);
         [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void DeleteAll();
+        ReportColumn this[int Index] { get; }
+        ReportColumn get_Column(int Index);
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("B6989CE5-E015-4F87-885D-DE3326A63BEA"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -78,6 +86,11 @@ namespace XtremeReportControl
     {
         [DispId(13), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void SetPreviewIndent(int Left, int Top, int Right, int Bottom);
+        [ComAliasName("stdole.OLE_COLOR")]
+        uint PreviewTextColor { get; set; }
+        int MaxPreviewLines { get; set; }
+        stdole.StdFont TextFont { get; set; }
+        stdole.StdFont PreviewTextFont { get; set; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8B97BA3A-FE51-4E7E-B3C0-A798DDD174E9"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -88,6 +101,11 @@ namespace XtremeReportControl
         ReportRecordItem AddItem([MarshalAs(UnmanagedType.Struct)] object Value);
         [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void DeleteAll();
+        ReportRecordItem this[int Index] { get; }
+        string PreviewText { get; set; }
+        object Tag { get; set; }
+        int Index { get; }
+        bool Visible { get; set; }
     }
 
     [ComImport, Guid("45989CE5-E015-4F87-885D-DE3326A63BEA"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -95,6 +113,14 @@ namespace XtremeReportControl
     {
         [DispId(0x12), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void CreateEditOptions();
+        object Value { get; set; }
+        int Icon { get; set; }
+        string GroupCaption { get; set; }
+        int GroupPriority { get; set; }
+        bool Bold { get; set; }
+        [ComAliasName("stdole.OLE_COLOR")]
+        uint ForeColor { get; set; }
+        string Format { get; set; }
     }
 
     [ComImport, Guid("E87BCC77-27BF-4CB1-9ABF-1788D9835223"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -128,6 +154,8 @@ namespace XtremeReportControl
         [DispId(7), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ReportRecord Insert(int Index);
+        int Count { get; }
+        ReportRecord this[int Index] { get; }
     }
 
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("B5989CE5-E015-4F87-885D-DE3326A63BEA"), TypeLibType(TypeLibTypeFlags.FDispatchable)]
@@ -139,6 +167,12 @@ namespace XtremeReportControl
         void GetRect(ref int Left, ref int Top, ref int Right, ref int Bottom);
         [DispId(11), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void GetItemRect([MarshalAs(UnmanagedType.Interface)] ReportRecordItem Item, ref int Left, ref int Top, ref int Right, ref int Bottom);
+        bool GroupRow { get; }
+        bool Expanded { get; set; }
+        bool Selected { get; set; }
+        ReportRecord Record { get; }
+        int Index { get; }
+        ReportRows Childs { get; }
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("D87BCC77-27BF-4CB1-9ABF-1788D9835223")]
@@ -148,6 +182,9 @@ namespace XtremeReportControl
         void Add([In, MarshalAs(UnmanagedType.Interface)] ReportRow Row);
         [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void DeleteAll();
+        int Count { get; }
+        ReportRow this[int Index] { get; }
+        ReportRow get_Row(int Index);
     }
 
     [ClassInterface(ClassInterfaceType.None), Guid("E232C4DB-8C00-4F05-AF87-9F05BCB55475"), ComImport]
@@ -165,6 +202,11 @@ namespace XtremeReportControl
         // Methods
         [DispId(-552), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void AboutBox();
+        public virtual extern int hWnd { get; set; }
+        public virtual extern bool Enabled { get; set; }
+        public virtual extern short BorderStyle { get; set; }
+        public virtual extern short Appearance { get; set; }
+        public virtual extern bool SortAscending { get; set; }
     }
 
     [ClassInterface(ClassInterfaceType.None), Guid("1232C4DB-8C00-4F05-AF87-9F05BCB55475"), ComImport]
@@ -190,6 +232,12 @@ namespace XtremeReportControl
         // Methods
         [DispId(0x12), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void Move(int Index);
+        public virtual extern bool Visible { get; set; }
+        public virtual extern int Width { get; }
+        public virtual extern int Icon { get; set; }
+        public virtual extern bool TreeColumn { get; set; }
+        public virtual extern XTPColumnAlignment Alignment { get; set; }
+        public virtual extern bool SortAscending { get; set; }
     }
 
     [Guid("A03455AF-3543-4D3E-88F9-4F8822200142"), ClassInterface(ClassInterfaceType.None), ComImport]
@@ -215,6 +263,8 @@ namespace XtremeReportControl
         public virtual extern ReportColumn Find([In] int ItemIndex);
         [DispId(5), MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         public virtual extern void DeleteAll();
+        public virtual extern ReportColumn this[int Index] { get; }
+        public virtual extern ReportColumn get_Column(int Index);
     }
 
     internal sealed partial class _DFieldChooserEvents_EventProvider : _DFieldChooserEvents_Event, IDisposable
@@ -239,7 +289,6 @@ namespace XtremeReportControl
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -63,6 +63,17 @@ namespace XtremeReportControl
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void AboutBox();
+
+        public virtual extern ReportColumns Columns { get; }
+        public virtual extern ReportRecords Records { get; }
+        public virtual extern ReportRows Rows { get; }
+        public virtual extern ReportSelectedRows SelectedRows { get; }
+        public virtual extern ReportColumnOrder SortOrder { get; }
+        public virtual extern ReportColumnOrder GroupsOrder { get; }
+        public virtual extern ReportPaintManager PaintManager { get; }
+        public virtual extern ImageManagerIcons Icons { get; }
+        public virtual extern bool PreviewMode { get; set; }
+        public virtual extern ReportRow FocusedRow { get; set; }
     }
     
     /// <summary>
@@ -95,6 +106,10 @@ namespace XtremeReportControl
         [DispId(13)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetPreviewIndent(int Left, int Top, int Right, int Bottom);
+        public virtual extern uint PreviewTextColor { get; set; }
+        public virtual extern int MaxPreviewLines { get; set; }
+        public virtual extern stdole.StdFont TextFont { get; set; }
+        public virtual extern stdole.StdFont PreviewTextFont { get; set; }
     }
     
     /// <summary>
@@ -114,6 +129,12 @@ namespace XtremeReportControl
         [DispId(5)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void DeleteAll();
+
+        public virtual extern ReportRecordItem this[int Index] { get; }
+        public virtual extern string PreviewText { get; set; }
+        public virtual extern object Tag { get; set; }
+        public virtual extern int Index { get; }
+        public virtual extern bool Visible { get; set; }
     }
     
     /// <summary>
@@ -128,6 +149,14 @@ namespace XtremeReportControl
         [DispId(18)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void CreateEditOptions();
+
+        public virtual extern object Value { get; set; }
+        public virtual extern int Icon { get; set; }
+        public virtual extern string GroupCaption { get; set; }
+        public virtual extern int GroupPriority { get; set; }
+        public virtual extern bool Bold { get; set; }
+        public virtual extern uint ForeColor { get; set; }
+        public virtual extern string Format { get; set; }
     }
     
     /// <summary>
@@ -193,6 +222,9 @@ namespace XtremeReportControl
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ReportRecord Insert(int Index);
+
+        public virtual extern int Count { get; }
+        public virtual extern ReportRecord this[int Index] { get; }
     }
     
     /// <summary>
@@ -215,6 +247,13 @@ namespace XtremeReportControl
         [DispId(11)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void GetItemRect([MarshalAs(UnmanagedType.Interface)] ReportRecordItem Item, ref int Left, ref int Top, ref int Right, ref int Bottom);
+
+        public virtual extern bool GroupRow { get; }
+        public virtual extern bool Expanded { get; set; }
+        public virtual extern bool Selected { get; set; }
+        public virtual extern ReportRecord Record { get; }
+        public virtual extern int Index { get; }
+        public virtual extern ReportRows Childs { get; }
     }
     
     /// <summary>
@@ -233,5 +272,9 @@ namespace XtremeReportControl
         [DispId(5)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void DeleteAll();
+
+        public virtual extern int Count { get; }
+        public virtual extern ReportRow this[int Index] { get; }
+        public virtual extern ReportRow get_Row(int Index);
     }
 }

@@ -20,5 +20,11 @@ namespace XtremeReportControl
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AboutBox();
+
+        int hWnd { get; set; }
+        bool Enabled { get; set; }
+        short BorderStyle { get; set; }
+        short Appearance { get; set; }
+        bool SortAscending { get; set; }
     }
 }

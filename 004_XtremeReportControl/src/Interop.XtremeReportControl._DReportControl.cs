@@ -62,5 +62,16 @@ namespace XtremeReportControl
         [DispId(-552)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AboutBox();
+
+        ReportColumns Columns { get; }
+        ReportRecords Records { get; }
+        ReportRows Rows { get; }
+        ReportSelectedRows SelectedRows { get; }
+        ReportColumnOrder SortOrder { get; }
+        ReportColumnOrder GroupsOrder { get; }
+        ReportPaintManager PaintManager { get; }
+        ImageManagerIcons Icons { get; }
+        bool PreviewMode { get; set; }
+        ReportRow FocusedRow { get; set; }
     }
 }

@@ -3,6 +3,5 @@ using System.Runtime.InteropServices;
 namespace XtremeReportControl
 {
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DReportControlEvents_BeforeDrawRowEventHandler([MarshalAs(UnmanagedType.Interface)] ReportRow Row, [MarshalAs(UnmanagedType.Interface)] ReportRecordItem Item, [MarshalAs(UnmanagedType.Interface)] ReportRecordItemMetrics Metrics);
 }

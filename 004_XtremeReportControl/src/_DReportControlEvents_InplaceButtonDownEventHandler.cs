@@ -3,6 +3,5 @@ using System.Runtime.InteropServices;
 namespace XtremeReportControl
 {
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DReportControlEvents_InplaceButtonDownEventHandler([MarshalAs(UnmanagedType.Interface)] ReportInplaceButton Button);
 }

@@ -3,6 +3,5 @@ using System.Runtime.InteropServices;
 namespace XtremeReportControl
 {
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DReportControlEvents_MeasureRowEventHandler([MarshalAs(UnmanagedType.Interface)] ReportRow Row, [ComAliasName("stdole.OLE_HANDLE")] int hDC, int Width, ref int Height);
 }
