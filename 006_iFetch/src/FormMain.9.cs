@@ -408,7 +408,7 @@ namespace i_Fetch
 
 		private int SetBitmap(string path)
 		{
-			System.Drawing.Bitmap bitmap = new Bitmap(path);
+			System.Drawing.Bitmap bitmap = new Bitmap(new FileStream(path, FileMode.Open, FileAccess.Read));
 			return(bitmap.GetHbitmap().ToInt32());
 		}
 

@@ -20,6 +20,11 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(13)]
         void CalculateWidth();
+        bool Bold { get; set; }
+        bool Button { get; set; }
+        int Id { get; set; }
+        XTPItemAlignment TextAlignment { get; set; }
+        bool HyperLink { get; set; }
     }
     [ComImport, Guid("CCC528A8-9479-48D5-A14D-077A9FD5D276"), TypeLibType((short)0x1000), InterfaceType((short)2)]
     public interface ITabControlItem {
@@ -50,6 +55,11 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(104)]
         void SetIconSize(int cx, int cy);
+        string Caption { get; set; }
+        object Tag { get; set; }
+        int IconIndex { get; set; }
+        TaskPanelGroupItems Items { get; }
+        TaskPanelGroup Group { get; }
     }
     [ComImport, Guid("EDB2EAA7-60D3-4529-9973-3DEFE0F4ECC6"), TypeLibType((short)0x1000), InterfaceType((short)2)]
     public interface ITaskPanelGroupItem {
@@ -59,6 +69,13 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(103)]
         void Remove();
+        string Caption { get; set; }
+        object Tag { get; set; }
+        int IconIndex { get; set; }
+        bool Bold { get; set; }
+        bool Selected { get; set; }
+        int Index { get; }
+        TaskPanelGroup Group { get; }
     }
     [ComImport, Guid("E51E029F-9128-4258-84DD-AFCB00C2C0D4"), TypeLibType((short)0x1000), InterfaceType((short)2)]
     public interface ITaskPanelGroupItems {
@@ -83,6 +100,8 @@ namespace XtremeSuiteControls {
         [DispId(-4), TypeLibFunc((short)1)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
+        TaskPanelGroupItem this[int Index] { get; }
+        int Count { get; }
     }
     [ComImport, Guid("7D726654-84F6-418C-A952-33B09EA4C99C"), TypeLibType((short)0x1000), InterfaceType((short)2)]
     public interface ITaskPanelGroups {
@@ -116,6 +135,8 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(103)]
         void Remove();
+        string Caption { get; set; }
+        TaskPanelGroup Group { get; }
     }
     [ComImport, Guid("1D726654-84F6-418C-A952-33B09EA4C99C"), TypeLibType((short)0x1000), InterfaceType((short)2)]
     public interface ITaskPanelItems {
@@ -187,6 +208,32 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        [DispId(-512)]
+        public virtual extern stdole.StdFont Font { get; set; }
+        [DispId(1)]
+        public virtual extern XTPPopupPaintTheme VisualTheme { get; set; }
+        [DispId(2)]
+        public virtual extern int Width { get; set; }
+        [DispId(3)]
+        public virtual extern int Height { get; set; }
+        [DispId(4)]
+        public virtual extern XTPPopupAnimation Animation { get; set; }
+        [DispId(5)]
+        public virtual extern int AnimateDelay { get; set; }
+        [DispId(6)]
+        public virtual extern int ShowDelay { get; set; }
+        [DispId(7)]
+        public virtual extern int Transparency { get; set; }
+        [DispId(8)]
+        public virtual extern int Right { get; set; }
+        [DispId(9)]
+        public virtual extern int Bottom { get; set; }
+        [DispId(17)]
+        public virtual extern bool AllowMove { get; set; }
+        [DispId(18)]
+        public virtual extern ImageManagerIcons Icons { get; set; }
+        [DispId(14)]
+        public virtual extern XTPPopupState State { get; }
     }
     [ComImport, ClassInterface((short)0), Guid("1AC5136A-B94D-4848-955C-1D0AFDD2862F")]
     public class PopupControlItemClass : IPopupControlItem, PopupControlItem {
@@ -205,6 +252,11 @@ namespace XtremeSuiteControls {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(13)]
         public virtual extern void CalculateWidth();
+        public virtual extern bool Bold { get; set; }
+        public virtual extern bool Button { get; set; }
+        public virtual extern int Id { get; set; }
+        public virtual extern XTPItemAlignment TextAlignment { get; set; }
+        public virtual extern bool HyperLink { get; set; }
     }
     [ComImport, ClassInterface((short)0), Guid("506C4D66-4FCB-4B63-BE56-80E9D2D91FE7"), ComSourceInterfaces("XtremeSuiteControls._DShortcutBarEvents\0\0"), TypeLibType((short)0x26)]
     public class ShortcutBarClass : _DShortcutBar, ShortcutBar, _DShortcutBarEvents_Event, IEnumerable {
@@ -236,5 +288,29 @@ namespace XtremeSuiteControls {
         [DispId(12)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ShortcutBarItem HitTest(int x, int y);
+        [DispId(1)]
+        public virtual extern XTPShortcutBarPaintTheme VisualTheme { get; set; }
+        [DispId(4)]
+        public virtual extern ShortcutBarItem Selected { get; set; }
+        [DispId(5)]
+        public virtual extern int ExpandedLinesCount { get; set; }
+        [DispId(6)]
+        public virtual extern bool ClientPaneVisible { get; set; }
+        [DispId(-515)]
+        public virtual extern int hWnd { get; set; }
+        [DispId(-514)]
+        public virtual extern bool Enabled { get; set; }
+        [DispId(10)]
+        public virtual extern ImageManagerIcons Icons { get; set; }
+        [DispId(13)]
+        public virtual extern int MinimumClientHeight { get; set; }
+        [DispId(14)]
+        public virtual extern bool AllowGripperResize { get; set; }
+        [DispId(15)]
+        public virtual extern bool SingleSelection { get; set; }
+        [DispId(0)]
+        public virtual extern ShortcutBarItem this[int Index] { get; }
+        [DispId(11)]
+        public virtual extern int ItemCount { get; }
     }
 }

@@ -25,8 +25,9 @@ namespace XtremeSuiteControls
             }
         }
 
-        public void ExpandButtonDown(ref bool Cancel)
+        public void ExpandButtonDown(out bool Cancel)
         {
+            Cancel = false;
             if ((m_ExpandButtonDownDelegate != null))
             {
                 m_ExpandButtonDownDelegate(out Cancel);
@@ -226,7 +227,6 @@ namespace XtremeSuiteControls
 
         public void Dispose()
         {
-            Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -25,5 +25,21 @@ namespace XtremeSuiteControls
         public virtual extern void ShowNavigateButton(XTPTabNavigateButton Button, XTPTabNavigateButtonFlags Flags);
         [DispId(-552)]
         public virtual extern void AboutBox();
+        [DispId(-515)]
+        public virtual extern int hWnd { get; set; }
+        [DispId(-514)]
+        public virtual extern bool Enabled { get; set; }
+        [DispId(8)]
+        public virtual extern bool AllowReorder { get; set; }
+        [DispId(11)]
+        public virtual extern ImageManagerIcons Icons { get; set; }
+        [DispId(2)]
+        public virtual extern TabPaintManager PaintManager { get; }
+        [DispId(7)]
+        public virtual extern int ItemCount { get; }
+        [DispId(10)]
+        public virtual extern TabControlItem Selected { get; }
+        [DispId(12)]
+        public virtual extern ToolTipContext ToolTipContext { get; }
     }
 }

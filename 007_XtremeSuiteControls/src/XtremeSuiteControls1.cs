@@ -16,5 +16,12 @@ namespace XtremeSuiteControls
         public virtual extern void SetMargins([In] int Left, [In] int Top, [In] int Right, [In] int Bottom);
         [DispId(0x67)]
         public virtual extern void Remove();
+        public virtual extern string Caption { get; set; }
+        public virtual extern object Tag { get; set; }
+        public virtual extern int IconIndex { get; set; }
+        public virtual extern bool Bold { get; set; }
+        public virtual extern bool Selected { get; set; }
+        public virtual extern int Index { get; }
+        public virtual extern TaskPanelGroup Group { get; }
     }
 }

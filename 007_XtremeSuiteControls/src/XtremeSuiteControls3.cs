@@ -22,6 +22,8 @@ namespace XtremeSuiteControls
         [TypeLibFunc(1), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalTypeRef = typeof(EnumeratorToEnumVariantMarshaler))]
         public virtual extern IEnumerator GetEnumerator();
+        public virtual extern TaskPanelGroupItem this[int Index] { get; }
+        public virtual extern int Count { get; }
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("6AC5136A-B94D-4848-955C-1D0AFDD2862F")]
@@ -31,6 +33,11 @@ namespace XtremeSuiteControls
         public virtual extern void Remove();
         [DispId(0x68)]
         public virtual extern void SetIconSize(int cx, int cy);
+        public virtual extern string Caption { get; set; }
+        public virtual extern object Tag { get; set; }
+        public virtual extern int IconIndex { get; set; }
+        public virtual extern TaskPanelGroupItems Items { get; }
+        public virtual extern TaskPanelGroup Group { get; }
     }
 
     [ComImport, Guid("43EA6872-E618-4563-BC00-69C70210472A"), ClassInterface(ClassInterfaceType.None)]
@@ -60,6 +67,8 @@ namespace XtremeSuiteControls
         public virtual extern bool IsGroup();
         [DispId(0x67)]
         public virtual extern void Remove();
+        public virtual extern string Caption { get; set; }
+        public virtual extern TaskPanelGroup Group { get; }
     }
 
     [ComImport, Guid("13EA6872-E618-4563-BC00-69C70210472A"), ClassInterface(ClassInterfaceType.None)]
@@ -108,5 +117,9 @@ namespace XtremeSuiteControls
         public virtual extern void SetItemTextFormat(XTPItemAlignment Format);
         [DispId(-552)]
         public virtual extern void AboutBox();
+        public virtual extern TaskPanelGroups Groups { get; }
+        public virtual extern ImageManagerIcons Icons { get; set; }
+        public virtual extern stdole.StdFont CaptionFont { get; set; }
+        public virtual extern stdole.StdFont ItemsFont { get; set; }
     }
 }

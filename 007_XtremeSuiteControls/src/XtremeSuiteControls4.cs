@@ -16,5 +16,21 @@ namespace XtremeSuiteControls
     {
         [DispId(-552)]
         public virtual extern void AboutBox();
+        [DispId(1)]
+        public virtual extern XTPShortcutBarPaintTheme VisualTheme { get; set; }
+        [DispId(-518)]
+        public virtual extern string Caption { get; set; }
+        [DispId(-512)]
+        public virtual extern stdole.StdFont Font { get; set; }
+        [DispId(2)]
+        public virtual extern bool SubItemCaption { get; set; }
+        [DispId(3)]
+        public virtual extern XTPTextAlignment Alignment { get; set; }
+        [DispId(4)]
+        public virtual extern uint GradientColorLight { get; set; }
+        [DispId(5)]
+        public virtual extern uint GradientColorDark { get; set; }
+        [DispId(6)]
+        public virtual extern bool GradientHorizontal { get; set; }
     }
 }

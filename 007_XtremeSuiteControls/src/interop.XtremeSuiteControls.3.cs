@@ -22,6 +22,14 @@ namespace XtremeSuiteControls {
         DT_SINGLELINE = 32,
         
         DT_END_ELLIPSIS = 32768,
+        
+        xtpItemAlignLeft = 0,
+        
+        xtpItemAlignVCenter = 4,
+        
+        xtpItemAlignWordBreak = 16,
+        
+        xtpItemAlignSingleLine = 32,
     }
     
     [System.Runtime.InteropServices.GuidAttribute("456FC7D4-A6AC-46F6-A791-69522EC9F482")]
@@ -363,6 +371,45 @@ namespace XtremeSuiteControls {
 
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         void AboutBox();
+
+        [System.Runtime.InteropServices.DispIdAttribute(-512)]
+        stdole.StdFont Font { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        XTPPopupPaintTheme VisualTheme { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        int Width { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        int Height { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        XTPPopupAnimation Animation { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        int AnimateDelay { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        int ShowDelay { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        int Transparency { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        int Right { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        int Bottom { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
+        bool AllowMove { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        ImageManagerIcons Icons { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        XTPPopupState State { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -378,11 +425,9 @@ namespace XtremeSuiteControls {
         void ItemClick([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] PopupControlItem Item);
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DPopupControlEvents_ItemClickEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] PopupControlItem Item);
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DPopupControlEvents_StateChangedEventHandler();
     
@@ -422,6 +467,42 @@ namespace XtremeSuiteControls {
         [System.Runtime.InteropServices.DispIdAttribute(12)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
         ShortcutBarItem HitTest(int x, int y);
+
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        XTPShortcutBarPaintTheme VisualTheme { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        ShortcutBarItem Selected { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        int ExpandedLinesCount { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        bool ClientPaneVisible { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        int hWnd { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(-514)]
+        bool Enabled { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        ImageManagerIcons Icons { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        int MinimumClientHeight { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        bool AllowGripperResize { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        bool SingleSelection { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(0)]
+        ShortcutBarItem this[int Index] { get; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        int ItemCount { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -440,15 +521,12 @@ namespace XtremeSuiteControls {
         void MouseUp(short Button, short Shift, int x, int y);
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DShortcutBarEvents_SelectedChangedEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] ShortcutBarItem Item);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DShortcutBarEvents_ExpandButtonDownEventHandler(out bool CancelMenu);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DShortcutBarEvents_MouseUpEventHandler(short Button, short Shift, int x, int y);
     
@@ -460,6 +538,30 @@ namespace XtremeSuiteControls {
 
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         void AboutBox();
+
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        XTPShortcutBarPaintTheme VisualTheme { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(-518)]
+        string Caption { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(-512)]
+        stdole.StdFont Font { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        bool SubItemCaption { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        XTPTextAlignment Alignment { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        uint GradientColorLight { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        uint GradientColorDark { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        bool GradientHorizontal { get; set; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -495,6 +597,30 @@ namespace XtremeSuiteControls {
 
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         void AboutBox();
+
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        int hWnd { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(-514)]
+        bool Enabled { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        bool AllowReorder { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        ImageManagerIcons Icons { get; set; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        TabPaintManager PaintManager { get; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        int ItemCount { get; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        TabControlItem Selected { get; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        ToolTipContext ToolTipContext { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -510,11 +636,9 @@ namespace XtremeSuiteControls {
         void MouseUp(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
     }
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DTabControlEvents_SelectedChangedEventHandler([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] TabControlItem Item);
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void _DTabControlEvents_MouseUpEventHandler(short Button, short Shift, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_XPOS_PIXELS")] int x, [System.Runtime.InteropServices.ComAliasNameAttribute("stdole.OLE_YPOS_PIXELS")] int y);
 }
