@@ -15,9 +15,21 @@ namespace iFetch.Tests
     /// <summary>A fresh data root in a temp folder, with ClassInit's paths pointed at it as the app builds them.</summary>
     public static class TestData
     {
+        public static string Root;
+
         public static string NewRoot()
         {
-            string root = Path.Combine(Path.GetTempPath(), "ifetch-test-" + Guid.NewGuid().ToString("N"));
+            Root = Path.Combine(Path.GetTempPath(), "ifetch-test-" + Guid.NewGuid().ToString("N"));
+            Point(Root);
+            foreach (string d in new[] { ClassInit.strGroupPath, ClassInit.strArchivePath, ClassInit.strWatchPath, ClassInit.strMiscPath })
+                Directory.CreateDirectory(d);
+            InstallArt();
+            return Root;
+        }
+
+        /// <summary>Points ClassInit's static paths at the root, as its constructor builds them.</summary>
+        public static void Point(string root)
+        {
             ClassInit.strLocalPath = root;
             ClassInit.strGroupPath = root + "\\Groups";
             ClassInit.strArchivePath = root + "\\Archives";
@@ -26,9 +38,21 @@ namespace iFetch.Tests
             ClassInit.strPreferencePath = ClassInit.strMiscPath + "\\preferences.xml";
             ClassInit.strLogFilePath = ClassInit.strMiscPath + "\\i-fetch_log.txt";
             ClassInit.strArticleLogFilePath = ClassInit.strMiscPath + "\\articleLog.txt";
-            foreach (string d in new[] { ClassInit.strGroupPath, ClassInit.strArchivePath, ClassInit.strWatchPath, ClassInit.strMiscPath })
-                Directory.CreateDirectory(d);
-            return root;
+        }
+
+        /// <summary>
+        /// The app loads its art from Application.StartupPath, which under the test host is the host's folder:
+        /// copy the images and icon that the build put beside the tests there.
+        /// </summary>
+        private static void InstallArt()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory, to = System.Windows.Forms.Application.StartupPath;
+            if (File.Exists(Path.Combine(to, "i-Fetch.ico")))
+                return;
+            Directory.CreateDirectory(Path.Combine(to, "images"));
+            foreach (string f in Directory.GetFiles(Path.Combine(from, "images")))
+                File.Copy(f, Path.Combine(to, "images", Path.GetFileName(f)), true);
+            File.Copy(Path.Combine(from, "i-Fetch.ico"), Path.Combine(to, "i-Fetch.ico"), true);
         }
 
         /// <summary>Creates a group folder with an empty summary and returns its path.</summary>
@@ -40,15 +64,15 @@ namespace iFetch.Tests
             return path;
         }
 
-        /// <summary>An RSS 2.0 feed with the given item titles, links under the base address.</summary>
+        /// <summary>An RSS 2.0 feed with the given item titles, newest first, one hour apart; links under the base address.</summary>
         public static string Rss(string title, string baseUrl, params string[] items)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<?xml version=\"1.0\"?><rss version=\"2.0\"><channel><title>" + title + "</title><link>" + baseUrl +
                 "/</link><description>Test feed</description>");
             for (int i = 0; i < items.Length; i++)
-                sb.Append("<item><title>" + items[i] + "</title><link>" + baseUrl + "/a" + i + "</link><description>About " + items[i] +
-                    "</description><pubDate>" + DateTime.Now.AddMinutes(-i).ToString("R") + "</pubDate><author>ann</author></item>");
+                sb.Append("<item><title>" + items[i] + "</title><link>" + baseUrl + "/" + items[i] + "</link><description>About " + items[i] +
+                    "</description><pubDate>" + new DateTime(2026, 1, 1).AddHours(items.Length - i).ToString("R") + "</pubDate><author>ann</author></item>");
             return sb.Append("</channel></rss>").ToString();
         }
     }
