@@ -75,6 +75,57 @@ public class _DCommandBarsEvents_UpdateEvent {
 
 }
 
+public class _DCommandBarsEvents_RepositionAlignedControlsEvent {
+	public int left;
+	public int top;
+	public int right;
+	public int bottom;
+
+	
+        public _DCommandBarsEvents_RepositionAlignedControlsEvent(int left, int top, int right, int bottom)  {
+            this.left = left;
+            this.top = top;
+            this.right = right;
+            this.bottom = bottom;
+            }
+
+
+}
+
+public class _DCommandBarsEvents_ResizeClientEvent {
+	public int left;
+	public int top;
+	public int right;
+	public int bottom;
+
+	
+        public _DCommandBarsEvents_ResizeClientEvent(int left, int top, int right, int bottom)  {
+            this.left = left;
+            this.top = top;
+            this.right = right;
+            this.bottom = bottom;
+            }
+
+
+}
+
+public class _DCommandBarsEvents_GetClientBordersWidthEvent {
+	public int left;
+	public int top;
+	public int right;
+	public int bottom;
+
+	
+        public _DCommandBarsEvents_GetClientBordersWidthEvent(int left, int top, int right, int bottom)  {
+            this.left = left;
+            this.top = top;
+            this.right = right;
+            this.bottom = bottom;
+            }
+
+
+}
+
 public class _DCommandBarsEvents_ExecuteEvent {
 	public XtremeCommandBars.CommandBarControl control;
 
@@ -172,6 +223,172 @@ public class AxCommandBarsEventMulticaster : XtremeCommandBars._DCommandBarsEven
          
         }
 
+}
+
+
+
+[AxHost.ClsidAttribute("{3eb5f614-9828-4f9e-b89d-914f0d4c53a1}")] 
+[DesignTimeVisible(true)] 
+public class AxCommandBars : AxHost
+{
+	private AxCommandBarsEventMulticaster eventMulticaster;
+
+	private XtremeCommandBars._DCommandBars ocx;
+
+	private AxHost.ConnectionPointCookie cookie;
+
+	public AxCommandBars() : base("3eb5f614-9828-4f9e-b89d-914f0d4c53a1")
+	{
+	}
+
+	[Browsable(false)]
+	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+	public virtual XtremeCommandBars.CommandBarsOptions Options
+	{
+		get
+		{
+			if (ocx == null)
+			{
+				throw new InvalidActiveXStateException("Options", AxHost.ActiveXInvokeKind.PropertyGet);
+			}
+			return ocx.Options;
+		}
+	}
+
+	[Browsable(false)]
+	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+	public virtual XtremeCommandBars.CommandBar ActiveMenuBar
+	{
+		get
+		{
+			if (ocx == null)
+			{
+				throw new InvalidActiveXStateException("ActiveMenuBar", AxHost.ActiveXInvokeKind.PropertyGet);
+			}
+			return ocx.ActiveMenuBar;
+		}
+	}
+
+	[Browsable(false)]
+	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+	public virtual XtremeCommandBars.ImageManagerIcons Icons
+	{
+		get
+		{
+			if (ocx == null)
+			{
+				throw new InvalidActiveXStateException("Icons", AxHost.ActiveXInvokeKind.PropertyGet);
+			}
+			return ocx.Icons;
+		}
+		set
+		{
+			if (ocx == null)
+			{
+				throw new InvalidActiveXStateException("Icons", AxHost.ActiveXInvokeKind.PropertySet);
+			}
+			ocx.Icons = value;
+		}
+	}
+
+	public virtual XtremeCommandBars.CommandBar this[int index]
+	{
+		get
+		{
+			if (ocx == null)
+			{
+				throw new InvalidActiveXStateException("Item", AxHost.ActiveXInvokeKind.PropertyGet);
+			}
+			return ocx[index];
+		}
+	}
+
+	public event _DCommandBarsEvents_ExecuteEventHandler Execute;
+
+	public event _DCommandBarsEvents_InitCommandsPopupEventHandler InitCommandsPopup;
+
+	public virtual XtremeCommandBars.CommandBar Add(string name, XtremeCommandBars.XTPBarPosition position)
+	{
+		if (ocx == null)
+		{
+			throw new InvalidActiveXStateException("Add", AxHost.ActiveXInvokeKind.MethodInvoke);
+		}
+		return ocx.Add(name, position);
+	}
+
+	
+	protected override void CreateSink()
+	{
+		try
+		{
+			eventMulticaster = new AxCommandBarsEventMulticaster(this);
+			cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(XtremeCommandBars._DCommandBarsEvents));
+		}
+		catch (Exception e)
+		{
+			Debug.Fail("Unable to create sink: " + e.ToString());
+		}
+	}
+
+	
+	protected override void DetachSink()
+	{
+		try
+		{
+			cookie.Disconnect();
+		}
+		catch (Exception e)
+		{
+			Debug.Fail("Unable to detach from sink: " + e.ToString());
+		}
+	}
+
+	
+	protected override void AttachInterfaces()
+	{
+		try
+		{
+			ocx = (XtremeCommandBars._DCommandBars)GetOcx();
+		}
+		catch (Exception e)
+		{
+			Debug.Fail("Unable to attach to the interfaces: " + e.ToString());
+		}
+	}
+
+	internal void RaiseOnExecute(object sender, _DCommandBarsEvents_ExecuteEvent e)
+	{
+		if (Execute != null)
+		{
+			Execute(sender, e);
+		}
+	}
+
+	internal void RaiseOnInitCommandsPopup(object sender, _DCommandBarsEvents_InitCommandsPopupEvent e)
+	{
+		if (InitCommandsPopup != null)
+		{
+			InitCommandsPopup(sender, e);
+		}
+	}
+
+	internal void RaiseOnToolBarVisibleChanged(object sender, _DCommandBarsEvents_ToolBarVisibleChangedEvent e) { }
+
+	internal void RaiseOnCustomization(object sender, _DCommandBarsEvents_CustomizationEvent e) { }
+
+	internal void RaiseOnRepositionAlignedControls(object sender, _DCommandBarsEvents_RepositionAlignedControlsEvent e) { }
+
+	internal void RaiseOnSpecialColorChanged(object sender, EventArgs e) { }
+
+	internal void RaiseOnResizeClient(object sender, _DCommandBarsEvents_ResizeClientEvent e) { }
+
+	internal void RaiseOnControlSelected(object sender, _DCommandBarsEvents_ControlSelectedEvent e) { }
+
+	internal void RaiseOnGetClientBordersWidth(object sender, _DCommandBarsEvents_GetClientBordersWidthEvent e) { }
+
+	internal void RaiseOnResizeEvent(object sender, EventArgs e) { }
+
+	internal void RaiseOnUpdateEvent(object sender, _DCommandBarsEvents_UpdateEvent e) { }
 }
 
 

@@ -97,5 +97,13 @@ namespace XtremeCommandBars
 
         [DispId(41), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void DeleteAll();
+
+        public virtual extern CommandBarsOptions Options { get; }
+
+        public virtual extern CommandBar ActiveMenuBar { get; }
+
+        public virtual extern ImageManagerIcons Icons { get; set; }
+
+        public virtual extern CommandBar this[int Index] { get; }
     }
 }

@@ -17,5 +17,11 @@ namespace XtremeCommandBars
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(18)]
         public virtual extern void SetPopupIconSize([In] int cx, [In] int cy);
+
+        public virtual extern bool AlwaysShowFullMenus { get; set; }
+
+        public virtual extern XTPAnimationType Animation { get; set; }
+
+        public virtual extern bool ShowExpandButtonAlways { get; set; }
     }
 }

@@ -40,5 +40,11 @@ namespace XtremeCommandBars
 
         [DispId(16), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void ModifyStyle(XTPCommandBarStyle Remove, XTPCommandBarStyle Add);
+
+        CommandBarControls Controls { get; }
+
+        bool ContextMenuPresent { get; set; }
+
+        bool Visible { get; set; }
     }
 }

@@ -22,5 +22,7 @@ namespace XtremeCommandBars
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(22)]
         void Execute();
+
+        XTPButtonStyle Style { get; set; }
     }
 }

@@ -40,5 +40,17 @@ namespace XtremeCommandBars
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), SpecialName, DispId(62)]
         void set_ItemData(int Index, int p1);
+
+        string Text { get; set; }
+
+        int ListIndex { get; set; }
+
+        int ListCount { get; }
+
+        XTPComboStyle Style { get; set; }
+
+        bool DropDownListStyle { get; set; }
+
+        int Width { get; set; }
     }
 }

@@ -23,6 +23,26 @@ namespace XtremeCommandBars {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(22)]
         void Execute();
+        
+        int Id { get; set; }
+        
+        string Caption { get; set; }
+        
+        bool Checked { get; set; }
+        
+        bool Enabled { get; set; }
+        
+        bool Visible { get; set; }
+        
+        bool BeginGroup { get; set; }
+        
+        string DescriptionText { get; set; }
+        
+        string TooltipText { get; set; }
+        
+        int IconId { get; set; }
+        
+        CommandBarControls Controls { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -68,6 +88,8 @@ namespace XtremeCommandBars {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(5)]
         void DeleteAll();
+        
+        CommandBarControl this[int Index] { get; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -116,6 +138,10 @@ namespace XtremeCommandBars {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(22)]
         void Execute();
+        
+        CommandBar CommandBar { get; }
+        
+        XTPButtonStyle Style { get; set; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -135,6 +161,12 @@ namespace XtremeCommandBars {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(18)]
         void SetPopupIconSize([System.Runtime.InteropServices.InAttribute()] int cx, [System.Runtime.InteropServices.InAttribute()] int cy);
+        
+        bool AlwaysShowFullMenus { get; set; }
+        
+        XTPAnimationType Animation { get; set; }
+        
+        bool ShowExpandButtonAlways { get; set; }
     }
     
     [System.Runtime.InteropServices.ComImportAttribute()]
@@ -339,21 +371,18 @@ namespace XtremeCommandBars {
     /// <summary>
     /// Event Delegate for NewItem
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void ITabWorkspaceEvents_NewItemEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] TabControlItem Item);
     
     /// <summary>
     /// Event Delegate for RClick
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void ITabWorkspaceEvents_RClickEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] TabControlItem Item);
     
     /// <summary>
     /// Event Delegate for SelectedChanged
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void ITabWorkspaceEvents_SelectedChangedEventHandler([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] TabControlItem Item);
     
@@ -386,5 +415,7 @@ namespace XtremeCommandBars {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         public virtual extern void AboutBox();
+        
+        public virtual extern ImageManagerIcons Icons { get; set; }
     }
 }

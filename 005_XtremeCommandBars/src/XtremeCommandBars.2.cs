@@ -120,6 +120,14 @@ namespace XtremeCommandBars {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(41)]
         void DeleteAll();
+        
+        CommandBarsOptions Options { get; }
+        
+        CommandBar ActiveMenuBar { get; }
+        
+        ImageManagerIcons Icons { get; set; }
+        
+        CommandBar this[int Index] { get; }
     }
     
     [Guid("151FF694-1D1A-4AFA-8DFF-8798A2181226")]
@@ -175,67 +183,56 @@ namespace XtremeCommandBars {
     /// <summary>
     /// _DCommandBarsEvents_ControlSelectedEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_ControlSelectedEventHandler([MarshalAs(UnmanagedType.Interface)] CommandBarControl Control);
     
     /// <summary>
     /// _DCommandBarsEvents_CustomizationEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_CustomizationEventHandler([MarshalAs(UnmanagedType.Interface)] CustomizeOptions Options);
     
     /// <summary>
     /// _DCommandBarsEvents_ExecuteEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_ExecuteEventHandler([MarshalAs(UnmanagedType.Interface)] CommandBarControl Control);
     
     /// <summary>
     /// _DCommandBarsEvents_GetClientBordersWidthEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_GetClientBordersWidthEventHandler(ref int Left, ref int Top, ref int Right, ref int Bottom);
     
     /// <summary>
     /// _DCommandBarsEvents_InitCommandsPopupEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_InitCommandsPopupEventHandler([MarshalAs(UnmanagedType.Interface)] CommandBar CommandBar);
     
     /// <summary>
     /// _DCommandBarsEvents_RepositionAlignedControlsEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_RepositionAlignedControlsEventHandler(ref int Left, ref int Top, ref int Right, ref int Bottom);
     
     /// <summary>
     /// _DCommandBarsEvents_ResizeClientEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_ResizeClientEventHandler(int Left, int Top, int Right, int Bottom);
     
     /// <summary>
     /// _DCommandBarsEvents_ResizeEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_ResizeEventHandler();
     
     /// <summary>
     /// _DCommandBarsEvents_SpecialColorChangedEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_SpecialColorChangedEventHandler();
     
     /// <summary>
     /// _DCommandBarsEvents_ToolBarVisibleChangedEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_ToolBarVisibleChangedEventHandler([MarshalAs(UnmanagedType.Interface)] CommandBar ToolBar);
     
     /// <summary>
     /// _DCommandBarsEvents_UpdateEventHandler 的表示形式。</summary>
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _DCommandBarsEvents_UpdateEventHandler([MarshalAs(UnmanagedType.Interface)] CommandBarControl Control);
     
     [Guid("1B4C4444-7540-4926-8D3D-82A953AE7B7B")]
@@ -250,5 +247,7 @@ namespace XtremeCommandBars {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-552)]
         void AboutBox();
+        
+        ImageManagerIcons Icons { get; set; }
     }
 }

@@ -213,7 +213,8 @@ namespace XtremeCommandBars
     [Guid("CCBD4331-A3F1-440B-A8BB-2C4FC8DE131A")]
     public enum XTPCommandBarStyle
     {
-        XTP_CBRS_GRIPPER = 0x400000
+        XTP_CBRS_GRIPPER = 0x400000,
+        xtpNoDelayPopup = 0x1
     }
 
     [Guid("ABBF6CFC-C465-4EF4-8A30-328AD88EBE46")]

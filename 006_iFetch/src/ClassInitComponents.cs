@@ -5,6 +5,7 @@ using AxXtremeCommandBars;
 using stdole; //Need to use any property of stdole (standard ole) Refer to References
 using XtremeReportControl;
 using AxXtremeReportControl;
+using XTPImageState = XtremeReportControl.XTPImageState;
 
 namespace i_Fetch
 {
