@@ -51,13 +51,18 @@ namespace iFetch.Tests
                 };
                 dialogs.Tick += delegate
                 {
+                    answered.RemoveWhere(f => !f.Visible);  // a dialog form may be shown again
                     Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !answered.Contains(f));
                     if (modal == null || answers.Count == 0)
                         return;
                     answered.Add(modal);
                     Action<Form> answer = answers.Dequeue();
-                    try { answer(modal); }
-                    catch (Exception ex) { error = error ?? ex; modal.Close(); }
+                    // answered later, so that this Tick returns: Mono's timer does not tick again while a handler runs
+                    modal.BeginInvoke((MethodInvoker)delegate
+                    {
+                        try { answer(modal); }
+                        catch (Exception ex) { error = error ?? ex; modal.Close(); }
+                    });
                 };
                 start.Start();
                 dialogs.Start();
@@ -81,8 +86,9 @@ namespace iFetch.Tests
         {
             Answer(f =>
             {
+                FieldInfo text = f.GetType().GetField("msgbox_text", Any);  // Mono's message box draws its text
                 if (texts != null)
-                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
+                    texts.Add((text != null ? text.GetValue(f) + " " : "") + f.Text);
                 f.DialogResult = result;
             });
         }

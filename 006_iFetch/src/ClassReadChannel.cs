@@ -305,7 +305,7 @@ namespace i_Fetch
                 foreach (XmlNode node_item in xNodeList_items) 
                 {
                     objDate = System.DateTime.Now;
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < 7; i++)
                     {
                         strArray2[i] = "";
                     }
@@ -679,7 +679,7 @@ namespace i_Fetch
                 foreach (XmlNode node_item in xNodeList_items)
                 {
                     objDate = System.DateTime.Now;
-                    for (int i = 0; i < 6; i++)
+                    for (int i = 0; i < 7; i++)
                     {
                         strArray2[i] = "";
                     }
@@ -943,7 +943,7 @@ namespace i_Fetch
             catch
             {
             }
-            return uri.Host;
+            return uri.Authority;
         }
 
         private void FnPopulateArticles() 
@@ -974,7 +974,7 @@ namespace i_Fetch
                 {
                     intRowsCount = dvArticls.Count;
                 }
-                for (int x = 0; x < intRowsCount; x++) 
+                for (int x = dvArticls.Count - intRowsCount; x < dvArticls.Count; x++) 
                 {
                     if (dvArticls[x].Row[0].ToString().Trim() == "" && dvArticls[x].Row[1].ToString().Trim() == "" && dvArticls[x].Row[3].ToString().Trim() == "")
                     {

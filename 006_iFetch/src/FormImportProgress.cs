@@ -645,7 +645,7 @@ namespace i_Fetch
 						string strArchivePath = strWatchPathTemp + "\\" + ClassFileName.FnEncryptFileName(dst.Tables[0].Rows[f][1].ToString()) + ".ifh";
 					
 						classWrite.FnAddWatchToSummary(xDocMain,ClassFileName.FnRemoveSingleCode(dst.Tables[0].Rows[f][1].ToString()),
-							dst.Tables[0].Rows[f][2].ToString(),
+							dst.Tables[0].Rows[f][2].ToString().Replace(',', '\''),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][3]),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][4]),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][5]));

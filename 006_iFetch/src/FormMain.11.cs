@@ -270,7 +270,7 @@ namespace i_Fetch
                     {
                         if (formCopyMoveChannel.radioButtonMove.Checked)
                         {
-                            tpgChannel.Items[intChannelIndex].Remove();
+                            FnPopulateChannels(false);
                             strChannelName = "";
                         }
                     }
@@ -546,6 +546,20 @@ namespace i_Fetch
                 {
                     Console.WriteLine(ex.Message);
                 }
+                try
+                {
+                    thAutoUpdate.Resume();
+                }
+                catch
+                {
+                }
+                try
+                {
+                    thForceUpdate.Resume();
+                }
+                catch
+                {
+                }
             }
         }
 
@@ -573,7 +587,7 @@ namespace i_Fetch
             DataView vw = null;
             try
             {
-                vw = new DataView(dsChannel.Tables[3]);
+                vw = new DataView(dsChannel.Tables[strSearchString == "" ? 3 : 0]);
 
                 ReportRecord record = axReportControliFetch.SelectedRows[0].Record;
                 vw.RowFilter = "title='" + ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())
