@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Threading;
 using System.Xml;
 using i_Fetch;
 using Xunit;
@@ -30,6 +32,25 @@ namespace iFetch.Tests
             Assert.NotNull(prefs.SelectSingleNode("//settings"));
             string log = File.ReadAllText(Path.Combine(root, "Misc", "i-fetch_log.txt"));
             Assert.Contains("Application Start", log);
+        }
+
+        [Fact]
+        public void ASessionLogOlderThanTenDaysIsPostedToTheSetAddressAndStartedAnew()
+        {
+            string root = TestData.NewRoot();
+            string log = Path.Combine(root, "Misc", "i-fetch_log.txt");
+            File.WriteAllText(log, DateTime.Now.AddDays(-11).ToString() + "\r\nApplication Start : old session\r\n", Encoding.Unicode);
+            using (FeedServer server = new FeedServer(18731))  // the logUploadUrl of the tests' App.config
+            {
+                new ClassLog().FnWriteAppStart();
+                for (int i = 0; i < 50 && server.Posts.Count == 0; i++)
+                    Thread.Sleep(100);
+                Assert.Single(server.Posts);
+                Assert.Contains("old session", server.Posts[0]);
+            }
+            string[] lines = File.ReadAllLines(log);
+            Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(lines[0]).Date);
+            Assert.DoesNotContain("old session", string.Join("\n", lines));
         }
     }
 }
