@@ -388,14 +388,14 @@ namespace i_Fetch
                                     bool booRead = Convert.ToBoolean(objXmlElement.InnerText);
                                     // this boolean is to check for hiding read of flagged
                                     booHideRead = booRead;
-                                    this.axCommandBarsToolBar[2].Controls[7].Checked = booRead;
+                                    this.axCommandBarsToolBar[2].Controls[8].Checked = booRead;
                                     if (booRead)
                                     {
-                                        this.axCommandBarsToolBar[2].Controls[7].TooltipText = "Show read articles";
+                                        this.axCommandBarsToolBar[2].Controls[8].TooltipText = "Show read articles";
                                     }
                                     else
                                     {
-                                        this.axCommandBarsToolBar[2].Controls[7].TooltipText = "Hide read articles";
+                                        this.axCommandBarsToolBar[2].Controls[8].TooltipText = "Hide read articles";
                                     }
                                 }
                                 catch
@@ -408,14 +408,14 @@ namespace i_Fetch
                                     bool booHide = Convert.ToBoolean(objXmlElement.InnerText);
                                     // this boolean is to check for hiding read of flagged
                                     booHideUnFlagged = booHide;
-                                    this.axCommandBarsToolBar[2].Controls[8].Checked = booHide;
+                                    this.axCommandBarsToolBar[2].Controls[9].Checked = booHide;
                                     if (booHide)
                                     {
-                                        this.axCommandBarsToolBar[2].Controls[8].TooltipText = "Show unflagged articles";
+                                        this.axCommandBarsToolBar[2].Controls[9].TooltipText = "Show unflagged articles";
                                     }
                                     else
                                     {
-                                        this.axCommandBarsToolBar[2].Controls[8].TooltipText = "Hide unflagged articles";
+                                        this.axCommandBarsToolBar[2].Controls[9].TooltipText = "Hide unflagged articles";
                                     }
                                 }
                                 catch
@@ -602,6 +602,7 @@ namespace i_Fetch
                     panelTreeFilter.Dock = DockStyle.Left;
                     panelTreeFilter.Width = 400;
                     splitterHori.Dock = DockStyle.Left;
+                    splitterHori.Width = 4;
                     panelIE.Dock = DockStyle.Fill;
 
                     if (booMaxBrowser)

@@ -108,6 +108,7 @@ namespace i_Fetch
                         else {panelTreeFilter.Dock = DockStyle.Fill;}
                         
                         splitterHori.Dock = DockStyle.Left;
+                        splitterHori.Width = 4;
                         panelIE.Dock = DockStyle.Fill;
                         FnAdjustWhenRight(splitterLeft.Left);
                     }
@@ -121,6 +122,7 @@ namespace i_Fetch
                         else { panelTreeFilter.Dock = DockStyle.Fill; }
 
                         splitterHori.Dock = DockStyle.Top;
+                        splitterHori.Height = 4;
                         panelIE.Dock = DockStyle.Fill;
                         FnAdjustWhenBottom(splitterLeft.Left);
                     
@@ -164,13 +166,13 @@ namespace i_Fetch
                     e.control.Checked = !e.control.Checked;
                     booHideRead = e.control.Checked;
                     FnHideUnflaggedRead();
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[7] as CommandBarControl).Checked = booHideRead;
+                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[8] as CommandBarControl).Checked = booHideRead;
                     break;
                 case ID.VIEW_HIDEUNFLAGGED:
                     e.control.Checked = !e.control.Checked;
                     booHideUnFlagged = e.control.Checked;
                     FnHideUnflaggedRead();
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[8] as CommandBarControl).Checked = booHideUnFlagged;
+                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[9] as CommandBarControl).Checked = booHideUnFlagged;
                     break;
                 case ID.VIEW_COLUMNS_READ:
                     ClassVarColumns.booRead = !ClassVarColumns.booRead;

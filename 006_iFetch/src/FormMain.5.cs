@@ -62,7 +62,7 @@ namespace i_Fetch
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Checked = booHideRead;
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[7]).Checked = booHideUnFlagged;
 
-                    CommandBarPopup barPopupColumn = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[8];
+                    CommandBarPopup barPopupColumn = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[10];
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[1]).Checked = ClassVarColumns.booRead;
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[2]).Checked = ClassVarColumns.booPublished;
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[3]).Checked = ClassVarColumns.booFlagged;
@@ -293,7 +293,7 @@ namespace i_Fetch
                     if (booAddEdit)
                         tpgArchive.Items.Add(-1, frmArchive.textBoxArchive.Text.Trim(), XTPTaskPanelItemType.xtpTaskItemTypeLink, (short)6);
                     else
-                        tpgArchive.Items[intArchiveIndex].Caption = frmArchive.textBoxArchive.Text.Trim();
+                        tpgArchive.Items[intArchiveIndex].Caption = strArchiveName = frmArchive.textBoxArchive.Text.Trim();
                 }
             }
             catch (Exception ex)
@@ -373,7 +373,7 @@ namespace i_Fetch
                         Console.WriteLine("Could not delete the channel favicon");
                     }
 
-                    tpgChannel.Items[intChannelIndex].Remove();
+                    FnPopulateChannels(false);
                     FnClearControl();
 
                     strChannelName = "";

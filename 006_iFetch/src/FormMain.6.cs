@@ -144,9 +144,13 @@ namespace i_Fetch
 		
 				#region RemoveRowsFromReport
 
-					for (int i = 0; i < axReportControliFetch.SelectedRows.Count; i++)
+					ReportRow[] arrSelected = new ReportRow[axReportControliFetch.SelectedRows.Count];
+					for (int i = 0; i < arrSelected.Length; i++)
+						arrSelected[i] = axReportControliFetch.SelectedRows[i];
+
+					for (int i = 0; i < arrSelected.Length; i++)
 					{
-						myRecord = axReportControliFetch.SelectedRows[i].Record;
+						myRecord = arrSelected[i].Record;
 			
 						myNode = myDoc.SelectSingleNode("//channel//item[title='" + ClassFileName.FnRemoveSingleCode(myRecord[3].Value.ToString())
 							+ "' and link='" + myRecord.Tag + "']");
@@ -155,8 +159,8 @@ namespace i_Fetch
 						{
 							myDoc.DocumentElement.FirstChild.RemoveChild(myNode);
 
-								int intIndex = axReportControliFetch.SelectedRows[0].Index;
-								axReportControliFetch.Records.RemoveAt(axReportControliFetch.SelectedRows[i].Record.Index);
+								int intIndex = arrSelected[0].Index;
+								axReportControliFetch.Records.RemoveAt(myRecord.Index);
 								intTotalDisplayedArticles--;
 						
 								FnNavigate("about:blank");
@@ -255,7 +259,7 @@ namespace i_Fetch
 
 				string FnSearchRSSReturn = classAutoDiscover.FnSearchRSS();
 
-				FnProcessFeeds(FnSearchRSSReturn,strUrl);
+				Invoke(new Action<string, string>(FnProcessFeeds), FnSearchRSSReturn, strUrl);
 
 			}
 			catch(Exception ex)

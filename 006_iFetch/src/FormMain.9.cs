@@ -200,6 +200,7 @@ namespace i_Fetch
 					progressBariFetch.Visible = false;
 				}
 
+				this.strChannelName = this.strWatchName = this.strArchiveName = "";
 				FnTreeListPopulate(dsChannel.Tables[0].DefaultView,null);
 
 				FnGenerateHtmlPage(dsChannel.Tables[0].DefaultView);
@@ -553,6 +554,7 @@ namespace i_Fetch
 				{
 					((XtremeSuiteControls.TaskPanelGroupItem)((XtremeSuiteControls.TaskPanelGroupItems)tpgChannel.Items)[intChannelIndex]).Caption = formProperties.strChannelName;
 					((XtremeSuiteControls.TaskPanelGroupItem)((XtremeSuiteControls.TaskPanelGroupItems)tpgChannel.Items)[intChannelIndex]).Tag = formProperties.strUrl;
+					this.strChannelName = formProperties.strChannelName;
 
 					((ClassInterval) arrListInterval[intChannelIndex-1]).GetChannelTitle = formProperties.strChannelName;
 					((ClassInterval) arrListInterval[intChannelIndex-1]).GetInterval = Convert.ToInt32(formProperties.comboBoxInterval.Text);
