@@ -30,6 +30,7 @@ namespace i_Fetch
                 //write head part
                 xmlWriter.WriteStartElement("head");
                 xmlWriter.WriteEndElement();
+                xmlWriter.WriteStartElement("body");
 
                 string[] strGroupPaths = Directory.GetDirectories(ClassInit.strGroupPath);
                 for(int i=0; i < strGroupPaths.Length; i++)
@@ -76,6 +77,7 @@ namespace i_Fetch
                 }
 
                 strGroupPaths = null;
+                xmlWriter.WriteEndElement();
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteEndDocument();

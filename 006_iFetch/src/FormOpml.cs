@@ -463,15 +463,16 @@ namespace i_Fetch
 							if(objChannel.Attributes.Count>1 && objChannel.Attributes["xmlUrl"]!=null)
 							{
 								System.Windows.Forms.ListViewItem listViewItem1=new ListViewItem();
-								listViewItem1.Text=objChannel.Attributes["title"].Value;
+								listViewItem1.Text=(objChannel.Attributes["title"]??objChannel.Attributes["text"]).Value;
 								listViewItem1.SubItems.Add("");
-								// A channel nested in a titled outline takes that title as its
-								// group. For example, Blog inside Tech shows as Blog | Tech. A
+								// A channel nested in a titled outline takes that title (or text) as
+								// its group. For example, Blog inside Tech shows as Blog | Tech. A
 								// channel under body falls back to the head title.
-								if(objChannel.ParentNode.Attributes["title"]==null)
+								XmlAttribute objGroup=objChannel.ParentNode.Attributes["title"]??objChannel.ParentNode.Attributes["text"];
+								if(objGroup==null)
 									listViewItem1.SubItems[1].Text=strFolderName;
 								else
-									listViewItem1.SubItems[1].Text=objChannel.ParentNode.Attributes["title"].Value;
+									listViewItem1.SubItems[1].Text=objGroup.Value;
 								listViewItem1.SubItems.Add(objChannel.Attributes["xmlUrl"].Value);
 								listViewResult.Items.Add(listViewItem1);
 							}
