@@ -144,11 +144,12 @@ namespace StandIns
             state = s;
         }
 
-        /// <summary>Runs window work on the control's thread without waiting for it.</summary>
+        /// <summary>Runs window work on the control's thread (the form's while hidden) without waiting for it.</summary>
         private void Post(MethodInvoker action)
         {
-            if (IsHandleCreated && InvokeRequired)
-                BeginInvoke(action);
+            Control ui = IsHandleCreated ? this : TopLevelControl;
+            if (ui != null && ui.IsHandleCreated && ui.InvokeRequired)
+                ui.BeginInvoke(action);
             else
                 action();
         }

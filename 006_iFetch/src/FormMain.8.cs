@@ -32,7 +32,7 @@ namespace i_Fetch
 						case "Watches":
 							strCompareString = strWatchName;
 							break;
-						case "Archives":
+						case "My Archives":
 							strCompareString = strArchiveName;
 							break;
 					}
@@ -229,7 +229,7 @@ namespace i_Fetch
 
 			string[] strArrFeeds = strResult.Split(cSeperator);
 
-			if (!strUrl.StartsWith("http:"))
+			if (!strUrl.StartsWith("http:") && !strUrl.StartsWith("https:"))
 			{
 				strUrl = "http://" + strUrl;
 			}
@@ -249,18 +249,8 @@ namespace i_Fetch
 					}
 					else
 					{
-
-						if (!strUrl.EndsWith("/"))
-						{
-							strArrFeeds[i] = strArrFeeds[i].Insert(0, strUrl + "/");
-						}
-						else
-						{
-							strArrFeeds[i] = strArrFeeds[i].Insert(0, strUrl);
-						}
-
+						strArrFeeds[i] = new Uri(new Uri(strUrl), strArrFeeds[i]).AbsoluteUri;
 						FnAddToMenu(strArrFeeds[i], ref booModified);
-						booModified = true;
 					}
 
 
@@ -747,7 +737,7 @@ namespace i_Fetch
 					}
 					else
 					{
-						panelTreeFilter.Dock = DockStyle.Right;
+						panelTreeFilter.Dock = DockStyle.Left;
 						FnAdjustWhenRight(splitterLeft.Left);
 					}
 				}
