@@ -50,7 +50,7 @@ namespace i_Fetch
 						System.IO.DirectoryInfo filDir = new DirectoryInfo(strDirPath[i]);
 						
 						// To ignore the active group from adding in the list
-						if(ClassFileName.FnDecryptFileName(FormMain.strGroupName) != ClassFileName.FnEncryptFileName(filDir.Name))
+						if(FormMain.strGroupName != ClassFileName.FnDecryptFileName(filDir.Name))
 						{
 							list.Text = ClassFileName.FnDecryptFileName(filDir.Name);
 							// Index 0 refers to imageListCopyMove, which the designer code assigns

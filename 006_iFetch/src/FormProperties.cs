@@ -395,9 +395,9 @@ namespace i_Fetch {
 			// Check if the channel name or link url already exist 
 			if(strUrl!=textBoxURL.Text || strChannelName!=textBoxChannel.Text.Trim()){
 				// The duplicate check runs only when the title or address changed. It matches a
-				// node that has both the new title and the new link.
+				// node that has both the new title and the new address.
 				try{
-					XmlNode xNode =xDoc.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(textBoxChannel.Text.Trim()) + "' and link=" + FnXPathLiteral(textBoxURL.Text) + "]");
+					XmlNode xNode =xDoc.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(textBoxChannel.Text.Trim()) + "' and articleUrl=" + FnXPathLiteral(textBoxURL.Text) + "]");
 					if(xNode!=null){
 						MessageBox.Show("Channel Name or link url already exist ! ","i-Fetch",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						return;

@@ -238,6 +238,14 @@ namespace i_Fetch
 				progressBar.Value++;
 				progressBar.Refresh();
 			}
+			// An article that two channels hold (e.g. a copied channel) is kept once, as the update's watch filter keeps it.
+			XmlNodeList xItems = xWatch.SelectNodes("//channel/item");
+			System.Collections.Hashtable htSeen = new System.Collections.Hashtable();
+			for (int i = 0; i < xItems.Count; i++)
+				if (htSeen.ContainsKey(xItems[i]["title"].InnerText + "\n" + xItems[i]["link"].InnerText))
+					xItems[i].ParentNode.RemoveChild(xItems[i]);
+				else
+					htSeen.Add(xItems[i]["title"].InnerText + "\n" + xItems[i]["link"].InnerText, null);
 			xWatch.Save(strPath);
 			progressBar.Visible = false;
 		}
