@@ -283,13 +283,15 @@ namespace iFetch.Tests
         }
 
         [Fact]
-        public void MinimisingHidesTheWindowToTheTray()
+        public void MinimisingHidesTheWindowToTheTrayAndRestoreShowsIt()
         {
             TestData.NewRoot();
             Run(main =>
             {
                 Minimise(main);
                 Assert.True(!main.Visible && F<JCMLib.NotifyIconEx>(main, "notifyIconiFetch").Visible);
+                F<MenuItem>(main, "menuItemRestore").PerformClick();
+                Assert.True(main.Visible && !F<JCMLib.NotifyIconEx>(main, "notifyIconiFetch").Visible);
             });
         }
 

@@ -667,9 +667,12 @@ namespace i_Fetch
 
 		private void menuItemRestore_Click(object sender, System.EventArgs e)
 		{
+			// Shown again the window can still report Minimized (Mono): FormMain_Resize must not hide it then.
+			this.Resize -= new System.EventHandler(this.FormMain_Resize);
 			this.Visible = true;
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Activate();
+			this.Resize += new System.EventHandler(this.FormMain_Resize);
 
 			if (ClassOptions.strSystemTrayApp == "a")
 			{
