@@ -43,6 +43,10 @@ namespace iFetch.Tests
                     start.Stop();
                     try { body(main); }
                     catch (Exception ex) { error = ex; }
+                    // an update still running would write on after the window closed, over what the test reads and into the next test
+                    for (DateTime end = DateTime.Now.AddSeconds(20); DateTime.Now < end && !new[] { "thAutoUpdate", "thForceUpdate" }.All(t =>
+                        (((Thread)Field(main, t)).ThreadState & (ThreadState.Stopped | ThreadState.Unstarted)) != 0); Thread.Sleep(20))
+                        Application.DoEvents();
                     dialogs.Stop();
                     // FnExitApplication ends with Environment.Exit, which would end the test host too
                     main.Closing -= (System.ComponentModel.CancelEventHandler)Delegate.CreateDelegate(
