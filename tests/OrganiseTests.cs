@@ -173,6 +173,9 @@ namespace iFetch.Tests
                 Answer(f =>
                 {
                     Find<TextBox>(f, "textBoxChannel").Text = "Alpha";
+                    Find<TextBox>(f, "textBoxURL").Text = "http://127.0.0.1:1/c.xml";
+                    f.AcceptButton.PerformClick();
+                    Find<TextBox>(f, "textBoxChannel").Text = "Gamma";
                     Find<TextBox>(f, "textBoxURL").Text = "http://127.0.0.1:1/a.xml";
                     f.AcceptButton.PerformClick();
                     Find<TextBox>(f, "textBoxChannel").Text = "Beta Two";
@@ -182,6 +185,7 @@ namespace iFetch.Tests
                     Find<TextBox>(f, "textBoxArticles").Text = "50";
                     f.AcceptButton.PerformClick();
                 });
+                AnswerMessage(DialogResult.OK, messages);
                 AnswerMessage(DialogResult.OK, messages);
                 Execute(main, Main, ID.EDIT_CHANNELPROP);
                 Assert.Equal(new[] { "Alpha", "Beta Two" }, Pane(main, "tpgChannel"));
@@ -196,6 +200,7 @@ namespace iFetch.Tests
                 Execute(main, Main, ID.EDIT_DELETE_CHANNEL);
             });
             Assert.Contains("already exist", messages[0]);
+            Assert.Contains("already exist", messages[1]);
             Assert.Equal("Alpha", Titles(group + "\\summary.xml", "//channel/title"));
             Assert.Equal(new[] { "Alpha.ifh" }, Directory.GetFiles(Disk(group), "*.ifh").Select(Path.GetFileName));
         }
@@ -206,6 +211,8 @@ namespace iFetch.Tests
             TestData.NewRoot();
             string source = Group("Dev: Tools", new[] { "a" }, "Alpha", "http://127.0.0.1:1/a.xml", "180");
             string copy = TestData.NewGroup("News"), move = TestData.NewGroup("Old");
+            string same = Group("Same", new[] { "b" }, "Alpha", "http://127.0.0.1:1/other.xml", "180");
+            List<string> messages = new List<string>();
             Run(main =>
             {
                 Choose(main, "Dev: Tools");
@@ -214,11 +221,17 @@ namespace iFetch.Tests
                 {
                     ListView list = Find<ListView>(f, "listViewGroup");
                     offered = list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+                    list.Items.Cast<ListViewItem>().First(i => i.Text == "Same").Selected = true;
+                    f.AcceptButton.PerformClick();
+                    list.SelectedItems.Clear();
                     list.Items.Cast<ListViewItem>().First(i => i.Text == "News").Selected = true;
                     f.AcceptButton.PerformClick();
                 });
+                AnswerMessage(DialogResult.OK, messages);
                 Assert.Equal("4,73,251,36,29,35", RightClick(main, "Alpha", 251));
-                Assert.Equal(new[] { "News", "Old" }, offered);
+                Assert.Equal(new[] { "News", "Old", "Same" }, offered);
+                Assert.Contains("already exist", messages.Single());
+                Assert.Equal("Alpha", Titles(same + "\\summary.xml", "//channel/title"));
                 Assert.Equal("Alpha", Titles(copy + "\\summary.xml", "//channel/title"));
                 Assert.Equal("a", Titles(copy + "\\Alpha.ifh"));
 

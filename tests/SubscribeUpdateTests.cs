@@ -139,6 +139,8 @@ namespace iFetch.Tests
                     Assert.Equal(new[] { "Local feed" }, Channels(main));
                     Assert.Equal(2, Rows(main));
                     Assert.Equal("2 articles added ! ", Status(main));
+                    // the new channel is on the update schedule
+                    Assert.Equal("Local feed", ((ClassInterval)Assert.Single((System.Collections.ArrayList)Field(main, "arrListInterval"))).GetChannelTitle);
                 });
             }
             Assert.Contains("Please enter", messages[0]);

@@ -255,9 +255,9 @@ namespace i_Fetch
 			try
 			{
 				xmlDocDest.Load(strDest);
-				// A channel counts as a duplicate only if both the title and the articleUrl match
-				// an existing entry.
-				XmlNode node = xmlDocDest.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(strChannelName) + "' and articleUrl='" + ClassFileName.FnRemoveSingleCode(strChannelLink) + "']");
+				// A channel counts as a duplicate if its title or its articleUrl matches an
+				// existing entry.
+				XmlNode node = xmlDocDest.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(strChannelName) + "' or articleUrl='" + ClassFileName.FnRemoveSingleCode(strChannelLink) + "']");
 
 				// If channel name or Url of source channel is same as the destination group's channel, just exit from the 
 				// function and show message to the user.

@@ -247,9 +247,7 @@ namespace i_Fetch
                 {
                     statusBarPanelConnect.Text = frmChannel.intRecordAdded + " articles added ! ";
 
-                    FnAddChannelToBar(frmChannel.textBoxChannel.Text.Trim(),
-                        (1500 + (20 * cbComboGroup.ListIndex)) + (tpgChannel.Items.Count + 1),
-                        frmChannel.textBoxURL.Text);
+                    FnPopulateChannels(false);
 
                     arrListArticlesLog.Add(new ClassArticlesLog(strGroupName, frmChannel.textBoxChannel.Text.Trim(),
                         frmChannel.intRecordAdded + " articles added ! ", DateTime.Now));

@@ -394,10 +394,10 @@ namespace i_Fetch {
 			}
 			// Check if the channel name or link url already exist 
 			if(strUrl!=textBoxURL.Text || strChannelName!=textBoxChannel.Text.Trim()){
-				// The duplicate check runs only when the title or address changed. It matches a
-				// node that has both the new title and the new address.
+				// The duplicate check runs only when the title or address changed. It matches
+				// another channel that has the new title or the new address.
 				try{
-					XmlNode xNode =xDoc.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(textBoxChannel.Text.Trim()) + "' and articleUrl=" + FnXPathLiteral(textBoxURL.Text) + "]");
+					XmlNode xNode =xDoc.SelectSingleNode("//channel[(title='" + ClassFileName.FnRemoveSingleCode(textBoxChannel.Text.Trim()) + "' or articleUrl=" + FnXPathLiteral(textBoxURL.Text) + ") and title!='" + ClassFileName.FnRemoveSingleCode(strChannelName) + "']");
 					if(xNode!=null){
 						MessageBox.Show("Channel Name or link url already exist ! ","i-Fetch",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						return;
