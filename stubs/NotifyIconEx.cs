@@ -15,6 +15,11 @@ namespace JCMLib
 
         private readonly NotifyIcon icon = new NotifyIcon();
 
+        public NotifyIconEx()
+        {
+            GC.SuppressFinalize(icon);  // the icon goes with the process: Mono's finalizer would hide it through a windowing system already shut down
+        }
+
         public string Text
         {
             get { return icon.Text; }
