@@ -40,7 +40,7 @@ namespace iFetch.Tests
                 Thread worker = new Thread(() => found = (string)search.Invoke(new ClassAutoDiscover((mshtml.HTMLDocument)browser.Document), null));
                 worker.Start();
                 worker.Join();
-                Assert.Equal("http://127.0.0.1/news.xml" + Environment.NewLine, found);
+                Assert.Equal("http://127.0.0.1/News.xml" + Environment.NewLine, found);
                 Assert.Equal(page, browser.LocationURL);
             }
             Directory.Delete(dir, true);

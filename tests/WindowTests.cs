@@ -186,7 +186,7 @@ namespace iFetch.Tests
             using (FeedServer server = new FeedServer())
             {
                 string page = server.BaseUrl + "/dir/page.html";
-                server.Pages["/dir/page.html"] = "<html><head>\n<link rel=\"alternate\" type=\"application/rss+xml\" href=\"feeds/rss.xml\">\n" +
+                server.Pages["/dir/page.html"] = "<html><head>\n<link rel=\"alternate\" type=\"application/rss+xml\" href=\"Feeds/Garden.xml\">\n" +
                     "<link rel=\"alternate\" type=\"application/atom+xml\" href=\"/atom.xml\">\n" +
                     "<link rel=\"alternate\" type=\"application/rss+xml\" href=\"https://127.0.0.1/secure.xml\">\n</head><body>Feeds</body></html>";
                 Run(main =>
@@ -196,7 +196,7 @@ namespace iFetch.Tests
                     F<XtremeCommandBars.CommandBarComboBox>(main, "cbComboAddress").Text = page;
                     Execute(main, IE, ID.ADDRESS_BAR);
                     Until(() => found.MenuItems.Count == 5);
-                    Assert.Equal(new[] { server.BaseUrl + "/dir/feeds/rss.xml", server.BaseUrl + "/atom.xml", "https://127.0.0.1/secure.xml" },
+                    Assert.Equal(new[] { server.BaseUrl + "/dir/Feeds/Garden.xml", server.BaseUrl + "/atom.xml", "https://127.0.0.1/secure.xml" },
                         found.MenuItems.Cast<MenuItem>().Skip(2).Select(m => m.Text));
                     var picture = F<PictureBox>(main, "pictureBoxAutoDiscover");
                     Assert.True(picture.Visible && !picture.InvokeRequired);

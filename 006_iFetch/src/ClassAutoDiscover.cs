@@ -42,21 +42,21 @@ namespace i_Fetch
 			{
 				for(j=0;j<arLine.Length;j++)
 				{
-					strLine=arLine[j].ToLower();
+					strLine=arLine[j];
 					while(strLine!="")
 					{
-						if(strLine.IndexOf("application/rss+xml")!=-1||strLine.IndexOf("application/atom+xml")!=-1||strLine.IndexOf("application/rdf+xml")!=-1)
+						if(strLine.IndexOf("application/rss+xml",StringComparison.OrdinalIgnoreCase)!=-1||strLine.IndexOf("application/atom+xml",StringComparison.OrdinalIgnoreCase)!=-1||strLine.IndexOf("application/rdf+xml",StringComparison.OrdinalIgnoreCase)!=-1)
 						{
 							strTempFeed=strLine.Replace("\\"," ");
 							try
 							{
-								intLastPos=strTempFeed.IndexOf("application/");
+								intLastPos=strTempFeed.IndexOf("application/",StringComparison.OrdinalIgnoreCase);
 								strls=strTempFeed.Substring(0,intLastPos);
 
-								intStrPos=strls.LastIndexOf("<link");
+								intStrPos=strls.LastIndexOf("<link",StringComparison.OrdinalIgnoreCase);
 								strFeedUrl=strTempFeed.Substring(intStrPos,strTempFeed.Length-intStrPos);
 
-								sF=strFeedUrl.IndexOf("href=");
+								sF=strFeedUrl.IndexOf("href=",StringComparison.OrdinalIgnoreCase);
 								if(sF!=-1)
 								{
 									count=strFeedUrl.IndexOf("\"",sF);
