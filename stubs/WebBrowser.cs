@@ -269,6 +269,8 @@ namespace StandIns
 
         public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
         {
+            if (URL != Home && !URL.Contains("://") && !File.Exists(URL))
+                URL = "http://" + URL;  // no scheme and no such file: a web address, as IE takes it
             history.RemoveRange(current + 1, history.Count - current - 1);
             history.Add(URL);
             Load(++current);

@@ -149,7 +149,7 @@ namespace iFetch.Tests
                     Assert.Contains(a, status.Text);
                     shows(a);
                     Assert.Equal("", status.Text);
-                    address.Text = b;
+                    address.Text = b.Substring("http://".Length);  // typed without a scheme: a web address all the same
                     Execute(main, IE, ID.GOIE);
                     shows(b);
                     Menu(main, "&Browser", "Back");
