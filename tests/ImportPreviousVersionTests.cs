@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using i_Fetch;
@@ -59,7 +60,10 @@ namespace iFetch.Tests
             string bad = OldVersion("bad");
             File.WriteAllText(bad + "/i-fetch.mdb", "Not a database: just text that is long enough to be read as a database header.");
             string good = OldVersion("good");
-            MakeDatabase(good + "/i-fetch.mdb");
+            FeedServer server = new FeedServer();
+            server.Pages["/daily.xml"] = TestData.Rss("Daily", server.BaseUrl, "Fresh").Replace("Test feed</description>", "Test feed</description><pubDate>"
+                + DateTime.Now.ToString("R") + "</pubDate>");
+            MakeDatabase(good + "/i-fetch.mdb", server.BaseUrl + "/daily.xml");
             int reported = 0;
 
             Run(main => Import(main, bad + "/iFetch.exe", f => { reported++; f.DialogResult = DialogResult.OK; }));
@@ -71,14 +75,23 @@ namespace iFetch.Tests
                 Import(main, good + "/iFetch.exe");
                 Assert.Equal(2, ((XtremeCommandBars.ICommandBarComboBox)Field(main, "cbComboGroup")).ListCount);
                 Assert.Equal(1, ((XtremeSuiteControls.ITaskPanelGroup)Field(main, "tpgWatch")).Items.Count);
+                // choosing the group updates its channels that were never updated (the harness waits for the update)
+                ToolStripComboBox combo = ((Control)((AxXtremeCommandBars.AxCommandBars)Field(main, "axCommandBarsGroup")).GetOcx()).Controls.OfType<ToolStrip>()
+                    .SelectMany(t => t.Items.OfType<ToolStripComboBox>()).First();
+                combo.SelectedIndex = combo.Items.IndexOf("News");
             });
+            server.Dispose();
 
             Assert.Equal(new[] { "Empty", "News" }, Names(Directory.GetDirectories(Path.Combine(root, "Groups"))));
             XmlDocument daily = Load("Groups", "News", "Daily.ifh");
-            Assert.Equal(3, daily.SelectNodes("//item").Count);
+            Assert.Equal(4, daily.SelectNodes("//item").Count);
+            Assert.NotNull(daily.SelectSingleNode("//item[title='Fresh']"));
             Assert.Equal("1", daily.SelectSingleNode("//item[title='RSS grows']/status/@flag").Value);
             Assert.Equal("1", daily.SelectSingleNode("//item[title='Weather']/status/@read").Value);
-            Assert.Equal("http://127.0.0.1/daily.xml", Load("Groups", "News", "summary.xml").SelectSingleNode("//channel[title='Daily']/articleUrl").InnerText);
+            XmlNode entry = Load("Groups", "News", "summary.xml").SelectSingleNode("//channel[title='Daily']");
+            Assert.Equal(server.BaseUrl + "/daily.xml", entry["articleUrl"].InnerText);
+            Assert.Equal("30", entry["autoPurge"].GetAttribute("maxArticles"));
+            Assert.NotEqual("", entry["lastModified"].InnerText);
             Assert.Equal("Weather", Load("Archives", "Keep.ifh").SelectSingleNode("//item/title").InnerText);
             Assert.Equal("rss'news", Load("Watches", "summary.xml").SelectSingleNode("//channel[title='Hot']/keywords").InnerText);
             Assert.Equal(2, Load("Watches", "Hot.ifh").SelectNodes("//item").Count);
@@ -119,7 +132,7 @@ namespace iFetch.Tests
             return dir;
         }
 
-        static void MakeDatabase(string path)
+        static void MakeDatabase(string path, string feed)
         {
             Type sqlite = Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite, Version=4.0.0.0, Culture=neutral, PublicKeyToken=0738eb9f132ed756", true);
             using (DbConnection con = (DbConnection)Activator.CreateInstance(sqlite, "Data Source=" + path))
@@ -131,6 +144,15 @@ namespace iFetch.Tests
                         cmd.CommandText = sql;
                         cmd.ExecuteNonQuery();
                     }
+                using (DbCommand cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "update rss_category_item set url = @url";
+                    DbParameter url = cmd.CreateParameter();
+                    url.ParameterName = "@url";
+                    url.Value = feed;
+                    cmd.Parameters.Add(url);
+                    cmd.ExecuteNonQuery();
+                }
             }
         }
 

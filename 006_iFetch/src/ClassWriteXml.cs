@@ -382,7 +382,7 @@ namespace i_Fetch
 			xnChannelNode.AppendChild(xnChildNode);
 			xnChildNode = xDoc.CreateElement("autoPurge");
 			xmlAttrib = xDoc.CreateAttribute("maxArticles");
-			xmlAttrib.Value = ClassOptions.MaxArticles.ToString();
+			xmlAttrib.Value = intMaxArticles.ToString();
 			xnChildNode.Attributes.Append(xmlAttrib);
 			xnChannelNode.AppendChild(xnChildNode);
 

@@ -500,7 +500,9 @@ namespace i_Fetch
 					{
 						intExpiry = 200;
 					}
-					objLastUpdated = myNode.ChildNodes.Item(5).InnerText;
+					// an empty date (never updated) stays null, so that the whole feed is read
+					if(myNode.ChildNodes.Item(5).InnerText != "")
+						objLastUpdated = myNode.ChildNodes.Item(5).InnerText;
 				}
 				myNode = null;
 
