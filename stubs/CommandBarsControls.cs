@@ -5,13 +5,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Cb = XtremeCommandBars;
 
 namespace StandIns
 {
-    public class CommandBar : Cb.CommandBar
+    public class CommandBar : Cb.CommandBar, IMessageFilter
     {
         internal readonly CommandBars Owner;
         internal readonly ToolStrip Strip;
@@ -51,12 +52,36 @@ namespace StandIns
             Owner.RaiseInitCommandsPopup(this);
             UpdateItems();
             menu.Show(Cursor.Position);
+            Application.AddMessageFilter(this);
             while (menu.Visible)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
+            Application.RemoveMessageFilter(this);
             return Owner.LastId;
+        }
+
+        /// <summary>
+        /// While ShowPopup waits, as the main message loop does for an open menu (DoEvents does not): keys go to the
+        /// innermost open menu, and a mouse press outside the menus closes them.
+        /// </summary>
+        bool IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            ToolStripDropDown open = (ToolStripDropDown)Strip;
+            if (!open.Visible)
+                return false;  // a dialog the chosen command opens has the keys
+            for (ToolStripMenuItem sub; (sub = open.Items.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.HasDropDownItems && i.DropDown.Visible)) != null; )
+                open = sub.DropDown;
+            if (m.Msg >= 0x100 && m.Msg <= 0x106)
+            {
+                m.HWnd = open.Handle;
+                open.PreProcessControlMessage(ref m);
+                return true;
+            }
+            if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !(Control.FromHandle(m.HWnd) is ToolStripDropDown))
+                ((ToolStripDropDown)Strip).Close(ToolStripDropDownCloseReason.AppClicked);
+            return false;
         }
 
         internal void Rebuild()
