@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -126,6 +127,48 @@ namespace iFetch.Tests
             Click(Grid(main), title == null ? new Point(400, 5) : At(main, title), title == null ? MouseButtons.Left : MouseButtons.Right);
         }
 
+        [DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(string name);
+        [DllImport("libX11.so.6")] static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
+        [DllImport("libXtst.so.6")] static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, ulong delay);
+        [DllImport("libX11.so.6")] static extern byte XKeysymToKeycode(IntPtr display, ulong keysym);
+
+        // Input through the X server, as a user's mouse and keyboard give it.
+        static void X(Action<IntPtr> input)
+        {
+            IntPtr x = XOpenDisplay(null);
+            input(x);
+            XCloseDisplay(x);
+        }
+
+        // A click of the X pointer (button 1 left, 3 right) at a point of the screen.
+        static void XClick(Point p, uint button) => X(x =>
+        {
+            XTestFakeMotionEvent(x, -1, p.X, p.Y, 0);
+            XTestFakeButtonEvent(x, button, true, 0);
+            XTestFakeButtonEvent(x, button, false, 0);
+        });
+
+        // Right-clicks the row with the X pointer; once its menu is up, acts on it. True when the act closed the menu.
+        static bool XPopup(FormMain main, string title, Action<ToolStripDropDown> act)
+        {
+            ToolStripDropDown menu = (ToolStripDropDown)Field(Field(main, "cbPopUpArticles"), "Strip");
+            int up = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+            t.Tick += delegate
+            {
+                if (menu.Visible && ++up == 3)
+                    act(menu);
+                else if (up == 30)
+                    menu.Close();
+            };
+            XClick(Grid(main).PointToScreen(At(main, title)), 3);
+            Until(() => up >= 3 && !menu.Visible);
+            t.Dispose();
+            return up < 30;
+        }
+
         // Opens a menu as a user does (its InitCommandsPopup runs) and closes it.
         static void OpenMenu(FormMain main, string caption)
         {
@@ -199,6 +242,29 @@ namespace iFetch.Tests
                 Execute(main, Main, ID.EDIT_MARKREADUNREAD_CHANNELUNREAD);
                 Assert.Equal("Gamma mono:01 Beta:01 Alpha mono:01", Items(Local));
                 Assert.All((ReportGridRecords)Grid(main).Records, r => Assert.True(r[3].Bold && r[2].Icon == 1));
+            });
+        }
+
+        [Fact]
+        public void TheArticleMenuTakesTheFirstClickAndEscapeClosesIt()
+        {
+            Setup();
+            Run(main =>
+            {
+                Open(main, "Local");
+                Assert.True(XPopup(main, "Alpha mono", menu =>
+                {
+                    Rectangle item = menu.Items.Cast<ToolStripItem>().First(i => i.Text == "Toggle Article Flag").Bounds;
+                    XClick(menu.PointToScreen(item.Location + new Size(item.Width / 2, item.Height / 2)), 1);
+                }));
+                Assert.Equal(255u, Row(main, "Alpha mono").Record[3].ForeColor);
+                Until(() => Items(Local) == "Gamma mono:00 Beta:11 Alpha mono:11");
+                Assert.True(XPopup(main, "Gamma mono", menu => X(x =>
+                {
+                    XTestFakeKeyEvent(x, XKeysymToKeycode(x, 0xff1b), true, 0);  // Escape
+                    XTestFakeKeyEvent(x, XKeysymToKeycode(x, 0xff1b), false, 0);
+                })));
+                Until(() => Items(Local) == "Gamma mono:10 Beta:11 Alpha mono:11");
             });
         }
 
