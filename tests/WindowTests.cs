@@ -128,6 +128,26 @@ namespace iFetch.Tests
         }
 
         [Fact]
+        public void RestartShowsThePaneSizesThatWereSaved()
+        {
+            TestData.NewRoot();
+            Func<FormMain, string> sizes = main => F<Control>(main, "panelLeft").Width + "|" + F<Control>(main, "panelTreeFilter").Width;
+            Func<string> saved = () => Pref("//settings/taskpanelwidth") + "|" + Pref("//settings/reportpanelwidth");
+            Run(main =>
+            {
+                Menu(main, "&View", "Layout", "Browser At Right");
+                Call(main, "FnWriteSettingsInXml");
+            });
+            string first = saved();
+            Run(main =>
+            {
+                Assert.Equal(first, sizes(main));
+                Call(main, "FnWriteSettingsInXml");
+            });
+            Assert.Equal(first, saved());
+        }
+
+        [Fact]
         public void BrowserPaneNavigatesFromTheAddressBarAndTheBrowserMenu()
         {
             TestData.NewRoot();

@@ -183,6 +183,7 @@ namespace i_Fetch
 
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
+			FnResetSettings();
 			this.Activate();
 		}
 

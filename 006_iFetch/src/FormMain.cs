@@ -226,7 +226,6 @@ namespace i_Fetch
 
             FnInitNotifyIcon();
             FnInitOptions();
-            FnResetSettings();
             FnClearContextMenu();
             FnInitPopUpAutoDiscovery();
 
