@@ -253,6 +253,7 @@ namespace StandIns
         private volatile int listIndex;
         private string text = "";
         private bool fromCode;
+        private int width;
 
         internal CommandBarComboBox(CommandBarControls parent, int id, string caption)
             : base(parent, id, caption, new ToolStripComboBox())
@@ -270,6 +271,7 @@ namespace StandIns
                 if (e.KeyCode == Keys.Enter && DropDownListStyle)
                     Execute();
             };
+            parent.Bar.Strip.SizeChanged += delegate { Fit(Math.Max(combo.Width, width)); };
         }
 
         public string Text
@@ -286,7 +288,7 @@ namespace StandIns
 
         public int ListIndex { get { return listIndex; } set { Select(value - 1); } }
         public int ListCount { get { return combo.Items.Count; } }
-        public int Width { get { return combo.Width; } set { combo.ComboBox.Width = Math.Max(value, 40); } }
+        public int Width { get { return combo.Width; } set { Fit(width = value); } }
         public Cb.XTPComboStyle Style { get { return style; } set { style = value; Parent.Bar.Rebuild(); } }
 
         public bool DropDownListStyle
@@ -339,6 +341,23 @@ namespace StandIns
             base.Update();
             label.Text = Caption;
             label.Available = Visible;
+        }
+
+        /// <summary>
+        /// Sets the width asked for; on a bar that is shown, narrowed to the room the other items leave and kept out of
+        /// the overflow while it has room. A resized bar asks again, for the width the combo has (the form's
+        /// auto-scaling may have widened it) or, if larger, the width the app asked for last.
+        /// </summary>
+        private void Fit(int asked)
+        {
+            ToolStrip strip = Parent.Bar.Strip;
+            int room = strip.DisplayRectangle.Width - combo.Margin.Horizontal;
+            foreach (ToolStripItem item in strip.Items)
+                if (item != combo && item.Available)
+                    room -= item.Width + item.Margin.Horizontal;
+            if (strip.Visible)
+                combo.Overflow = room < 40 ? ToolStripItemOverflow.AsNeeded : ToolStripItemOverflow.Never;
+            combo.ComboBox.Width = Math.Max(strip.Visible ? Math.Min(asked, room) : asked, 40);
         }
 
         private void Select(int index)
