@@ -147,6 +147,35 @@ namespace iFetch.Tests
             Assert.Equal(first, saved());
         }
 
+        // The browser shown again after it was moved while hidden: at the right beside the list, with a thin
+        // splitter, and the address and scope combos on their bars.
+        [Fact]
+        public void BrowserMovedWhileHiddenComesBackInItsPlace()
+        {
+            TestData.NewRoot();
+            Run(main =>
+            {
+                Control list = F<Control>(main, "panelTreeFilter"), splitter = F<Control>(main, "splitterHori"), browser = F<Control>(main, "panelIE");
+                Func<string, bool> onBar = name => !((ToolStripItem)Field(F<object>(main, name), "combo")).IsOnOverflow;
+                Action movedWhileHidden = () =>
+                {
+                    Menu(main, "&View", "Layout", "Hide Browser");
+                    Menu(main, "&View", "Layout", "Browser At Right");
+                    Menu(main, "&View", "Layout", "Hide Browser");
+                    Assert.Equal(new[] { 400, 4, list.Right + 4, browser.Parent.ClientSize.Width }, new[] { list.Width, splitter.Width, browser.Left, browser.Right });
+                    Assert.True(onBar("cbComboAddress") && onBar("cbComboFilterOptions"));
+                };
+                movedWhileHidden();
+                Menu(main, "&View", "Layout", "Browser At Bottom");
+                Assert.True(onBar("cbComboAddress") && onBar("cbComboFilterOptions"));
+                movedWhileHidden();
+                Menu(main, "&View", "Layout", "Hide Browser");
+                Menu(main, "&View", "Layout", "Browser At Bottom");
+                Menu(main, "&View", "Layout", "Hide Browser");
+                Assert.Equal(new[] { 4, list.Bottom + 4 }, new[] { splitter.Height, browser.Top });
+            });
+        }
+
         [Fact]
         public void BrowserPaneNavigatesFromTheAddressBarAndTheBrowserMenu()
         {

@@ -105,7 +105,7 @@ namespace i_Fetch
                         booBrowserHori = false;
                         if (panelIE.Visible == true)
                         { panelTreeFilter.Dock = DockStyle.Left; panelTreeFilter.Width = 400; }
-                        else {panelTreeFilter.Dock = DockStyle.Fill;}
+                        else {panelTreeFilter.Dock = DockStyle.Fill; panelTreeFilter.Width = 400;}
                         
                         splitterHori.Dock = DockStyle.Left;
                         splitterHori.Width = 4;

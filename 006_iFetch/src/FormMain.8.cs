@@ -734,11 +734,13 @@ namespace i_Fetch
 					if (booBrowserHori)
 					{
 						panelTreeFilter.Dock = DockStyle.Top;
+						splitterHori.Height = 4;
 						FnAdjustWhenBottom(splitterLeft.Left);
 					}
 					else
 					{
 						panelTreeFilter.Dock = DockStyle.Left;
+						splitterHori.Width = 4;
 						FnAdjustWhenRight(splitterLeft.Left);
 					}
 				}
