@@ -183,6 +183,7 @@ namespace i_Fetch
 
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
+			FnResetSettings();
 			this.Activate();
 		}
 
@@ -733,11 +734,13 @@ namespace i_Fetch
 					if (booBrowserHori)
 					{
 						panelTreeFilter.Dock = DockStyle.Top;
+						splitterHori.Height = 4;
 						FnAdjustWhenBottom(splitterLeft.Left);
 					}
 					else
 					{
 						panelTreeFilter.Dock = DockStyle.Left;
+						splitterHori.Width = 4;
 						FnAdjustWhenRight(splitterLeft.Left);
 					}
 				}
