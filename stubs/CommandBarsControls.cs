@@ -370,8 +370,9 @@ namespace StandIns
 
         /// <summary>
         /// Sets the width asked for; on a bar that is shown, narrowed to the room the other items leave and kept out of
-        /// the overflow while it has room. A resized bar asks again, for the width the combo has (the form's
-        /// auto-scaling may have widened it) or, if larger, the width the app asked for last.
+        /// the overflow while it has room; without room it goes to the overflow at the width asked. A resized bar asks
+        /// again, for the width the combo has (the form's auto-scaling may have widened it) or, if larger, the width the
+        /// app asked for last.
         /// </summary>
         private void Fit(int asked)
         {
@@ -382,7 +383,7 @@ namespace StandIns
                     room -= item.Width + item.Margin.Horizontal;
             if (strip.Visible)
                 combo.Overflow = room < 40 ? ToolStripItemOverflow.AsNeeded : ToolStripItemOverflow.Never;
-            combo.ComboBox.Width = Math.Max(strip.Visible ? Math.Min(asked, room) : asked, 40);
+            combo.ComboBox.Width = Math.Max(strip.Visible && room >= 40 ? Math.Min(asked, room) : asked, 40);
         }
 
         private void Select(int index)

@@ -135,6 +135,12 @@ namespace iFetch.Tests
             Func<string> saved = () => Pref("//settings/taskpanelwidth") + "|" + Pref("//settings/reportpanelwidth");
             Run(main =>
             {
+                F<Control>(main, "panelTreeFilter").Height = 245;
+                Call(main, "FnWriteSettingsInXml");
+            });
+            Run(main =>
+            {
+                Assert.Equal(245, F<Control>(main, "panelTreeFilter").Height);
                 Menu(main, "&View", "Layout", "Browser At Right");
                 Call(main, "FnWriteSettingsInXml");
             });

@@ -575,6 +575,7 @@ namespace i_Fetch
 
                 if (booBrowserHori)
                 {
+                    panelTreeFilter.Height = intReportHeight;
                     if (booMaxBrowser)
                     {
                         // the whole browser is maximize
