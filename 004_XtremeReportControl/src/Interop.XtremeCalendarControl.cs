@@ -99,7 +99,7 @@ namespace XtremeReportControl
 			{
 				// The count is read before any removal; the loop stops at break right after
 				// RemoveAt, so the shifted indexes are never read.
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -162,7 +162,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -222,7 +222,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -279,7 +279,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -337,7 +337,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -394,7 +394,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -451,7 +451,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -507,7 +507,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -564,7 +564,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -620,7 +620,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -677,7 +677,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -733,7 +733,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -789,7 +789,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -846,7 +846,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -903,7 +903,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -959,7 +959,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];
@@ -1016,7 +1016,7 @@ namespace XtremeReportControl
 			System.Threading.Monitor.Enter(this);
 			try
 			{
-				int tmpCount = m_aEventSinkHelpers.Count;
+				int tmpCount = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int tmpIndex = 0; tmpIndex < tmpCount; tmpIndex++)
 				{
 					_DReportControlEvents_SinkHelper tmpSinkHelper = (_DReportControlEvents_SinkHelper) m_aEventSinkHelpers[tmpIndex];

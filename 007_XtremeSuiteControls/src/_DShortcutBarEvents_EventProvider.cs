@@ -48,7 +48,7 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 			// count is read before any removal and covers helpers of every event. For example,
 			// with one MouseUp and one SelectedChanged helper, removing MouseUp sees 2 and keeps
 			// the connection, and removing SelectedChanged later sees 1 and releases it.
-			int count = this.m_aEventSinkHelpers.Count;
+			int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
 			for (int index = 0; index < count; index++)
 			{
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -98,7 +98,7 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 	{
 		Monitor.Enter(this);
 		try{
-			int count = this.m_aEventSinkHelpers.Count;
+			int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
 			for (int index = 0; index < count; index++)
 			{
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
@@ -144,7 +144,7 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 	{
 		Monitor.Enter(this);
 		try{
-			int count = this.m_aEventSinkHelpers.Count;
+			int count = this.m_aEventSinkHelpers == null ? 0 : this.m_aEventSinkHelpers.Count;
 			for (int index = 0; index < count; index++)
 			{
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
