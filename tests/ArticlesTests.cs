@@ -182,6 +182,10 @@ namespace iFetch.Tests
         public void OpeningAChannelWatchOrArchiveFillsTheListAndThePreview()
         {
             Setup();
+            string other = ClassInit.strGroupPath + "\\News\\Other.ifh";
+            XmlDocument doc = Load(other);
+            doc.SelectSingleNode("//item/pubDate").InnerText = "soon";
+            doc.Save(other);
             Run(main =>
             {
                 Open(main, "Local");
@@ -193,6 +197,9 @@ namespace iFetch.Tests
                 Assert.EndsWith("preview.htm", Browsed(main));
                 Assert.Contains("Local feed", Preview());
                 Assert.Contains("About Gamma mono", Preview());
+                Open(main, "Other");
+                var d = Row(main, "Delta mono").Record;
+                Assert.Equal(new object[] { "soon", "cy", 1 }, new object[] { d[4].Value, d[5].Value, Field(main, "intTotalDisplayedArticles") });
                 Open(main, "Seen");
                 Assert.Equal(new[] { "Epsilon mono" }, Titles(main));
                 Assert.Contains("About Epsilon mono", Preview());

@@ -196,6 +196,18 @@ namespace iFetch.Tests
                     + entry["autoPurge"].GetAttribute("maxArticles"));
                 Assert.True(File.Exists(Disk(group + "\\Beta Two.ifh")));
 
+                // a channel whose data file is not there yet (never updated) is renamed too
+                File.Delete(Disk(group + "\\Beta Two.ifh"));
+                Answer(f =>
+                {
+                    Find<TextBox>(f, "textBoxChannel").Text = "Beta Three";
+                    f.AcceptButton.PerformClick();
+                    if (f.DialogResult != DialogResult.OK)
+                        f.Close();
+                });
+                Execute(main, Main, ID.EDIT_CHANNELPROP);
+                Assert.Equal(new[] { "Alpha", "Beta Three" }, Pane(main, "tpgChannel"));
+
                 AnswerMessage(DialogResult.Yes);
                 Execute(main, Main, ID.EDIT_DELETE_CHANNEL);
             });
@@ -235,18 +247,21 @@ namespace iFetch.Tests
                 Assert.Equal("Alpha", Titles(copy + "\\summary.xml", "//channel/title"));
                 Assert.Equal("a", Titles(copy + "\\Alpha.ifh"));
 
+                File.WriteAllText(Disk(move + "\\Alpha.ifh"), "<ifetch><channel /></ifetch>");  // left over, listed in no summary
                 Answer(f =>
                 {
                     ((FormCopyMove)f).radioButtonMove.Checked = true;
                     Find<ListView>(f, "listViewGroup").Items.Cast<ListViewItem>().First(i => i.Text == "Old").Selected = true;
                     f.AcceptButton.PerformClick();
+                    if (f.DialogResult != DialogResult.OK)
+                        f.Close();
                 });
                 RightClick(main, "Alpha", 251);
                 Assert.Empty(Pane(main, "tpgChannel"));
                 Assert.Empty((ArrayList)Field(main, "arrListInterval"));
             });
             Assert.Equal("Alpha", Titles(move + "\\summary.xml", "//channel/title"));
-            Assert.True(File.Exists(Disk(move + "\\Alpha.ifh")));
+            Assert.Equal("a", Titles(move + "\\Alpha.ifh"));
             Assert.Equal("", Titles(source + "\\summary.xml", "//channel/title"));
             Assert.False(File.Exists(Disk(source + "\\Alpha.ifh")));
         }

@@ -19,7 +19,7 @@ namespace i_Fetch
 			}
 			else if(dt.Month!=DateTime.Now.Month || dt.Year!=DateTime.Now.Year)
 			{
-				if(dt.Month+1==DateTime.Now.Month && dt.Year==DateTime.Now.Year)
+				if(dt.AddMonths(1).Month==DateTime.Now.Month && dt.AddMonths(1).Year==DateTime.Now.Year)
 				{
 					strReturn="Last Month";
 				}

@@ -345,7 +345,7 @@ namespace i_Fetch
                 }
                 else
                 {
-                    j = Convert.ToInt32(c) - 55;
+                    j = Convert.ToInt32(Char.ToUpper(c)) - 55;
                 }
                 ni += j * Convert.ToInt32(Math.Pow(16, (double)i));
                 i--;

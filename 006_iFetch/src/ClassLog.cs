@@ -67,6 +67,8 @@ namespace i_Fetch
                 }
                 finally
                 {
+                    if (fs != null)
+                        fs.Close();
                     sr = null;
                     fs = null;
                 }

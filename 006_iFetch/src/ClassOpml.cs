@@ -87,6 +87,8 @@ namespace i_Fetch
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                if (xmlWriter != null)
+                    xmlWriter.Close();
                 throw new Exception("Could not export all channel groups to Opml file");
             }
             finally

@@ -850,7 +850,7 @@ namespace i_Fetch
 
 
                 char cTempChar = '\'';
-                string[] strArr_keys = strKeywords.Split(cTempChar);//split keywords
+                string[] strArr_keys = strKeywords.Split(new char[] { cTempChar }, StringSplitOptions.RemoveEmptyEntries);//split keywords
                 string strTitleClause = "", strDescClause = "", strCompleteClause = "", strJoin = "and";
                 int i;
                 if (booAndOption == false)//if any keyword should match, then "or"

@@ -48,6 +48,7 @@ namespace i_Fetch
                 Stream poststream = webreq.GetRequestStream();
 
                 poststream.Write(postBytes, 0, postBytes.Length);
+                poststream.Close();
                 
                 HttpWebResponse webresp = (HttpWebResponse)webreq.GetResponse();
                 webresp.Close();

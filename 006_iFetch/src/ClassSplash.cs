@@ -35,7 +35,8 @@ namespace i_Fetch
                 MySplashThread.IsBackground = true;
                 MySplashThread.ApartmentState = ApartmentState.STA;
                 MySplashThread.Start();
-                while (frmSplash == null)
+                // Close invokes on the splash, so its window must exist first
+                while (frmSplash == null || (!frmSplash.IsHandleCreated && MySplashThread.IsAlive))
                 {
                     Thread.Sleep(new TimeSpan(100));
                 }

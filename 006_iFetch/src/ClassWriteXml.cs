@@ -193,7 +193,7 @@ namespace i_Fetch
 				catch(Exception epp)
 				{
 					Console.WriteLine(epp.Message);
-					return;
+					throw;
 				}
 			}
 			strTitle = ClassFileName.FnRemoveSingleCode(strTitle);
@@ -574,6 +574,8 @@ namespace i_Fetch
 			}
 			catch
 			{
+				if(xmlTxtWriter!=null)
+					xmlTxtWriter.Close();
 				throw new Exception("Could not create ifetch channel XML");
 			}
 			finally
@@ -907,6 +909,7 @@ namespace i_Fetch
 			{
 				Console.WriteLine(ee.Message);
 				xDoc= null;
+				throw new Exception("Could not delete all the articles");
 			}
 		}
 

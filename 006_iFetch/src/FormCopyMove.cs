@@ -300,9 +300,9 @@ namespace i_Fetch
 					// Check for existence of source file before copying it to the destination
 					if(File.Exists(strChannelPath))
 					{
-						// File.Copy does not overwrite, so an existing target file throws and
-						// control goes to the catch below. The summary change saved above remains.
-						File.Copy(strChannelPath,ClassInit.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(this.listViewGroup.SelectedItems[0].Text) + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ifh");
+						// A target file of that name belongs to no channel of the destination
+						// (checked above), so it is overwritten.
+						File.Copy(strChannelPath,ClassInit.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(this.listViewGroup.SelectedItems[0].Text) + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ifh",true);
 					}
 					
 					// Copy the icon for the offline channel to the destination group
@@ -320,7 +320,7 @@ namespace i_Fetch
 						{
 							Directory.CreateDirectory(strFavDest);
 						}
-						File.Copy(strFavSrc + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico",strFavDest + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico");
+						File.Copy(strFavSrc + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico",strFavDest + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico",true);
 					}
 					catch
 					{
@@ -353,8 +353,9 @@ namespace i_Fetch
 			catch(Exception ex)
 			{
 				// An exception that reaches this point, such as a failure to load the destination
-				// summary, is only logged. The dialog still closes with OK.
+				// summary, is logged and the dialog stays open, as for a failed copy above.
 				Console.WriteLine(ex.Message);
+				return;
 			}
 			// Setting DialogResult on a modal form closes it and returns OK to the caller.
 			this.DialogResult = DialogResult.OK;

@@ -198,6 +198,8 @@ namespace i_Fetch
 			}
 			catch		
 			{
+				// a folder without its summary would block the same name as a duplicate
+				try { Directory.Delete(strGrpNm, true); } catch { }
 				MessageBox.Show("Could not create a new channel group", "i-Fetch", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				return;
 			}

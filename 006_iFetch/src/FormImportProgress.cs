@@ -612,7 +612,8 @@ namespace i_Fetch
 				}
 				
 			}
-			dsItems.Dispose();
+			if(dsItems != null)
+				dsItems.Dispose();
 			dsItems = null;
 		}
 
@@ -701,7 +702,7 @@ namespace i_Fetch
 			string strSql2 = "";
 			string strSql3 = "";
 			string[] strSearch = null ;
-			strSearch = strSearchString.Split(delimiterChar) ;
+			strSearch = strSearchString.Split(delimiterChar, StringSplitOptions.RemoveEmptyEntries) ;
 			short intCount =0;
 			string strOperator = "and";
 			ArrayList alKeywords = new ArrayList();
@@ -821,16 +822,26 @@ namespace i_Fetch
 		#endregion
 
 		/// <summary>
-		/// Swaps the new store in. The live folder is deleted recursively first, because
+		/// Swaps the new store in. The live folder is first moved into the temporary tree, because
 		/// Directory.Move fails when the destination exists. Then the temporary version folder is
-		/// moved into its place and the rest of the temporary tree is removed.
+		/// moved into its place, or the live folder is moved back when that fails, and the rest of
+		/// the temporary tree, holding the old data, is removed.
 		/// </summary>
 		private void FnReplaceTempDir()
 		{
 			try
 			{
-				Directory.Delete(ClassInit.strLocalPath,true);
-				Directory.Move(strLocalPathTemp,ClassInit.strLocalPath);
+				string strOldPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Evbetix\\Temp\\Old";
+				Directory.Move(ClassInit.strLocalPath,strOldPath);
+				try
+				{
+					Directory.Move(strLocalPathTemp,ClassInit.strLocalPath);
+				}
+				catch
+				{
+					Directory.Move(strOldPath,ClassInit.strLocalPath);
+					throw;
+				}
 				Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Evbetix\\Temp",true);
 			}
 			catch
@@ -918,8 +929,9 @@ namespace i_Fetch
 			catch
 			{
 				booSuccess = false;
-				// A failed import throws away everything written to the temporary tree.
-				Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Evbetix\\Temp",true);
+				// A failed import throws away everything written to the temporary tree, if it was made.
+				if(Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Evbetix\\Temp"))
+					Directory.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Evbetix\\Temp",true);
 			}
 			finally
 			{

@@ -88,6 +88,7 @@ namespace i_Fetch
 						catch(Exception ex)
 						{
 							Console.WriteLine(ex.Message);
+							FnClearControl();
 						}
 						
 						break;
@@ -138,6 +139,7 @@ namespace i_Fetch
 						catch(Exception ex)
 						{
 							Console.WriteLine(ex.Message);
+							FnClearControl();
 						}
 						break;
 
@@ -188,6 +190,7 @@ namespace i_Fetch
 						catch(Exception ex)
 						{
 							Console.WriteLine(ex.Message);
+							FnClearControl();
 						}
 						break;
 				}
@@ -300,14 +303,13 @@ namespace i_Fetch
 						{
 							item.Value = Convert.ToDateTime(dtV[i][3]);
 							item.Format = "%m/%d/%Y %I:%M %p";
+							strDate = classDisplayDate.FnGetDateWeek(Convert.ToDateTime(dtV[i][3]));
+							this.FnReportDateCaption(strDate, item);
 						}
 						catch
 						{
 							item.Value = dtV[i][3].ToString();
 						}
-
-						strDate = classDisplayDate.FnGetDateWeek(Convert.ToDateTime(dtV[i][3]));
-						this.FnReportDateCaption(strDate, item);
 
 
 						item = record.AddItem(dtV[i][5].ToString().Trim());
@@ -626,7 +628,7 @@ namespace i_Fetch
 				}
 				catch
 				{
-					return;
+					throw;
 				}
 
 				for(i = 0; i < this.axReportControliFetch.SelectedRows.Count; i ++)
@@ -641,7 +643,7 @@ namespace i_Fetch
 
 							if(dataView.Count > 0)
 							{
-								XmlNode title = xmlDocument.SelectSingleNode("//channel//item[title = " + FnXPathLiteral(Convert.ToString(dataView[0][1])) + "]"); 
+								XmlNode title = xmlDocument.SelectSingleNode("//channel//item[title = " + FnXPathLiteral(Convert.ToString(dataView[0][1])) + " and link = " + FnXPathLiteral(Convert.ToString(dataView[0][2])) + "]"); 
 								XmlNode link = xmlDocument.SelectSingleNode("//channel//item[link = " + FnXPathLiteral(Convert.ToString(dataView[0][2])) + "]");
 							
 								if(title == null || link == null)

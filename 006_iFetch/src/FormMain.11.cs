@@ -616,7 +616,8 @@ namespace i_Fetch
             }
             finally
             {
-                vw.Dispose();
+                if (vw != null)
+                    vw.Dispose();
                 vw = null;
             }
         }

@@ -85,6 +85,8 @@ namespace i_Fetch
 				catch(Exception e)
 				{
 					Console.WriteLine(e.Message);
+					MessageBox.Show("Could not delete the articles ! ","i-Fetch", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 
 
@@ -251,13 +253,14 @@ namespace i_Fetch
 			try
 			{
 
-				HTMLDocument mDocument = (HTMLDocument)axWebBrowseriFetch.Document;
+				// the browser's document is read on the thread that owns the browser
+				HTMLDocument mDocument = (HTMLDocument)Invoke(new Func<object>(() => axWebBrowseriFetch.Document));
 
-				strUrl = mDocument.url;
+				strUrl = (string)Invoke(new Func<string>(() => mDocument.url));
 
 				ClassAutoDiscover classAutoDiscover = new ClassAutoDiscover(mDocument);
 
-				string FnSearchRSSReturn = classAutoDiscover.FnSearchRSS();
+				string FnSearchRSSReturn = (string)Invoke(new Func<string>(classAutoDiscover.FnSearchRSS));
 
 				Invoke(new Action<string, string>(FnProcessFeeds), FnSearchRSSReturn, strUrl);
 
@@ -471,16 +474,20 @@ namespace i_Fetch
 			Object objLastUpdated = null;
 			string strETag = "";
 
-			this.statusBarPanelConnect.Text = "Connecting...";
+			// This runs on an update thread: the window's controls are changed on the window's own thread.
+			Invoke((MethodInvoker)delegate { this.statusBarPanelConnect.Text = "Connecting..."; });
 
 			XmlDocument mySummaryDoc = new XmlDocument();
 
 			try
 			{
+				Invoke((MethodInvoker)delegate
+				{
 				if(strGrName == strGroupName)
 				{
 					tpgChannel.Items[intChIndex].IconIndex = 73;
 				}
+				});
 
 				string strSummaryPath = ClassInit.strGroupPath + @"\" + ClassFileName.FnEncryptFileName(strGrName) 
 					+ @"\summary.xml";
@@ -513,6 +520,8 @@ namespace i_Fetch
 
 				ClassReadChannel classReadChannel = new ClassReadChannel(strPath,strETag,strChName,intExpiry,objLastUpdated,ClassInit.strGroupPath + @"\" + ClassFileName.FnEncryptFileName(strGrName));
 
+				Invoke((MethodInvoker)delegate
+				{
 				statusBarPanelConnect.Text = classReadChannel.intArticleCount + " articles updated !";
 
 				arrListArticlesLog.Add(new ClassArticlesLog(strGrName,strChName,(classReadChannel.intArticleCount + " articles updated ! "),DateTime.Now));
@@ -599,13 +608,13 @@ namespace i_Fetch
 								{
 									myReRecordItem.Value = Convert.ToDateTime(dv[i][2]);
 									myReRecordItem.Format = "%m/%d/%Y %I:%M %p";
+									strCaption = classDisplayDate.FnGetDateWeek(Convert.ToDateTime(dv[i][2]));
+									FnReportDateCaption(strCaption,myReRecordItem);
 								}
 								catch
 								{
 									myReRecordItem.Value = dv[i][2].ToString();
 								}
-								strCaption = classDisplayDate.FnGetDateWeek(Convert.ToDateTime(dv[i][2]));
-								FnReportDateCaption(strCaption,myReRecordItem);
 
 								myReRecordItem = myRecord.AddItem(dv[i][4].ToString().Trim());
 								myReRecordItem = myRecord.AddItem(dv[i][5].ToString().Trim());
@@ -633,6 +642,7 @@ namespace i_Fetch
 						}
 					}
 				}
+				});
 			}
 			catch(Exception e)
 			{

@@ -396,8 +396,9 @@ namespace i_Fetch
 			
 			try
 			{
-				System.Drawing.Icon icon = new Icon(path);
-				icon = new Icon(icon, w, h);
+				System.Drawing.Icon iconFile = new Icon(path);
+				System.Drawing.Icon icon = new Icon(iconFile, w, h);
+				iconFile.Dispose();
 				return icon.Handle.ToInt32();
 			}
 			catch (Exception eX)
@@ -409,8 +410,11 @@ namespace i_Fetch
 
 		private int SetBitmap(string path)
 		{
-			System.Drawing.Bitmap bitmap = new Bitmap(new FileStream(path, FileMode.Open, FileAccess.Read));
-			return(bitmap.GetHbitmap().ToInt32());
+			using(FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+			using(System.Drawing.Bitmap bitmap = new Bitmap(stream))
+			{
+				return(bitmap.GetHbitmap().ToInt32());
+			}
 		}
 
 		private void axPopupControliFetch_ItemClick(object sender, AxXtremeSuiteControls._DPopupControlEvents_ItemClickEvent e)

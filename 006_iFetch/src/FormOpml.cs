@@ -447,7 +447,7 @@ namespace i_Fetch
 						objRootNode=objXmldoc.DocumentElement.SelectSingleNode("//head");
 						if(objRootNode!=null)
 						{
-							foreach(XmlElement objXmlElem in objRootNode) 
+							foreach(XmlNode objXmlElem in objRootNode) 
 							{
 								if(objXmlElem.Name.ToLower()=="title")
 									strFolderName=objXmlElem.InnerText;
@@ -540,9 +540,10 @@ namespace i_Fetch
 						}
 						catch(Exception ex)
 						{
-							// The error is logged per row, so one bad row does not stop the
-							// remaining ticked rows.
+							// The error is logged and shown per row, so one bad row does not stop
+							// the remaining ticked rows.
 							Console.WriteLine(ex.Message);
+							MessageBox.Show("Could not import the channel " + lviOpml.Text + " ! ","i-Fetch",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 						}
 			
 					}

@@ -376,11 +376,12 @@ namespace i_Fetch {
 			//Validate Update
 			int Articles,Interval;
 			try{
-				// Non-numeric or empty text makes this throw, and the handler returns with no
+				// Non-numeric or empty text makes this throw, and the handler returns after a
 				// message, so the dialog stays open.
 				Articles=Convert.ToInt32(textBoxArticles.Text);
 				Interval=Convert.ToInt32(comboBoxInterval.Text);
 			}catch{
+				MessageBox.Show("Maximum articles and interval should be numbers ! ","i-Fetch",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return;
 			}
 			// For example, 0 or 2500 articles is rejected; 1 through 2000 is accepted.
@@ -411,13 +412,14 @@ namespace i_Fetch {
 				// The node is looked up by the old title, because the document has not been
 				// changed yet.
 				XmlNode xNode=xDoc.DocumentElement.SelectSingleNode("//channel[title='" + ClassFileName.FnRemoveSingleCode(strChannelName) + "']");
+				// Both names come from ClassFileName.FnEncryptFileName, so the data file's name
+				// follows the new title. It is moved first, so that a failed move leaves the
+				// summary as it was; a channel never updated has no data file yet.
+				if(System.IO.File.Exists(FormMain.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ifh"))
+					System.IO.File.Move(FormMain.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ifh",FormMain.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(textBoxChannel.Text.Trim()) + ".ifh");
 				ClassWriteXml wXml=new ClassWriteXml();
 				wXml.FnUpdateChannelSummary(xNode,textBoxChannel.Text.Trim(),textBoxURL.Text,Interval,strCode,Articles);
 				xDoc.Save(FormMain.strGroupPath + "\\summary.xml");
-				// Both names come from ClassFileName.FnEncryptFileName, so the data file's name
-				// follows the new title; if this move throws, the saved summary already has the
-				// new title.
-				System.IO.File.Move(FormMain.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ifh",FormMain.strGroupPath + "\\" + ClassFileName.FnEncryptFileName(textBoxChannel.Text.Trim()) + ".ifh");
 				// A missing or unmovable favicon is only logged, so it does not block the rename.
 				try{
 					System.IO.File.Move(FormMain.strGroupPath + "\\favicons\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico",FormMain.strGroupPath + "\\favicons\\" + ClassFileName.FnEncryptFileName(textBoxChannel.Text.Trim()) + ".ico");
