@@ -29,11 +29,11 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 			// unadvises only that helper.
 			_DShortcutBarEvents_SinkHelper helper = new _DShortcutBarEvents_SinkHelper();
 			int cookie = 0;
-			this.m_ConnectionPoint.Advise((Object)helper, out cookie);
+			this.m_ConnectionPoint.Advise(helper, out cookie);
 			// The cookie is kept so that remove can Unadvise exactly this advisory.
 			helper.m_dwCookie = cookie;
 			helper.m_MouseUpDelegate = handler;
-			this.m_aEventSinkHelpers.Add((Object)helper);
+			this.m_aEventSinkHelpers.Add(helper);
 			
 		}
 		finally{
@@ -54,12 +54,12 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
 				// Helpers made for other events have no delegate for this one and are skipped.
 				// Delegate equality compares target and method.
-				if ((helper.m_MouseUpDelegate != null) && (((System.Delegate) helper.m_MouseUpDelegate).Equals(handler)))
+				if ((helper.m_MouseUpDelegate != null) && (helper.m_MouseUpDelegate.Equals(handler)))
 				{
 					this.m_aEventSinkHelpers.RemoveAt(index);
 					this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					if(count <= 1){
-						Marshal.ReleaseComObject((Object)this.m_ConnectionPoint);
+						Marshal.ReleaseComObject(this.m_ConnectionPoint);
 						this.m_ConnectionPoint = null;
 						this.m_aEventSinkHelpers = null;
 					}
@@ -83,10 +83,10 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 				Init();
 			_DShortcutBarEvents_SinkHelper helper = new _DShortcutBarEvents_SinkHelper();
 			int cookie = 0;
-			this.m_ConnectionPoint.Advise((Object)helper, out cookie);
+			this.m_ConnectionPoint.Advise(helper, out cookie);
 			helper.m_dwCookie = cookie;
 			helper.m_ExpandButtonDownDelegate = handler;
-			this.m_aEventSinkHelpers.Add((Object)helper);
+			this.m_aEventSinkHelpers.Add(helper);
 			
 		}
 		finally{
@@ -102,12 +102,12 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 			for (int index = 0; index < count; index++)
 			{
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
-				if ((helper.m_ExpandButtonDownDelegate != null) && (((System.Delegate) helper.m_ExpandButtonDownDelegate).Equals(handler)))
+				if ((helper.m_ExpandButtonDownDelegate != null) && (helper.m_ExpandButtonDownDelegate.Equals(handler)))
 				{
 					this.m_aEventSinkHelpers.RemoveAt(index);
 					this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					if(count <= 1){
-						Marshal.ReleaseComObject((Object)this.m_ConnectionPoint);
+						Marshal.ReleaseComObject(this.m_ConnectionPoint);
 						this.m_ConnectionPoint = null;
 						this.m_aEventSinkHelpers = null;
 					}
@@ -129,10 +129,10 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 				Init();
 			_DShortcutBarEvents_SinkHelper helper = new _DShortcutBarEvents_SinkHelper();
 			int cookie = 0;
-			this.m_ConnectionPoint.Advise((Object)helper, out cookie);
+			this.m_ConnectionPoint.Advise(helper, out cookie);
 			helper.m_dwCookie = cookie;
 			helper.m_SelectedChangedDelegate = handler;
-			this.m_aEventSinkHelpers.Add((Object)helper);
+			this.m_aEventSinkHelpers.Add(helper);
 			
 		}
 		finally{
@@ -148,12 +148,12 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 			for (int index = 0; index < count; index++)
 			{
 				_DShortcutBarEvents_SinkHelper helper = (_DShortcutBarEvents_SinkHelper)m_aEventSinkHelpers[index];
-				if ((helper.m_SelectedChangedDelegate != null) && (((System.Delegate) helper.m_SelectedChangedDelegate).Equals(handler)))
+				if ((helper.m_SelectedChangedDelegate != null) && (helper.m_SelectedChangedDelegate.Equals(handler)))
 				{
 					this.m_aEventSinkHelpers.RemoveAt(index);
 					this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 					if(count <= 1){
-						Marshal.ReleaseComObject((Object)this.m_ConnectionPoint);
+						Marshal.ReleaseComObject(this.m_ConnectionPoint);
 						this.m_ConnectionPoint = null;
 						this.m_aEventSinkHelpers = null;
 					}
@@ -178,9 +178,9 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 
 	private void Init()
 	{
-		UCOMIConnectionPoint tmp = null;
+		UCOMIConnectionPoint connectionPoint = null;
 		// Fixed GUID of the source interface whose connection point Init looks up.
-		Guid tmp_guid = new Guid(new byte[] {145,
+		Guid sourceInterfaceGuid = new Guid(new byte[] {145,
 		140,
 		171,
 		169,
@@ -196,8 +196,8 @@ internal sealed partial class _DShortcutBarEvents_EventProvider : _DShortcutBarE
 		230,
 		203,
 		143});
-		this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp);
-		this.m_ConnectionPoint = (UCOMIConnectionPoint)tmp;
+		this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceGuid, out connectionPoint);
+		this.m_ConnectionPoint = connectionPoint;
 		// The list is created together with the connection point, and both are cleared together
 		// when the last helper is removed.
 		this.m_aEventSinkHelpers = new ArrayList();
