@@ -97,10 +97,10 @@ namespace XtremeSuiteControls
         
         private void Init()
         {
-            UCOMIConnectionPoint pCP = null;
-            Guid tmp = new Guid(0x39101C08, 0x7787, 0x44CF, 0xAD, 0x0F, 0x59, 0xD3, 0xD2, 0x73, 0x7E, 0x5E);
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(pCP));
+            UCOMIConnectionPoint connectionPoint = null;
+            Guid sourceInterfaceGuid = new Guid(0x39101C08, 0x7787, 0x44CF, 0xAD, 0x0F, 0x59, 0xD3, 0xD2, 0x73, 0x7E, 0x5E);
+            m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceGuid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -297,11 +297,11 @@ namespace XtremeSuiteControls
             }
         }
 
-        public void GroupExpanding(TaskPanelGroup Item, bool Expanding, ref bool Cancel)
+        public void GroupExpanding(TaskPanelGroup Group, bool Expanding, ref bool Cancel)
         {
             if ((m_GroupExpandingDelegate != null))
             {
-                m_GroupExpandingDelegate(Item, Expanding, ref Cancel);
+                m_GroupExpandingDelegate(Group, Expanding, ref Cancel);
             }
         }
 
