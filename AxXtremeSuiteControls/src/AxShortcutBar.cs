@@ -187,7 +187,7 @@ namespace AxXtremeSuiteControls
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Icons", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                ocx.Icons=((XtremeSuiteControls.ImageManagerIcons)(value));
+                ocx.Icons=value;
             }
         }
 

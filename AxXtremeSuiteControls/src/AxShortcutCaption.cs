@@ -75,7 +75,7 @@ namespace AxXtremeSuiteControls
                 if (((this.ocx != null) 
                             && this.PropsValid()))
                 {
-                    return ((System.Drawing.Font)(System.Windows.Forms.AxHost.GetFontFromIFont(ocx.Font)));
+                    return System.Windows.Forms.AxHost.GetFontFromIFont(ocx.Font);
                 }
                 else
                 {
@@ -147,7 +147,7 @@ namespace AxXtremeSuiteControls
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GradientColorLight", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return ((System.Drawing.Color)(System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.GradientColorLight)));
+                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.GradientColorLight);
             }
             set
             {
@@ -170,7 +170,7 @@ namespace AxXtremeSuiteControls
                 {
                     throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GradientColorDark", System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return ((System.Drawing.Color)(System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.GradientColorDark)));
+                return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.GradientColorDark);
             }
             set
             {
