@@ -114,7 +114,7 @@ namespace AxXtremeSuiteControls
                 eventMulticaster = new AxTaskPanelEventMulticaster(this);
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(XtremeSuiteControls._DTaskPanelEvents));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -123,7 +123,7 @@ namespace AxXtremeSuiteControls
             try {
                 cookie.Disconnect();
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -132,7 +132,7 @@ namespace AxXtremeSuiteControls
             try {
                 ocx = ((XtremeSuiteControls._DTaskPanel)(this.GetOcx()));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 

@@ -219,7 +219,7 @@ namespace AxXtremeSuiteControls
                 eventMulticaster = new AxTabControlEventMulticaster(this);
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(XtremeSuiteControls._DTabControlEvents));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -228,7 +228,7 @@ namespace AxXtremeSuiteControls
             try {
                 cookie.Disconnect();
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -237,7 +237,7 @@ namespace AxXtremeSuiteControls
             try {
                 ocx = ((XtremeSuiteControls._DTabControl)(this.GetOcx()));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
