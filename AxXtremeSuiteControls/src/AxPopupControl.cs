@@ -310,10 +310,8 @@ namespace AxXtremeSuiteControls
             paramsArray[4] = caption;
             paramsArray[5] = global::System.Reflection.Missing.Value;
             paramsArray[6] = global::System.Reflection.Missing.Value;
-            Type t = typeof(XtremeSuiteControls._DPopupControl);
-            System.Reflection.MethodInfo MI = t.GetMethod("AddItem");
-            XtremeSuiteControls.PopupControlItem retVal = ((XtremeSuiteControls.PopupControlItem)(MI.Invoke(ocx, paramsArray)));
-            return retVal;
+            System.Reflection.MethodInfo addItemMethod = typeof(XtremeSuiteControls._DPopupControl).GetMethod("AddItem");
+            return ((XtremeSuiteControls.PopupControlItem)(addItemMethod.Invoke(ocx, paramsArray)));
         }
 
         public virtual XtremeSuiteControls.PopupControlItem AddItem(int left, int top, int right, int bottom, string caption, object backgroundColor, object borderColor)
@@ -346,7 +344,7 @@ namespace AxXtremeSuiteControls
                 eventMulticaster = new AxPopupControlEventMulticaster(this);
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(XtremeSuiteControls._DPopupControlEvents));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -355,7 +353,7 @@ namespace AxXtremeSuiteControls
             try {
                 cookie.Disconnect();
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -364,7 +362,7 @@ namespace AxXtremeSuiteControls
             try {
                 ocx = ((XtremeSuiteControls._DPopupControl)(this.GetOcx()));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
