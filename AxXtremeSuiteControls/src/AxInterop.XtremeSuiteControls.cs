@@ -48,18 +48,15 @@ namespace AxXtremeSuiteControls {
         /// The native event carries no data, so each call gets a new empty EventArgs.
         /// </summary>
         public virtual void FocusedItemChanged() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnFocusedItemChanged(parent, e);
+            parent.RaiseOnFocusedItemChanged(parent, new System.EventArgs());
         }
         
         public virtual void ItemDblClick(XtremeSuiteControls.TaskPanelGroupItem item) {
-            AxXtremeSuiteControls._DTaskPanelEvents_ItemDblClickEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_ItemDblClickEvent(item);
-            parent.RaiseOnItemDblClick(parent, _event);
+            parent.RaiseOnItemDblClick(parent, new AxXtremeSuiteControls._DTaskPanelEvents_ItemDblClickEvent(item));
         }
         
         public virtual void GroupExpanded(XtremeSuiteControls.TaskPanelGroup group) {
-            AxXtremeSuiteControls._DTaskPanelEvents_GroupExpandedEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_GroupExpandedEvent(group);
-            parent.RaiseOnGroupExpanded(parent, _event);
+            parent.RaiseOnGroupExpanded(parent, new AxXtremeSuiteControls._DTaskPanelEvents_GroupExpandedEvent(group));
         }
         
         /// <summary>
@@ -74,13 +71,11 @@ namespace AxXtremeSuiteControls {
         }
         
         public virtual void ItemDrop(XtremeSuiteControls.TaskPanelGroupItem item) {
-            AxXtremeSuiteControls._DTaskPanelEvents_ItemDropEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_ItemDropEvent(item);
-            parent.RaiseOnItemDrop(parent, _event);
+            parent.RaiseOnItemDrop(parent, new AxXtremeSuiteControls._DTaskPanelEvents_ItemDropEvent(item));
         }
         
         public virtual void BeginDrag(XtremeSuiteControls.TaskPanelGroupItem item) {
-            AxXtremeSuiteControls._DTaskPanelEvents_BeginDragEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_BeginDragEvent(item);
-            parent.RaiseOnBeginDrag(parent, _event);
+            parent.RaiseOnBeginDrag(parent, new AxXtremeSuiteControls._DTaskPanelEvents_BeginDragEvent(item));
         }
         
         /// <summary>
@@ -88,13 +83,11 @@ namespace AxXtremeSuiteControls {
         /// TaskPanelGroupItem.
         /// </summary>
         public virtual void ItemRButtonDown(XtremeSuiteControls.TaskPanelItem item) {
-            AxXtremeSuiteControls._DTaskPanelEvents_ItemRButtonDownEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_ItemRButtonDownEvent(item);
-            parent.RaiseOnItemRButtonDown(parent, _event);
+            parent.RaiseOnItemRButtonDown(parent, new AxXtremeSuiteControls._DTaskPanelEvents_ItemRButtonDownEvent(item));
         }
         
         public virtual void ItemClick(XtremeSuiteControls.TaskPanelGroupItem item) {
-            AxXtremeSuiteControls._DTaskPanelEvents_ItemClickEvent _event = new AxXtremeSuiteControls._DTaskPanelEvents_ItemClickEvent(item);
-            parent.RaiseOnItemClick(parent, _event);
+            parent.RaiseOnItemClick(parent, new AxXtremeSuiteControls._DTaskPanelEvents_ItemClickEvent(item));
         }
     }
     /// <summary>
@@ -112,8 +105,7 @@ namespace AxXtremeSuiteControls {
         }
         
         public virtual void MouseUp(short button, short shift, int x, int y) {
-            AxXtremeSuiteControls._DShortcutBarEvents_MouseUpEvent _event = new AxXtremeSuiteControls._DShortcutBarEvents_MouseUpEvent(button, shift, x, y);
-            parent.RaiseOnMouseUpEvent(parent, _event);
+            parent.RaiseOnMouseUpEvent(parent, new AxXtremeSuiteControls._DShortcutBarEvents_MouseUpEvent(button, shift, x, y));
         }
         
         /// <summary>
@@ -128,8 +120,7 @@ namespace AxXtremeSuiteControls {
         }
         
         public virtual void SelectedChanged(XtremeSuiteControls.ShortcutBarItem item) {
-            AxXtremeSuiteControls._DShortcutBarEvents_SelectedChangedEvent _event = new AxXtremeSuiteControls._DShortcutBarEvents_SelectedChangedEvent(item);
-            parent.RaiseOnSelectedChanged(parent, _event);
+            parent.RaiseOnSelectedChanged(parent, new AxXtremeSuiteControls._DShortcutBarEvents_SelectedChangedEvent(item));
         }
     }
     /// <summary>

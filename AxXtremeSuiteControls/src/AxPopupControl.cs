@@ -404,14 +404,12 @@ namespace AxXtremeSuiteControls
 
         public virtual void ItemClick(XtremeSuiteControls.PopupControlItem item)
         {
-            _DPopupControlEvents_ItemClickEvent e = new _DPopupControlEvents_ItemClickEvent(item);
-            parent.RaiseOnItemClick(parent, e);
+            parent.RaiseOnItemClick(parent, new _DPopupControlEvents_ItemClickEvent(item));
         }
 
         public virtual void StateChanged()
         {
-            EventArgs e = new EventArgs();
-            parent.RaiseOnStateChanged(parent, e);
+            parent.RaiseOnStateChanged(parent, new EventArgs());
         }
     }
 }

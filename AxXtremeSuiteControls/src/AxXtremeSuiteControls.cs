@@ -324,14 +324,12 @@ namespace AxXtremeSuiteControls
 
         public virtual void MouseUp(short button, short shift, int x, int y)
         {
-            _DTabControlEvents_MouseUpEvent e = new _DTabControlEvents_MouseUpEvent(button, shift, x, y);
-            parent.RaiseOnMouseUpEvent(parent, e);
+            parent.RaiseOnMouseUpEvent(parent, new _DTabControlEvents_MouseUpEvent(button, shift, x, y));
         }
 
         public virtual void SelectedChanged(XtremeSuiteControls.TabControlItem item)
         {
-            _DTabControlEvents_SelectedChangedEvent e = new _DTabControlEvents_SelectedChangedEvent(item);
-            parent.RaiseOnSelectedChanged(parent, e);
+            parent.RaiseOnSelectedChanged(parent, new _DTabControlEvents_SelectedChangedEvent(item));
         }
     }
 }
