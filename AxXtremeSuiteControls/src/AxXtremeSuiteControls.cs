@@ -219,7 +219,7 @@ namespace AxXtremeSuiteControls
                 eventMulticaster = new AxTabControlEventMulticaster(this);
                 cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(XtremeSuiteControls._DTabControlEvents));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -228,7 +228,7 @@ namespace AxXtremeSuiteControls
             try {
                 cookie.Disconnect();
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -237,7 +237,7 @@ namespace AxXtremeSuiteControls
             try {
                 ocx = ((XtremeSuiteControls._DTabControl)(this.GetOcx()));
             }
-            catch (Exception _ex) {
+            catch (Exception) {
             }
         }
 
@@ -324,14 +324,12 @@ namespace AxXtremeSuiteControls
 
         public virtual void MouseUp(short button, short shift, int x, int y)
         {
-            _DTabControlEvents_MouseUpEvent e = new _DTabControlEvents_MouseUpEvent(button, shift, x, y);
-            parent.RaiseOnMouseUpEvent(parent, e);
+            parent.RaiseOnMouseUpEvent(parent, new _DTabControlEvents_MouseUpEvent(button, shift, x, y));
         }
 
         public virtual void SelectedChanged(XtremeSuiteControls.TabControlItem item)
         {
-            _DTabControlEvents_SelectedChangedEvent e = new _DTabControlEvents_SelectedChangedEvent(item);
-            parent.RaiseOnSelectedChanged(parent, e);
+            parent.RaiseOnSelectedChanged(parent, new _DTabControlEvents_SelectedChangedEvent(item));
         }
     }
 }
