@@ -149,13 +149,13 @@ public class AxCommandBarsEventMulticaster : XtremeCommandBars._DCommandBarsEven
             this.parent = parent;
             }
 
-	public virtual void ToolBarVisibleChanged( XtremeCommandBars.CommandBar toolBar) {
+	public virtual void ToolBarVisibleChanged(XtremeCommandBars.CommandBar toolBar) {
            _DCommandBarsEvents_ToolBarVisibleChangedEvent e = new _DCommandBarsEvents_ToolBarVisibleChangedEvent(toolBar);
            parent.RaiseOnToolBarVisibleChanged(parent , e );
          
         }
 
-	public virtual void Customization( XtremeCommandBars.CustomizeOptions options) {
+	public virtual void Customization(XtremeCommandBars.CustomizeOptions options) {
            _DCommandBarsEvents_CustomizationEvent e = new _DCommandBarsEvents_CustomizationEvent(options);
            parent.RaiseOnCustomization(parent , e );
          
@@ -183,13 +183,13 @@ public class AxCommandBarsEventMulticaster : XtremeCommandBars._DCommandBarsEven
          
         }
 
-	public virtual void InitCommandsPopup(XtremeCommandBars. CommandBar commandBar) {
+	public virtual void InitCommandsPopup(XtremeCommandBars.CommandBar commandBar) {
            _DCommandBarsEvents_InitCommandsPopupEvent e = new _DCommandBarsEvents_InitCommandsPopupEvent(commandBar);
            parent.RaiseOnInitCommandsPopup(parent , e );
          
         }
 
-	public virtual void ControlSelected(XtremeCommandBars. CommandBarControl control) {
+	public virtual void ControlSelected(XtremeCommandBars.CommandBarControl control) {
            _DCommandBarsEvents_ControlSelectedEvent e = new _DCommandBarsEvents_ControlSelectedEvent(control);
            parent.RaiseOnControlSelected(parent , e );
          
@@ -212,12 +212,12 @@ public class AxCommandBarsEventMulticaster : XtremeCommandBars._DCommandBarsEven
         }
 
 
-	public virtual void Update(XtremeCommandBars. CommandBarControl control) {
+	public virtual void Update(XtremeCommandBars.CommandBarControl control) {
            _DCommandBarsEvents_UpdateEvent e = new _DCommandBarsEvents_UpdateEvent(control);
            parent.RaiseOnUpdateEvent(parent , e );
          
         }
-	public virtual void Execute(XtremeCommandBars. CommandBarControl control) {
+	public virtual void Execute(XtremeCommandBars.CommandBarControl control) {
            _DCommandBarsEvents_ExecuteEvent e = new _DCommandBarsEvents_ExecuteEvent(control);
            parent.RaiseOnExecute(parent , e );
          
