@@ -45,7 +45,7 @@ namespace XtremeReportControl
             // point matching it, and the lookup fails if the container has none for this ID.
             Guid tmpIID = new Guid(new byte[] { 0x17, 0xfc, 0x05, 0x09, 0x31, 0xf6, 0x08, 0x46, 0xa4, 0xe7, 0xef, 0x00, 0xa9, 0x64, 0x8b, 0x53 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
 			// Starts a new, empty list; when this runs after a release, the earlier list was
 			// already set to null by the remove that emptied it.
 			m_aEventSinkHelpers = new ArrayList();
