@@ -40,17 +40,17 @@ namespace XtremeReportControl {
         
         public int m_dwCookie;
         
-        public void MeasureRow(XtremeReportControl.ReportRow Row, int Hdc, int nType, ref int nHeight) {
+        public void MeasureRow(XtremeReportControl.ReportRow Row, int hDC, int Width, ref int Height) {
             if ((this.m_MeasureRowDelegate != null)) {
-                this.m_MeasureRowDelegate(Row, Hdc, nType, ref nHeight);
+                this.m_MeasureRowDelegate(Row, hDC, Width, ref Height);
             }
             else {
             }
         }
         
-        public void DrawItem(XtremeReportControl.ReportRow Row, XtremeReportControl.ReportColumn Column, XtremeReportControl.ReportRecordItem Item, int Hdc, int x, int y, int cx, int cy, ref bool bSorted) {
+        public void DrawItem(XtremeReportControl.ReportRow Row, XtremeReportControl.ReportColumn Column, XtremeReportControl.ReportRecordItem Item, int hDC, int Left, int Top, int Right, int Bottom, ref bool DoDefault) {
             if ((this.m_DrawItemDelegate != null)) {
-                this.m_DrawItemDelegate(Row, Column, Item, Hdc, x, y, cx, cy, ref bSorted);
+                this.m_DrawItemDelegate(Row, Column, Item, hDC, Left, Top, Right, Bottom, ref DoDefault);
             }
             else {
             }
