@@ -1,6 +1,6 @@
 namespace XtremeReportControl
 {
-    // Coclass interfaces and types that the declarations and the app name but that were missing.
+    // Coclass interfaces and other types that the declarations and the app name.
     public interface ReportControl : _DReportControl { }
     public interface FieldChooser : _DFieldChooser { }
     public interface ColorManager : IColorManager { }
