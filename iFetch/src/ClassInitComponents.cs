@@ -19,111 +19,109 @@ namespace i_Fetch
 
         public ClassInitComponents() // Constructor
         {
-            return;
         }
 
         public void FnInitAppMainMenu(ref AxCommandBars axCmbInit)
         {
-            AxCommandBars axCmbInitLocal = axCmbInit;
-            axCmbInitLocal.Options.AlwaysShowFullMenus = true;
-            axCmbInitLocal.Options.Animation = XTPAnimationType.xtpAnimateSlide;
-            axCmbInitLocal.ActiveMenuBar.ContextMenuPresent = false;
-            axCmbInitLocal.ActiveMenuBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
-            axCmbInitLocal.ActiveMenuBar.EnableDocking(XTPToolBarFlags.xtpFlagHideWrap);
+            axCmbInit.Options.AlwaysShowFullMenus = true;
+            axCmbInit.Options.Animation = XTPAnimationType.xtpAnimateSlide;
+            axCmbInit.ActiveMenuBar.ContextMenuPresent = false;
+            axCmbInit.ActiveMenuBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
+            axCmbInit.ActiveMenuBar.EnableDocking(XTPToolBarFlags.xtpFlagHideWrap);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 1, "&File");
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.FILE, "&File");
             cbpFile.CommandBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 2, "&New");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 3, "Channel Group");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 4, "Channel");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 5, "Watch", true);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 6, "Archive");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 7, "Import From OPML...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 8, "Export Channel Group To OPML...");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 9, "Export All Channel Groups To OPML...");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 13, "Import From Previous Version...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 12, "Export Channel To RSS...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 11, "Save as HTML", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 10, "Exit i-Fetch", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.FILE_NEW, "&New");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_GROUP, "Channel Group");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_CHANNEL, "Channel");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_WATCH, "Watch", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "Archive");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTOPML, "Import From OPML...", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTGROUPOPML, "Export Channel Group To OPML...");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORALLGROUPOPML, "Export All Channel Groups To OPML...");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTACCESS, "Import From Previous Version...", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTRSS, "Export Channel To RSS...", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_SAVEHTML, "Save as HTML", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXIT, "Exit i-Fetch", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 21, "&Edit");
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.EDIT, "&Edit");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 22, "Mark as Read/Unread");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 23, "Mark Channel as Read");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 24, "Mark Channel as Unread");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 25, "Toggle Article Read/Unread", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 26, "Toggle Article Flag");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_MARKREADUNREAD, "Mark as Read/Unread");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_CHANNELREAD, "Mark Channel as Read");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_CHANNELUNREAD, "Mark Channel as Unread");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_TOGGLEARTICLE, "Toggle Article Read/Unread", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_TOGGLEFLAG, "Toggle Article Flag");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 27, "Delete", true);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 28, "Delete Channel Group");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 29, "Delete Channel");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 30, "Delete Articles", true);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 31, "Delete All Articles");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 32, "Delete Watch", true);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 33, "Delete Archive");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_DELETE, "Delete", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_GROUP, "Delete Channel Group");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_CHANNEL, "Delete Channel");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ARTICLES, "Delete Articles", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ALLARTICLES, "Delete All Articles");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_WATCH, "Delete Watch", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ARCHIVE, "Delete Archive");
 
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 34, "Rename Channel Group", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 35, "Channel Properties");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 36, "Copy Channel Link", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 37, "Copy Article Link");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 38, "Copy To Archive", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_RENAMEGROUP, "Rename Channel Group", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_CHANNELPROP, "Channel Properties");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYCHANNELLINK, "Copy Channel Link", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYARTICLELINK, "Copy Article Link");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_COPYTOARCHIVE, "Copy To Archive", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 41, "&View");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 42, "Layout");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 45, "Browser At Right");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 46, "Browser At Bottom");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 43, "Maximize Browser");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 44, "Hide Browser");
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.VIEW, "&View");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_BROWSEPOS, "Layout");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_RIGHT, "Browser At Right");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_BOTTOM, "Browser At Bottom");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_MAX, "Maximize Browser");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_HIDE, "Hide Browser");
             cbpPopup.CommandBar.SetIconSize(26, 26);
             cbpPopup.CommandBar.SetPopupToolBar(true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 47, "Show Navigation Panel",
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWCHANNEL, "Show Navigation Panel",
                 true, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 48, "Show Filter Bar",
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWFILTER, "Show Filter Bar",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 49, "Show Article Description",
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWDES, "Show Article Description",
                 true, "", XTPButtonStyle.xtpButtonAutomatic, false);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 59, "Expand/Collapse articles", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 50, "Hide Read Articles", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 51, "Hide Unflagged Articles");
-            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 50, "Hide Read Articles", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLLEXPAND, "Expand/Collapse articles", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide Unflagged Articles");
+            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
             cbButton.Visible = false;
-            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 51, "Hide UnFlagged Articles");
+            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide UnFlagged Articles");
             cbButton.Visible = false;
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 52, "Columns", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_COLUMNS, "Columns", true);
 
-            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 53, "Read", false, "",
+            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_READ, "Read", false, "",
                XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booRead);
             cbButton.Visible = false;
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 54, "Published",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_PUBLISHED, "Published",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booPublished);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 55, "Flagged",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_FLAG, "Flagged",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booFlagged);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 56, "Author",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_AUTHOR, "Author",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booAuthor);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 57, "Source",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_SOURCE, "Source",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booSource);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 58, "Category",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_CATEGORY, "Category",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booCategory);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 61, "&Browser");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 62, "Back");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 63, "Forward");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 64, "Stop");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 65, "Refresh");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 66, "Browse Home", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 67, "Show in External Browser", true);
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.BROWSE, "&Browser");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_BACK, "Back");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_FORWARD, "Forward");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_STOP, "Stop");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_REFRESH, "Refresh");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_HOME, "Browse Home", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_EXTERNAL, "Show in External Browser", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 71, "&Tools");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 72, "Update");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 73, "Update Channel");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 74, "Update Channel Group");
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS, "&Tools");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_UPDATE, "Update");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_CHANNEL, "Update Channel");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_GROUP, "Update Channel Group");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlPopup, 79, "Language", true);
-            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 81, "Deutsch");
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS_LANGUAGE, "Language", true);
+            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LANGUAGE_DETUCH, "Deutsch");
             cbButton.Enabled = false;
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 80, "English", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LANGUAGE_ENGLISH, "English", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, -1, "Hungarian");
             cbButton.Enabled = false;
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, -1, "Japnese");
@@ -131,19 +129,19 @@ namespace i_Fetch
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, -1, "Chinese (Simplified)");
             cbButton.Enabled = false;
 
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 82, "Email Article", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 83, "Add To File", false);
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, 84, "Auto-discovery", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 77, "Cleanup Wizard...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 85, "Session Log", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 78, "Options...", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_EMAILARTICLE, "Email Article", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_ADDTOFILE, "Add To File", false);
+            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_AUTODISCOVERY, "Auto-discovery", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_CLEANUP, "Cleanup Wizard...", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LOG, "Session Log", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_OPTIONS, "Options...", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, 91, "&Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 95, "i-Fetch Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 96, "Online Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 92, "Visit EvbeTix", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 93, "About i-Fetch", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, 94, "Send Feedback", true);
+            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.HELP, "&Help");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_IFETCH, "i-Fetch Help");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ONLINE, "Online Help");
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_EVBETIX, "Visit EvbeTix", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ABOUT, "About i-Fetch", true);
+            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_FEEDBACK, "Send Feedback", true);
             cbpFile = null;
             cbButton = null;
             cbpPopup = null;
@@ -160,27 +158,27 @@ namespace i_Fetch
             cmbiFetch.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
             cmbiFetch.EnableDocking(XTPToolBarFlags.xtpFlagHideWrap);
 
-            cbpPopup = (CommandBarPopup)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlSplitButtonPopup, 4, "New Channel", true);
+            cbpPopup = (CommandBarPopup)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlSplitButtonPopup, ID.FILE_NEW_CHANNEL, "New Channel", true);
             cbpPopup.Style = XTPButtonStyle.xtpButtonIconAndCaption;
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 3, "New Channel Group");
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 5, "New Watch", true);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 6, "New Archive");
-            cbpPopup = (CommandBarPopup)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlSplitButtonPopup, 73, "Update Channel", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_GROUP, "New Channel Group");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_WATCH, "New Watch", true);
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "New Archive");
+            cbpPopup = (CommandBarPopup)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlSplitButtonPopup, ID.TOOLS_UPDATE_CHANNEL, "Update Channel", true);
             cbpPopup.Style = XTPButtonStyle.xtpButtonIconAndCaption;
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 74, "Update Channel Group");
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_GROUP, "Update Channel Group");
 
 
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                47, "Hide Navigation Panel", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
+                ID.VIEW_SHOWCHANNEL, "Hide Navigation Panel", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                48, "Hide filter bar", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
+                ID.VIEW_SHOWFILTER, "Hide filter bar", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                49, "Show article description");
+                ID.VIEW_SHOWDES, "Show article description");
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                59, "Expand/Collapse articles", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
+                ID.VIEW_COLLEXPAND, "Expand/Collapse articles", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
 
             cbComboGroupBy = (CommandBarComboBox)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlComboBox,
-                101, "Group by", true);
+                ID.GROUPBY, "Group by", true);
             cbComboGroupBy.Style = XTPComboStyle.xtpComboLabel;
             cbComboGroupBy.AddItem("(none)", 1);
             cbComboGroupBy.AddItem("Author", 2);
@@ -193,9 +191,9 @@ namespace i_Fetch
             cbComboGroupBy.Width = 320;
 
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                50, "Hide read articles", true);
+                ID.VIEW_HIDEREAD, "Hide read articles", true);
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                51, "Hide unflagged articles");
+                ID.VIEW_HIDEUNFLAGGED, "Hide unflagged articles");
             cmbiFetch = null;
             cbpPopup = null;
         }
@@ -214,11 +212,11 @@ namespace i_Fetch
             cmbiFetch.EnableDocking(XTPToolBarFlags.xtpFlagStretched);
 
             CommandBarControl cbControl = AddButton(cmbiFetch.Controls, XTPControlType.xtpControlLabel,
-                3, "");
+                ID.FILE_NEW_GROUP, "");
             cbControl.TooltipText = "Channel Group";
 
             cbComboGroup = (CommandBarComboBox)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlComboBox,
-                201, "");
+                ID.GROUPBOX, "");
             cbComboGroup.Width = 195;
             cbComboGroup.TooltipText = "Channel Group";
             cmbiFetch = null;
@@ -236,25 +234,25 @@ namespace i_Fetch
             cmbiFetch.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
 
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                43, "Maximize");
+                ID.VIEW_BROWSEPOS_MAX, "Maximize");
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                62, "Back", true);
+                ID.BROWSE_BACK, "Back", true);
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                63, "Forward");
+                ID.BROWSE_FORWARD, "Forward");
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                64, "Stop");
+                ID.BROWSE_STOP, "Stop");
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                65, "Refresh");
+                ID.BROWSE_REFRESH, "Refresh");
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-                66, "Home");
+                ID.BROWSE_HOME, "Home");
 
             cbComboAddress = (CommandBarComboBox)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlComboBox,
-            249, "", true);
+            ID.ADDRESS_BAR, "", true);
             cbComboAddress.Width = 440;
             cbComboAddress.DropDownListStyle = true;
 
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-            250, "Go");
+            ID.GOIE, "Go");
             cmbiFetch = null;
         }
 
@@ -272,16 +270,16 @@ namespace i_Fetch
             cmbiFetch.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
 
             cbComboFilter = (CommandBarComboBox)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlComboBox,
-           102, "Filter");
+           ID.FILTER, "Filter");
             cbComboFilter.Style = XTPComboStyle.xtpComboLabel;
             cbComboFilter.DropDownListStyle = true;
             cbComboFilter.Width = 535;
 
             AddButton(cmbiFetch.Controls, XTPControlType.xtpControlButton,
-        108, "Search");
+        ID.GOSEARCH, "Search");
 
             cbComboFilterOptions = (CommandBarComboBox)AddButton(cmbiFetch.Controls, XTPControlType.xtpControlComboBox,
-                107, "", true);
+                ID.FILTEROPTIONS, "", true);
             cbComboFilterOptions.Width = 130;
             cbComboFilterOptions.TooltipText = "Filter option - Searches in";
             cbComboFilterOptions.AddItem("Current Channel", 1);
@@ -442,40 +440,40 @@ namespace i_Fetch
             axCmbGroupBy.Options.Animation = XTPAnimationType.xtpAnimateSlide;
             cbPopUpArticles = axCmbGroupBy.Add("PopUp", XTPBarPosition.xtpBarPopup);
 
-            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, 25, "Toggle Article as Read/Unread", true);
-            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, 26, "Toggle Article Flag");
-            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, 30, "Delete Article", true);
-            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, 37, "Copy Article's Link", true);
+            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_TOGGLEARTICLE, "Toggle Article as Read/Unread", true);
+            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, ID.EDIT_TOGGLEFLAG, "Toggle Article Flag");
+            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ARTICLES, "Delete Article", true);
+            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYARTICLELINK, "Copy Article's Link", true);
 
-            cbpPopup = (CommandBarPopup)AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButtonPopup, 52, "Columns", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_COLUMNS, "Columns", true);
 
-            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 53, "Read", false, "",
+            cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_READ, "Read", false, "",
                XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booRead);
             cbButton.Visible = false;
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 54, "Published",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_PUBLISHED, "Published",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booPublished);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 55, "Flagged",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_FLAG, "Flagged",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booFlagged);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 56, "Author",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_AUTHOR, "Author",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booAuthor);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 57, "Source",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_SOURCE, "Source",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booSource);
-            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, 58, "Category",
+            AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_CATEGORY, "Category",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booCategory);
 
 
-            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, 82, "Email Article", true);
+            AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, ID.TOOLS_EMAILARTICLE, "Email Article", true);
             cbButton = (CommandBarButton)AddButton(cbPopUpArticles.Controls, XTPControlType.xtpControlButton, -1, "Add To File");
             cbButton.Enabled = false;
 
             cbPopUpChannel = axCmbGroupBy.Add("PopUp", XTPBarPosition.xtpBarPopup);
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 4, "&New Channel");
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 73, "Update Channel", true);
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 251,
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_CHANNEL, "&New Channel");
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_CHANNEL, "Update Channel", true);
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.COPYMOVECHANNEL,
                 "Copy/Move Channel");
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 36, "Copy Channel Link");
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 29, "Delete Channel", true);
-            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, 35, "Properties", true);
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYCHANNELLINK, "Copy Channel Link");
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_CHANNEL, "Delete Channel", true);
+            AddButton(cbPopUpChannel.Controls, XTPControlType.xtpControlButton, ID.EDIT_CHANNELPROP, "Properties", true);
 
 
             cbpPopup = null;
