@@ -33,7 +33,6 @@ namespace i_Fetch
         public ClassReadChannel(string strPath, string strChannelUrl, string strChannelName, int intMaxArticles, object objMaster, string strGroupPath)
         {
             this.intMaxArticles = intMaxArticles;
-            this.intMaxArticles = intMaxArticles;
             this.strChannelName = strChannelName;
             this.strPath = strPath;
             this.strGroupPath = strGroupPath;
@@ -226,9 +225,9 @@ namespace i_Fetch
         private void FnReadRss(XmlDocument xDocLocal, ref object objCurrent) 
         {
             intArticleCount = 0; 
-            string[] strArray = new string[4] { "", "", "", "" };//strTitle : 0, strLink : 1, strDescription : 2
-            string[] strArray2 = new string[7] { "", "", "", "", "", "", "" };//strTitle : 0,
-            string[] strArray3 = new string[5] { "", "", "", "", "" };//strImageTitle : 0, strImageLink : 1, strImageUrl : 2, strImageWidth : 3, strImageHeight : 4
+            string[] strChannelElements = new string[4] { "", "", "", "" };//strTitle : 0, strLink : 1, strDescription : 2
+            string[] strItemElements = new string[7] { "", "", "", "", "", "", "" };//strTitle : 0,
+            string[] strImageElements = new string[5] { "", "", "", "", "" };//strImageTitle : 0, strImageLink : 1, strImageUrl : 2, strImageWidth : 3, strImageHeight : 4
             XmlNodeList xNodeList_items;
             XmlNode xNode_source;
             object objDate = null, objCurrentTemp = null;
@@ -238,18 +237,18 @@ namespace i_Fetch
                 xNode_source = xDoc.DocumentElement.SelectSingleNode("//title");
                 if (xNode_source != null)
                 {
-                    strArray[0] = xNode_source.InnerText;
+                    strChannelElements[0] = xNode_source.InnerText;
                 }
                 xNode_source = xDoc.DocumentElement.SelectSingleNode("//link");
                 if (xNode_source != null)
                 {
-                    strArray[1] = xNode_source.InnerText;
+                    strChannelElements[1] = xNode_source.InnerText;
                 }
                 
                 xNode_source = xDoc.DocumentElement.SelectSingleNode("//description");
                 if (xNode_source != null)
                 {
-                    strArray[2] = xNode_source.InnerText;
+                    strChannelElements[2] = xNode_source.InnerText;
                 }
                 
                 if (objCurrent == null)
@@ -269,19 +268,19 @@ namespace i_Fetch
                         switch (xe.Name.ToLower())
                         {
                             case "title":
-                                strArray3[0] = xe.InnerText;
+                                strImageElements[0] = xe.InnerText;
                                 break;
                             case "link":
-                                strArray3[1] = xe.InnerText;
+                                strImageElements[1] = xe.InnerText;
                                 break;
                             case "url":
-                                strArray3[2] = xe.InnerText;
+                                strImageElements[2] = xe.InnerText;
                                 break;
                             case "width":
-                                strArray3[3] = xe.InnerText;
+                                strImageElements[3] = xe.InnerText;
                                 break;
                             case "height":
-                                strArray3[4] = xe.InnerText;
+                                strImageElements[4] = xe.InnerText;
                                 break;
                         }
                     }
@@ -307,30 +306,30 @@ namespace i_Fetch
                     objDate = System.DateTime.Now;
                     for (int i = 0; i < 7; i++)
                     {
-                        strArray2[i] = "";
+                        strItemElements[i] = "";
                     }
                     foreach (XmlNode node_child in node_item)
                     {
-                        if (node_child.Name.ToLower() == "title") { strArray2[0] = node_child.InnerText; 
+                        if (node_child.Name.ToLower() == "title") { strItemElements[0] = node_child.InnerText; 
                             //because title may have line breaks and tabs though the using xmldocument
                             //to prevnt that the following lines are used
                             char cReplacer;
                             cReplacer = ' ';
-                            string strTitle = strArray2[0];
+                            string strTitle = strItemElements[0];
                             foreach(char c in strTitle)
                             {
                                 if (Char.GetUnicodeCategory(c) == System.Globalization.UnicodeCategory.Control)
                                 {
-                                    strArray2[0] = strArray2[0].Replace(c, cReplacer);
+                                    strItemElements[0] = strItemElements[0].Replace(c, cReplacer);
                                 }
                             }
-                            strArray2[0] = strArray2[0].Trim();
-                            strArray2[0] = ClassFileName.FnRemoveSingleCode(strArray2[0]);
+                            strItemElements[0] = strItemElements[0].Trim();
+                            strItemElements[0] = ClassFileName.FnRemoveSingleCode(strItemElements[0]);
                         }
-                        else if (node_child.Name.ToLower() == "link") { strArray2[1] = ClassFileName.FnRemoveSingleCode(node_child.InnerText); }
-                        else if (node_child.Name.ToLower() == "description") { strArray2[2] = node_child.InnerText; }
-                        else if (node_child.Name.ToLower() == "author") { strArray2[3] = node_child.InnerText; }
-                        else if (node_child.Name.ToLower() == "category") { strArray2[4] = node_child.InnerText; }
+                        else if (node_child.Name.ToLower() == "link") { strItemElements[1] = ClassFileName.FnRemoveSingleCode(node_child.InnerText); }
+                        else if (node_child.Name.ToLower() == "description") { strItemElements[2] = node_child.InnerText; }
+                        else if (node_child.Name.ToLower() == "author") { strItemElements[3] = node_child.InnerText; }
+                        else if (node_child.Name.ToLower() == "category") { strItemElements[4] = node_child.InnerText; }
                         else if (node_child.Name.ToLower() == "pubdate")
                         {
                             try
@@ -343,25 +342,25 @@ namespace i_Fetch
                                 objDate = System.DateTime.Now;
                             }
                         }
-                        else if (node_child.Name == "source") { strArray2[6] = node_child.InnerText; }
+                        else if (node_child.Name == "source") { strItemElements[6] = node_child.InnerText; }
                     }
 
-                    if (strArray2[6] == "")
+                    if (strItemElements[6] == "")
                     {
-                        strArray2[6] = strArray[0];
+                        strItemElements[6] = strChannelElements[0];
                     }
 
                     if (File.Exists(strPath) == false)
                     {
-                        FnGetDataInDataSet(ref strArray2, objDate);
+                        FnGetDataInDataSet(ref strItemElements, objDate);
                     }
                     else
                     {
-                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strArray2[0] + "']");
-                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strArray2[1] + "']");
+                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strItemElements[0] + "']");
+                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strItemElements[1] + "']");
                         if (xNode_titleLinkArtticle1 == null && xNode_titleLinkArtticle2 == null)
                         {
-                            FnGetDataInDataSet(ref strArray2, objDate);
+                            FnGetDataInDataSet(ref strItemElements, objDate);
                         }
                     }
 
@@ -372,12 +371,12 @@ namespace i_Fetch
 
                 if (File.Exists(strPath) == false)
                 {
-                    classWrite.FnCreateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrentTemp);
+                    classWrite.FnCreateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrentTemp);
                     FnPopulateArticles();
                 }
                 else
                 {
-                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrentTemp);
+                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrentTemp);
                     FnPopulateArticles();
                 }
             }
@@ -393,7 +392,7 @@ namespace i_Fetch
                 {
                     Directory.CreateDirectory(strIconDirectory);
                 }
-                string strIconPath = FnGetIconPath(strArray[1]);
+                string strIconPath = FnGetIconPath(strChannelElements[1]);
                 System.Net.WebClient wClient = new System.Net.WebClient();
                 wClient.DownloadFile("http://" + strIconPath + "/favicon.ico", strIconDirectory + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico");
             }
@@ -403,8 +402,8 @@ namespace i_Fetch
             }
 
             xNodeList_items = null;
-            strArray = null;
-            strArray2 = null;
+            strChannelElements = null;
+            strItemElements = null;
             objCurrentTemp = null;
             objDate = null;
             xDoc = null;
@@ -422,9 +421,9 @@ namespace i_Fetch
         {
             intArticleCount = 0;
             XmlNodeList xNodeList_items;
-            string[] strArray = new string[4] { "", "", "", "" };
-            string[] strArray2 = new string[7] { "", "", "", "", "", "", "" };
-            string[] strArray3 = new string[5] { "", "", "", "", "" };
+            string[] strChannelElements = new string[4] { "", "", "", "" };
+            string[] strItemElements = new string[7] { "", "", "", "", "", "", "" };
+            string[] strImageElements = new string[5] { "", "", "", "", "" };
             object objDate = null, objCurrent = null;
 
             objCurrent = System.DateTime.Now;
@@ -436,16 +435,16 @@ namespace i_Fetch
                     switch (xe2.Name.ToLower())
                     {
                         case "title":
-                            strArray[0] = xe2.InnerText;
+                            strChannelElements[0] = xe2.InnerText;
                             break;
                         case "link":
                             if (xe2.Attributes["href"] != null)
                             {
-                                strArray[1] = xe2.Attributes["href"].Value;
+                                strChannelElements[1] = xe2.Attributes["href"].Value;
                             }
                             if (xe2.Attributes["title"] != null)
                             {
-                                strArray[0] = xe2.Attributes["title"].Value;
+                                strChannelElements[0] = xe2.Attributes["title"].Value;
                             }
                             break;
                         case "modified":
@@ -477,67 +476,67 @@ namespace i_Fetch
                     objDate = System.DateTime.Now;
                     for (int i = 0; i < 7; i++)
                     {
-                        strArray2[i] = "";
+                        strItemElements[i] = "";
                     }
                     foreach (XmlNode node_child in node_item)
                     {
                         switch (node_child.Name.ToLower())
                         {
                             case "title":
-                                strArray2[0] = node_child.InnerText;
+                                strItemElements[0] = node_child.InnerText;
                                 //because title may have line breaks and tabs though the using xmldocument
                                 //to prevnt that the following lines are used
                                 char cReplacer;
                                 cReplacer = ' ';
-                                string strTitle = strArray2[0];
+                                string strTitle = strItemElements[0];
                                 foreach (char c in strTitle)
                                 {
                                     if (Char.GetUnicodeCategory(c) == System.Globalization.UnicodeCategory.Control)
                                     {
-                                        strArray2[0] = strArray2[0].Replace(c, cReplacer);
+                                        strItemElements[0] = strItemElements[0].Replace(c, cReplacer);
                                     }
                                 }
-                                strArray2[0] = strArray2[0].Trim();
-                                strArray2[0] = ClassFileName.FnRemoveSingleCode(strArray2[0]);
+                                strItemElements[0] = strItemElements[0].Trim();
+                                strItemElements[0] = ClassFileName.FnRemoveSingleCode(strItemElements[0]);
                                 break;
                             case "link":
                                 if (node_child.Attributes["href"] != null)
                                 {
-                                    strArray2[1] = ClassFileName.FnRemoveSingleCode(node_child.Attributes["href"].Value);
+                                    strItemElements[1] = ClassFileName.FnRemoveSingleCode(node_child.Attributes["href"].Value);
                                 }
                                 if (node_child.Attributes["title"] != null)
                                 {
-                                    strArray2[0] = node_child.Attributes["title"].Value;
+                                    strItemElements[0] = node_child.Attributes["title"].Value;
                                     //because title may have line breaks and tabs though the using xmldocument
                                     //to prevnt that the following lines are used
                                     char cReplacer1;
                                     cReplacer1 = ' ';
-                                    string strTitle1 = strArray2[0];
+                                    string strTitle1 = strItemElements[0];
                                     foreach (char c in strTitle1)
                                     {
                                         if (Char.GetUnicodeCategory(c) == System.Globalization.UnicodeCategory.Control)
                                         {
-                                            strArray2[0] = strArray2[0].Replace(c, cReplacer1);
+                                            strItemElements[0] = strItemElements[0].Replace(c, cReplacer1);
                                         }
                                     }
-                                    strArray2[0] = strArray2[0].Trim();
-                                    strArray2[0] = ClassFileName.FnRemoveSingleCode(strArray2[0]);
+                                    strItemElements[0] = strItemElements[0].Trim();
+                                    strItemElements[0] = ClassFileName.FnRemoveSingleCode(strItemElements[0]);
                                 }
                                 break;
                             case "content":
-                                strArray2[2] = node_child.InnerText;
+                                strItemElements[2] = node_child.InnerText;
                                 break;
                             case "author":
                                 foreach (XmlNode node_child1 in node_child.ChildNodes)
                                 {
                                     if (node_child1.Name == "name")
                                     {
-                                        strArray2[3] = node_child1.InnerText;
+                                        strItemElements[3] = node_child1.InnerText;
                                     }
                                 }
                                 break;
                             case "category":
-                                strArray2[4] = node_child.InnerText;
+                                strItemElements[4] = node_child.InnerText;
                                 break;
                             case "created":
                                 try
@@ -550,38 +549,38 @@ namespace i_Fetch
                                 }
                                 break;
                             case "source":
-                                strArray2[6] = node_child.InnerText;
+                                strItemElements[6] = node_child.InnerText;
                                 break;
                         }
                     }
 
-                    if (strArray2[6] == "")
+                    if (strItemElements[6] == "")
                     {
-                        strArray2[6] = strArray[0];
+                        strItemElements[6] = strChannelElements[0];
                     }
                     if (File.Exists(strPath) == false)
                     {
-                        FnGetDataInDataSet(ref strArray2, objDate);
+                        FnGetDataInDataSet(ref strItemElements, objDate);
                     }
                     else
                     {
-                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strArray2[0] + "']");
-                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strArray2[1] + "']");
+                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strItemElements[0] + "']");
+                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strItemElements[1] + "']");
                         if (xNode_titleLinkArtticle1 == null && xNode_titleLinkArtticle2 == null)
                         {
-                            FnGetDataInDataSet(ref strArray2, objDate);
+                            FnGetDataInDataSet(ref strItemElements, objDate);
                         }
                     }
                 }
                 
                 if (File.Exists(strPath) == false)
                 {
-                    classWrite.FnCreateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrent);
+                    classWrite.FnCreateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrent);
                     FnPopulateArticles();
                 }
                 else
                 {
-                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrent);
+                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrent);
                     FnPopulateArticles();
                 }
             }
@@ -597,7 +596,7 @@ namespace i_Fetch
                 {
                     Directory.CreateDirectory(strIconDirectory);
                 }
-                string strIconPath = FnGetIconPath(strArray[1]);
+                string strIconPath = FnGetIconPath(strChannelElements[1]);
                 System.Net.WebClient wClient = new System.Net.WebClient();
                 wClient.DownloadFile("http://" + strIconPath + "/favicon.ico", strIconDirectory + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico");
             }
@@ -607,8 +606,8 @@ namespace i_Fetch
             }
 
             xNodeList_items = null;
-            strArray = null;
-            strArray2 = null;
+            strChannelElements = null;
+            strItemElements = null;
             objCurrent = null;
             objDate = null;
             xDoc = null;
@@ -626,9 +625,9 @@ namespace i_Fetch
         {
             intArticleCount = 0; 
             
-            string[] strArray = new string[4] { "", "", "", "" };
-            string[] strArray2 = new string[7] { "", "", "", "", "", "", "" };
-            string[] strArray3 = new string[5] { "", "", "", "", "" };
+            string[] strChannelElements = new string[4] { "", "", "", "" };
+            string[] strItemElements = new string[7] { "", "", "", "", "", "", "" };
+            string[] strImageElements = new string[5] { "", "", "", "", "" };
             XmlNodeList xNodeList_items;
             object objDate = null, objCurrent = null;
 
@@ -641,13 +640,13 @@ namespace i_Fetch
                     switch(xe.Name.ToLower())
                     { 
                         case "title": 
-                            strArray[0] = xe.InnerText;
+                            strChannelElements[0] = xe.InnerText;
                             break; 
                         case "link": 
-                            strArray[1] = xe.InnerText;
+                            strChannelElements[1] = xe.InnerText;
                             break; 
                         case "description": 
-                            strArray[2] = xe.InnerText;
+                            strChannelElements[2] = xe.InnerText;
                             break; 
                         case "dc:date":
                             {
@@ -681,43 +680,43 @@ namespace i_Fetch
                     objDate = System.DateTime.Now;
                     for (int i = 0; i < 7; i++)
                     {
-                        strArray2[i] = "";
+                        strItemElements[i] = "";
                     }
                     foreach (XmlNode node_child in node_item)
                     {
                         if (node_child.Name.ToLower() == "title")
                         {
-                            strArray2[0] = node_child.InnerText;
+                            strItemElements[0] = node_child.InnerText;
                             //because title may have line breaks and tabs though the using xmldocument
                             //to prevnt that the following lines are used
                             char cReplacer;
                             cReplacer = ' ';
-                            string strTitle = strArray2[0];
+                            string strTitle = strItemElements[0];
                             foreach (char c in strTitle)
                             {
                                 if (Char.GetUnicodeCategory(c) == System.Globalization.UnicodeCategory.Control)
                                 {
-                                    strArray2[0] = strArray2[0].Replace(c, cReplacer);
+                                    strItemElements[0] = strItemElements[0].Replace(c, cReplacer);
                                 }
                             }
-                            strArray2[0] = strArray2[0].Trim();
-                            strArray2[0] = ClassFileName.FnRemoveSingleCode(strArray2[0]);
+                            strItemElements[0] = strItemElements[0].Trim();
+                            strItemElements[0] = ClassFileName.FnRemoveSingleCode(strItemElements[0]);
                         }
                         else if (node_child.Name.ToLower() == "link")
                         {
-                            strArray2[1] = ClassFileName.FnRemoveSingleCode(node_child.InnerText);
+                            strItemElements[1] = ClassFileName.FnRemoveSingleCode(node_child.InnerText);
                         }
                         else if (node_child.Name.ToLower() == "description")
                         {
-                            strArray2[2] = node_child.InnerText;
+                            strItemElements[2] = node_child.InnerText;
                         }
                         else if (node_child.Name.ToLower() == "dc:creator")
                         {
-                            strArray2[3] = node_child.InnerText;
+                            strItemElements[3] = node_child.InnerText;
                         }
                         else if (node_child.Name.ToLower() == "dc:category")
                         {
-                            strArray2[4] = node_child.InnerText;
+                            strItemElements[4] = node_child.InnerText;
                         }
                         else if (node_child.Name.ToLower() == "dc:date")
                         {
@@ -732,35 +731,35 @@ namespace i_Fetch
                         }
                         else if (node_child.Name.ToLower() == "dc:source")
                         {
-                            strArray2[6] = node_child.InnerText;
+                            strItemElements[6] = node_child.InnerText;
                         }
 
                     }
                     
-                    if (strArray2[6] == "")
+                    if (strItemElements[6] == "")
                     {
-                        strArray2[6] = strArray[0];
+                        strItemElements[6] = strChannelElements[0];
                     }
                     if (File.Exists(strPath) == false)
                     {
-                        FnGetDataInDataSet(ref strArray2, objDate);
+                        FnGetDataInDataSet(ref strItemElements, objDate);
                     }
                     else
                     {
-                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strArray2[0] + "']");
-                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strArray2[1] + "']");
+                        XmlNode xNode_titleLinkArtticle1 = xDocLocal.DocumentElement.SelectSingleNode("//item[title='" + strItemElements[0] + "']");
+                        XmlNode xNode_titleLinkArtticle2 = xDocLocal.DocumentElement.SelectSingleNode("//item[link='" + strItemElements[1] + "']");
                         if(xNode_titleLinkArtticle1 == null && xNode_titleLinkArtticle2 == null)
-                            FnGetDataInDataSet(ref strArray2, objDate);
+                            FnGetDataInDataSet(ref strItemElements, objDate);
                     }
                 }
                 if (File.Exists(strPath) == false)
                 {
-                    classWrite.FnCreateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrent);
+                    classWrite.FnCreateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrent);
                     FnPopulateArticles();
                 }
                 else
                 {
-                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strArray, ref strArray3, objCurrent);
+                    classWrite.FnUpdateiFetchChannelXml(strPath, ref strChannelElements, ref strImageElements, objCurrent);
                     FnPopulateArticles();
                 }
             }
@@ -776,7 +775,7 @@ namespace i_Fetch
                 {
                     Directory.CreateDirectory(strIconDirectory);
                 }
-                string strIconPath = FnGetIconPath(strArray[1]);
+                string strIconPath = FnGetIconPath(strChannelElements[1]);
                 System.Net.WebClient wClient = new System.Net.WebClient();
                 wClient.DownloadFile("http://" + strIconPath + "/favicon.ico", strIconDirectory + "\\" + ClassFileName.FnEncryptFileName(strChannelName) + ".ico");
             }
@@ -786,8 +785,8 @@ namespace i_Fetch
             }
 
             xNodeList_items = null;
-            strArray = null;
-            strArray2 = null;
+            strChannelElements = null;
+            strItemElements = null;
             objCurrent = null;
             objDate = null;
             xDoc = null;
