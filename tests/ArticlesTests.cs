@@ -223,9 +223,9 @@ namespace iFetch.Tests
                 Click(Grid(main), At(main, "Alpha mono"));
                 Click(Grid(main), At(main, "Alpha mono"), MouseButtons.Left, 2);
                 Assert.Equal(link + "/Alpha", Browsed(main));
-                ClassOptions.booBro2 = true;
+                ClassOptions.booAlwaysGoDirectToLink = true;
                 Click(Grid(main), At(main, "Beta"));
-                ClassOptions.booBro2 = false;
+                ClassOptions.booAlwaysGoDirectToLink = false;
                 Assert.Equal(link + "/Beta", Browsed(main));
             });
         }

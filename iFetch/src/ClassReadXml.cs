@@ -33,8 +33,8 @@ namespace i_Fetch
                 //browsing nodes
                 XmlNode nb = ((XmlNode)xmlreader.DocumentElement).SelectSingleNode("//browsing");
                 //first child
-                ClassOptions.booBro1 = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(0).Value);
-                ClassOptions.booBro2 = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(1).Value);
+                ClassOptions.booGoDirectToLink = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(0).Value);
+                ClassOptions.booAlwaysGoDirectToLink = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(1).Value);
                 //second child
                 ClassOptions.booAutoAlert = System.Convert.ToBoolean(nb.ChildNodes.Item(1).Attributes.Item(0).Value);
 

@@ -114,8 +114,8 @@ namespace i_Fetch
 				xNode.ChildNodes.Item(1).Attributes.Item(3).Value = ClassOptions.booMark.ToString();
 				//browsing	
 				xNode = xmlMain.DocumentElement.SelectSingleNode("//browsing");
-				xNode.ChildNodes.Item(0).Attributes.Item(0).Value = ClassOptions.booBro1.ToString();
-				xNode.ChildNodes.Item(0).Attributes.Item(1).Value = ClassOptions.booBro2.ToString();
+				xNode.ChildNodes.Item(0).Attributes.Item(0).Value = ClassOptions.booGoDirectToLink.ToString();
+				xNode.ChildNodes.Item(0).Attributes.Item(1).Value = ClassOptions.booAlwaysGoDirectToLink.ToString();
 				//autoDiscover	
 				xNode.ChildNodes.Item(1).Attributes.Item(0).Value = ClassOptions.booAutoAlert.ToString();
 				//systemTray	

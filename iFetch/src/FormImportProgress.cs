@@ -273,8 +273,8 @@ namespace i_Fetch
 				ClassOptions.booConDelAll = odbDr.GetBoolean(5);
 				ClassOptions.booMark  = odbDr.GetBoolean(6);
 					
-				ClassOptions.booBro1 = odbDr.GetBoolean(7);
-				ClassOptions.booBro2  = odbDr.GetBoolean(8);
+				ClassOptions.booGoDirectToLink = odbDr.GetBoolean(7);
+				ClassOptions.booAlwaysGoDirectToLink  = odbDr.GetBoolean(8);
 	
 				ClassOptions.strSystemTrayApp = odbDr.GetString(9);
 

@@ -394,13 +394,13 @@ namespace i_Fetch
                     dvChannel.RowFilter = "title='" + ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())
                         + "' and link='" + record.Tag + "' ";
 
-                    if (ClassOptions.booBro1 && ((XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Record).PreviewText == "")
+                    if (ClassOptions.booGoDirectToLink && ((XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Record).PreviewText == "")
                     {
                         FnNavigate(dvChannel[0][2].ToString());
                         return;
                     }
 
-                    if (ClassOptions.booBro2)
+                    if (ClassOptions.booAlwaysGoDirectToLink)
                     {
                         FnNavigate(dvChannel[0][2].ToString());
                         return;

@@ -41,8 +41,8 @@ namespace i_Fetch
 			checkBoxDelLocal.Checked = ClassOptions.booConDelAll;
 			checkBoxDelAllArticles.Checked = ClassOptions.booConDelAllArticles;
 			checkBoxMark.Checked = ClassOptions.booMark;
-			checkBoxGoDirect.Checked = ClassOptions.booBro1;
-			checkBoxAlwaysGoDirect.Checked = ClassOptions.booBro2;
+			checkBoxGoDirect.Checked = ClassOptions.booGoDirectToLink;
+			checkBoxAlwaysGoDirect.Checked = ClassOptions.booAlwaysGoDirectToLink;
 			checkBoxAutoDiscover.Checked = ClassOptions.booAutoAlert;
 			comboBoxTrayApp.SelectedIndex = Math.Max(0, strTrayCodes.IndexOf(ClassOptions.strSystemTrayApp ?? "m"));
 			comboBoxTrayPopUp.SelectedIndex = Math.Max(0, strTrayCodes.IndexOf(ClassOptions.strSystemTrayPopUp ?? "a"));
@@ -165,8 +165,8 @@ namespace i_Fetch
 			ClassOptions.booConDelAll = checkBoxDelLocal.Checked;
 			ClassOptions.booConDelAllArticles = checkBoxDelAllArticles.Checked;
 			ClassOptions.booMark = checkBoxMark.Checked;
-			ClassOptions.booBro1 = checkBoxGoDirect.Checked;
-			ClassOptions.booBro2 = checkBoxAlwaysGoDirect.Checked;
+			ClassOptions.booGoDirectToLink = checkBoxGoDirect.Checked;
+			ClassOptions.booAlwaysGoDirectToLink = checkBoxAlwaysGoDirect.Checked;
 			ClassOptions.booAutoAlert = checkBoxAutoDiscover.Checked;
 			ClassOptions.strSystemTrayApp = strTrayCodes[Math.Max(0, comboBoxTrayApp.SelectedIndex)].ToString();
 			ClassOptions.strSystemTrayPopUp = strTrayCodes[Math.Max(0, comboBoxTrayPopUp.SelectedIndex)].ToString();

@@ -24,8 +24,8 @@ namespace i_Fetch
         public static string IntervalType = "m";
 
         //Browsing Preference variable
-        public static bool booBro1;
-        public static bool booBro2;
+        public static bool booGoDirectToLink;
+        public static bool booAlwaysGoDirectToLink;
         public static bool booAutoAlert = true;
 
         //SystemTray preference variables
