@@ -54,7 +54,7 @@ namespace i_Fetch
 		/// </summary>
 		private XmlDocument xDoc;
 		
-		#region asd
+		#region Fields
 
 		private string strLocalPathTemp;
 		private string strGroupPathTemp;
@@ -83,7 +83,6 @@ namespace i_Fetch
 			InitializeComponent();
 
 			this.strAccessPath = strPath;
-			strAccessPath = strAccessPath;
 			
 			// All output goes under this temporary version folder, with one subfolder per section,
 			// and the live data folder is untouched until FnReplaceTempDir.
@@ -342,17 +341,16 @@ namespace i_Fetch
 						classWrite.FnAddChannelToSummary(strGroupPath + "\\" + "summary.xml",dst.Tables[0].Rows[f][4].ToString(),
 							dst.Tables[0].Rows[f][5].ToString(),
 							(int) dst.Tables[0].Rows[f][7]);
-						dst.Tables[0].Rows[f][4].ToString();
 						string strFileName = ClassFileName.FnEncryptFileName(dst.Tables[0].Rows[f][4].ToString());
 						odbCmd= new OleDbCommand("select * from rss_master where rci_num_id="+dst.Tables[0].Rows[f][2] +"",odbCon);
 						odbDr = odbCmd.ExecuteReader();
 						// Stays -1 when no rss_master row matches, which skips article import for
 						// this channel. Otherwise it holds the master id from column 0, used to
 						// look up the channel's details.
-						int intDone = -1;
+						int intMasterId = -1;
 						if(odbDr.Read())
 						{
-							intDone = odbDr.GetInt32(0);
+							intMasterId = odbDr.GetInt32(0);
 							
 							string[] strChannelElements = new string[4] {"","","",""};
 							string[] strImageElement = new string[5] {"","","","",""};
@@ -380,12 +378,12 @@ namespace i_Fetch
 						// The channel file was created above, so it can be loaded and appended to.
 						// Articles arrive oldest first because the query orders by publication
 						// date.
-						if(intDone != -1)
+						if(intMasterId != -1)
 						{
 							xDoc = new XmlDocument();
 							xDoc.Load(strGroupPath + "\\" + strFileName + ".ifh");
 							#region Check and Write iFetch.xml
-							odbCmd = new OleDbCommand("select * from rss_detail where rsm_num_id=" + intDone +" order by rsd_str_pubdate",odbCon);
+							odbCmd = new OleDbCommand("select * from rss_detail where rsm_num_id=" + intMasterId +" order by rsd_str_pubdate",odbCon);
 							odbDr = odbCmd.ExecuteReader();
 							while(odbDr.Read())
 							{
@@ -643,7 +641,7 @@ namespace i_Fetch
 						// Column 1 is the watch name and column 2 its comma-separated keyword
 						// text. Columns 3, 4 and 5 are read as booleans that FnSearchWatch takes
 						// as the title, description and all-keywords flags.
-						string strArchivePath = strWatchPathTemp + "\\" + ClassFileName.FnEncryptFileName(dst.Tables[0].Rows[f][1].ToString()) + ".ifh";
+						string strWatchPath = strWatchPathTemp + "\\" + ClassFileName.FnEncryptFileName(dst.Tables[0].Rows[f][1].ToString()) + ".ifh";
 					
 						classWrite.FnAddWatchToSummary(xDocMain,ClassFileName.FnRemoveSingleCode(dst.Tables[0].Rows[f][1].ToString()),
 							dst.Tables[0].Rows[f][2].ToString().Replace(',', '\''),
@@ -652,12 +650,12 @@ namespace i_Fetch
 							Convert.ToBoolean(dst.Tables[0].Rows[f][5]));
 						// The watch file must exist before FnSearchWatch loads it and appends the
 						// matching articles.
-						classWrite.FnCreateWatchArchiveXml(ClassFileName.FnRemoveSingleCode(dst.Tables[0].Rows[f][1].ToString()),strArchivePath);
+						classWrite.FnCreateWatchArchiveXml(ClassFileName.FnRemoveSingleCode(dst.Tables[0].Rows[f][1].ToString()),strWatchPath);
 						FnSearchWatch(dst.Tables[0].Rows[f][2].ToString(),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][3]),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][4]),
 							Convert.ToBoolean(dst.Tables[0].Rows[f][5]),
-							strArchivePath);
+							strWatchPath);
 					}
 					catch(Exception e)
 					{
