@@ -22,18 +22,17 @@ namespace i_Fetch
 		{
 			//Pulling RSS now
 			string[] arLine;
-			string s,feedsText;
+			string strHtml,feedsText;
 			string strLine,strTempFeed;
 			int  total,j;
 			string strls,strFeedUrl;
 			int intStrPos,intLastPos;
-			string sReturn;
-			int count,sF,lF;
+			int intUrlStart,intHrefPos,intUrlEnd;
 
-			s=htm.documentElement.outerHTML;
-			char[] c=new Char[1];
-			c[0]='\n';
-			arLine=s.Split(c);
+			strHtml=htm.documentElement.outerHTML;
+			char[] cSeparator=new Char[1];
+			cSeparator[0]='\n';
+			arLine=strHtml.Split(cSeparator);
 			strLine="";
 			feedsText="";
 			total=0;
@@ -56,13 +55,12 @@ namespace i_Fetch
 								intStrPos=strls.LastIndexOf("<link",StringComparison.OrdinalIgnoreCase);
 								strFeedUrl=strTempFeed.Substring(intStrPos,strTempFeed.Length-intStrPos);
 
-								sF=strFeedUrl.IndexOf("href=",StringComparison.OrdinalIgnoreCase);
-								if(sF!=-1)
+								intHrefPos=strFeedUrl.IndexOf("href=",StringComparison.OrdinalIgnoreCase);
+								if(intHrefPos!=-1)
 								{
-									count=strFeedUrl.IndexOf("\"",sF);
-									lF=strFeedUrl.IndexOf("\"",count+1);
-									strFeedUrl.IndexOf(">",lF);
-									strFeedUrl=strFeedUrl.Substring(count+1,lF-(count+1));
+									intUrlStart=strFeedUrl.IndexOf("\"",intHrefPos);
+									intUrlEnd=strFeedUrl.IndexOf("\"",intUrlStart+1);
+									strFeedUrl=strFeedUrl.Substring(intUrlStart+1,intUrlEnd-(intUrlStart+1));
 									feedsText=feedsText+strFeedUrl+ Environment.NewLine;
 									strLine=strTempFeed.Substring(intLastPos+12,strTempFeed.Length-(intLastPos+12));
 									total++;
@@ -89,8 +87,7 @@ namespace i_Fetch
 			{ 
 				Console.WriteLine(Exc.Message);
 			}
-			sReturn=feedsText;
-			return sReturn;
+			return feedsText;
 		}
 	}
 }
