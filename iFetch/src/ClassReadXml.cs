@@ -19,7 +19,7 @@ namespace i_Fetch
                 xmlreader.Load(strPath);
 
                 //general nodes
-                XmlNode ng = ((XmlNode)xmlreader.DocumentElement).SelectSingleNode("//general");
+                XmlNode ng = xmlreader.DocumentElement.SelectSingleNode("//general");
                 //first child
                 ClassOptions.MaxArticles = System.Convert.ToInt16(ng.ChildNodes.Item(0).Attributes.Item(0).Value);
                 ClassOptions.Interval = System.Convert.ToInt16(ng.ChildNodes.Item(0).Attributes.Item(1).Value);
@@ -31,7 +31,7 @@ namespace i_Fetch
                 ClassOptions.booMark = System.Convert.ToBoolean(ng.ChildNodes.Item(1).Attributes.Item(3).Value);
                 
                 //browsing nodes
-                XmlNode nb = ((XmlNode)xmlreader.DocumentElement).SelectSingleNode("//browsing");
+                XmlNode nb = xmlreader.DocumentElement.SelectSingleNode("//browsing");
                 //first child
                 ClassOptions.booGoDirectToLink = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(0).Value);
                 ClassOptions.booAlwaysGoDirectToLink = System.Convert.ToBoolean(nb.ChildNodes.Item(0).Attributes.Item(1).Value);
@@ -39,13 +39,13 @@ namespace i_Fetch
                 ClassOptions.booAutoAlert = System.Convert.ToBoolean(nb.ChildNodes.Item(1).Attributes.Item(0).Value);
 
                 //SystemTray nodes
-                XmlNode ns = ((XmlNode)xmlreader.DocumentElement).SelectSingleNode("//systemTray");
+                XmlNode ns = xmlreader.DocumentElement.SelectSingleNode("//systemTray");
                 //first child
                 ClassOptions.strSystemTrayApp = ns.ChildNodes.Item(0).Attributes.Item(0).Value;
                 ClassOptions.strSystemTrayPopUp = ns.ChildNodes.Item(0).Attributes.Item(1).Value;
 
                 //readUnread Nodes
-                XmlNode nr = ((XmlNode)xmlreader.DocumentElement).SelectSingleNode("//readUnread");
+                XmlNode nr = xmlreader.DocumentElement.SelectSingleNode("//readUnread");
                 ClassOptions.shtTimeRdUnrd = System.Convert.ToInt16(nr.ChildNodes.Item(0).Attributes.Item(0).Value);
             }
             catch
@@ -68,13 +68,13 @@ namespace i_Fetch
                 DateTime dtOtherDates;
 
                 xmlreader.Load(strPath);
-                XmlNodeList xnO = ((XmlNode)xmlreader.DocumentElement).SelectNodes("//channel//item//pubDate");
+                XmlNodeList xnO = xmlreader.DocumentElement.SelectNodes("//channel//item//pubDate");
                 intArticleCount = xnO.Count;
                 foreach (XmlElement xe in xnO)
                 {
                     try
                     {
-                        dtOtherDates = System.Convert.ToDateTime(((XmlNode)xe).InnerText);
+                        dtOtherDates = System.Convert.ToDateTime(xe.InnerText);
                         if (dtMax < dtOtherDates)
                         {
                             dtMax = dtOtherDates;

@@ -342,11 +342,11 @@ namespace i_Fetch {
 								// unit fires comboBoxType_SelectedIndexChanged, which clears and
 								// refills the interval list. Attribute order matters: item 1 is
 								// the unit letter and item 0 is the count.
-								FnSelectIndex((x.Attributes).Item(1).Value);
-								comboBoxInterval.Text=(x.Attributes).Item(0).Value;
+								FnSelectIndex(x.Attributes.Item(1).Value);
+								comboBoxInterval.Text=x.Attributes.Item(0).Value;
 								break;
 							case "autopurge":
-								textBoxArticles.Text=(x.Attributes).Item(0).Value;
+								textBoxArticles.Text=x.Attributes.Item(0).Value;
 								break;
 						}
 					}
