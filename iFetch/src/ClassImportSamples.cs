@@ -9,7 +9,7 @@ namespace i_Fetch
 	public class ClassImportSamples
 	{
 		private XmlDocument xDoc;
-		private ClassWriteXml classWriteOpml=new ClassWriteXml();
+		private ClassWriteXml classWriteXml=new ClassWriteXml();
 		private DataSet dsOpml=new DataSet();
 		public ClassImportSamples()
 		{
@@ -109,12 +109,12 @@ namespace i_Fetch
 						if(!Directory.Exists(strGPath))
 						{
 							Directory.CreateDirectory(strGPath);
-							classWriteOpml.FnCreateSummary(strGPath+"\\summary.xml");
+							classWriteXml.FnCreateSummary(strGPath+"\\summary.xml");
 						}
 						xDoc=new XmlDocument();
 						xDoc.XmlResolver=null;
 						xDoc.Load(strGPath+"\\summary.xml");
-						classWriteOpml.FnAddChannelToSummary(xDoc,dsOpml.Tables[0].Rows[intRow][0].ToString(),dsOpml.Tables[0].Rows[intRow][2].ToString());
+						classWriteXml.FnAddChannelToSummary(xDoc,dsOpml.Tables[0].Rows[intRow][0].ToString(),dsOpml.Tables[0].Rows[intRow][2].ToString());
 						xDoc.Save(strGPath+"\\summary.xml");
 						xDoc=null;
 					}

@@ -122,13 +122,13 @@ namespace i_Fetch
 
 		private void FnCreateLocalFolders()
 		{
-			bool xx=false;
+			bool booFirstRun=false;
 			try
 			{
 
 				if(!Directory.Exists(strLocalPath))
 				{
-					xx=true;
+					booFirstRun=true;
 				}
 				if(!Directory.Exists(strGroupPath))
 				{
@@ -150,7 +150,7 @@ namespace i_Fetch
 					Directory.CreateDirectory(strMiscPath);
 				}
 
-				if(xx)
+				if(booFirstRun)
 				{
 					new ClassImportSamples();
 				}

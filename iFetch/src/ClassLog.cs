@@ -86,9 +86,9 @@ namespace i_Fetch
             {
                 string strSub = "Log file from machine : " + Environment.MachineName + " from UserName : " + Environment.UserName;
                 string strMsg = this.strText;
-                string strText = "sub= " + strSub + "&logfile= " + strMsg;
+                string strSendText = "sub= " + strSub + "&logfile= " + strMsg;
 
-                ClassSendMail iDeas = new ClassSendMail(strText);
+                ClassSendMail classSendMail = new ClassSendMail(strSendText);
             }
             catch(Exception e)
             {

@@ -890,7 +890,7 @@ namespace i_Fetch
                 }
                 DataView dv = new DataView(dsReturnAdded.Tables[0]);
                 dv.RowFilter = strCompleteClause;
-                XmlDocument xDoc1 = new XmlDocument(); ;
+                XmlDocument xDoc1 = new XmlDocument();
                 if(dv.Count > 0)
                 {
                     try

@@ -504,7 +504,7 @@ namespace i_Fetch
 			else if(panelNext.Visible==true)
 			{
 				ClassWriteXml objWriteXML=new ClassWriteXml();
-				string strguid;
+				string strEncGroupName;
 				XmlNode itemNode;
 				try
 				{
@@ -517,8 +517,8 @@ namespace i_Fetch
 							// The group name is mapped to a folder name under
 							// ClassInit.strGroupPath. Each group owns one folder holding one
 							// summary.xml.
-							strguid=ClassFileName.FnEncryptFileName(lviOpml.SubItems[1].Text);
-							string strFullCategoryPath=ClassInit.strGroupPath+"\\"+strguid;
+							strEncGroupName=ClassFileName.FnEncryptFileName(lviOpml.SubItems[1].Text);
+							string strFullCategoryPath=ClassInit.strGroupPath+"\\"+strEncGroupName;
 							// A new group gets its folder and an empty summary first, so the Load
 							// below always finds a file.
 							if(!Directory.Exists(strFullCategoryPath))
