@@ -38,7 +38,7 @@ namespace i_Fetch
 			this.strChannelSummaryPath = strChannelSummaryPath;
 			try
 			{
-				ListViewItem list;
+				ListViewItem lviGroup;
 				// If listing the folders fails, the outer catch only logs it and the list stays
 				// empty. Failures inside the loop skip just that one folder.
 				string[] strDirPath = Directory.GetDirectories(ClassInit.strGroupPath);
@@ -46,20 +46,20 @@ namespace i_Fetch
 				{
 					try
 					{
-						list = new ListViewItem();
+						lviGroup = new ListViewItem();
 						System.IO.DirectoryInfo filDir = new DirectoryInfo(strDirPath[i]);
 						
 						// To ignore the active group from adding in the list
 						if(FormMain.strGroupName != ClassFileName.FnDecryptFileName(filDir.Name))
 						{
-							list.Text = ClassFileName.FnDecryptFileName(filDir.Name);
+							lviGroup.Text = ClassFileName.FnDecryptFileName(filDir.Name);
 							// Index 0 refers to imageListCopyMove, which the designer code assigns
 							// as the list's StateImageList.
-							list.StateImageIndex = 0;
-							this.listViewGroup.Items.Add(list);
+							lviGroup.StateImageIndex = 0;
+							this.listViewGroup.Items.Add(lviGroup);
 						}
 						filDir = null;
-						list = null;
+						lviGroup = null;
 					}
 					catch(Exception ex)
 					{

@@ -477,8 +477,8 @@ namespace i_Fetch
 			{
 				// Any error outside the per-channel handlers lands here. No rethrows and aborts
 				// the whole import; Yes goes on to the next section.
-				DialogResult ex = MessageBox.Show("Could not import channel groups and channels from the previous version. Do you want to continue importing rest of data ?", "i-Fetch",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-				if(ex == DialogResult.No)
+				DialogResult drAnswer = MessageBox.Show("Could not import channel groups and channels from the previous version. Do you want to continue importing rest of data ?", "i-Fetch",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+				if(drAnswer == DialogResult.No)
 				{
 					throw new Exception(e.Message);
 				}
@@ -603,8 +603,8 @@ namespace i_Fetch
 			catch(Exception e)
 			{
 				// Yes continues with watches; No aborts the whole import.
-				DialogResult ex = MessageBox.Show("Could not import archives from the previous version. Do you want to continue importing rest of data ?", "i-Fetch",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-				if(ex == DialogResult.No)
+				DialogResult drAnswer = MessageBox.Show("Could not import archives from the previous version. Do you want to continue importing rest of data ?", "i-Fetch",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
+				if(drAnswer == DialogResult.No)
 				{
 					throw new Exception(e.Message);
 				}

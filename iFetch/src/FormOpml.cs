@@ -462,19 +462,19 @@ namespace i_Fetch
 						{
 							if(objChannel.Attributes.Count>1 && objChannel.Attributes["xmlUrl"]!=null)
 							{
-								System.Windows.Forms.ListViewItem listViewItem1=new ListViewItem();
-								listViewItem1.Text=(objChannel.Attributes["title"]??objChannel.Attributes["text"]).Value;
-								listViewItem1.SubItems.Add("");
+								System.Windows.Forms.ListViewItem lviChannel=new ListViewItem();
+								lviChannel.Text=(objChannel.Attributes["title"]??objChannel.Attributes["text"]).Value;
+								lviChannel.SubItems.Add("");
 								// A channel nested in a titled outline takes that title (or text) as
 								// its group. For example, Blog inside Tech shows as Blog | Tech. A
 								// channel under body falls back to the head title.
 								XmlAttribute objGroup=objChannel.ParentNode.Attributes["title"]??objChannel.ParentNode.Attributes["text"];
 								if(objGroup==null)
-									listViewItem1.SubItems[1].Text=strFolderName;
+									lviChannel.SubItems[1].Text=strFolderName;
 								else
-									listViewItem1.SubItems[1].Text=objGroup.Value;
-								listViewItem1.SubItems.Add(objChannel.Attributes["xmlUrl"].Value);
-								listViewResult.Items.Add(listViewItem1);
+									lviChannel.SubItems[1].Text=objGroup.Value;
+								lviChannel.SubItems.Add(objChannel.Attributes["xmlUrl"].Value);
+								listViewResult.Items.Add(lviChannel);
 							}
 						}
 						objNodeList=null;
