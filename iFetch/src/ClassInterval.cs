@@ -18,7 +18,6 @@ namespace i_Fetch
             this.strGroupTitle = strGroupTitle;
             this.intInterval = intInterval;
             this.strIntervalType = strIntervalType;
-            this.dtLastUpdate = new DateTime();
             this.dtLastUpdate = dtLastUpdate;
             this.intChIndex = intChIndex;
         }

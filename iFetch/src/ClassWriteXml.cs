@@ -190,9 +190,9 @@ namespace i_Fetch
 				{
 					FnCreateSummary(strPath);
 				}
-				catch(Exception epp)
+				catch(Exception ex)
 				{
-					Console.WriteLine(epp.Message);
+					Console.WriteLine(ex.Message);
 					throw;
 				}
 			}
@@ -744,9 +744,9 @@ namespace i_Fetch
 					xNode.AppendChild(xnode1);
 				}
 			}
-			catch(Exception me)
+			catch(Exception ex)
 			{
-				Console.WriteLine( me.Message);
+				Console.WriteLine( ex.Message);
 			}
 		}
 
@@ -880,9 +880,9 @@ namespace i_Fetch
 					xDoc.Save(strPath);
 				}
 			}
-			catch(Exception my)
+			catch(Exception ex)
 			{
-				Console.WriteLine(my.Message);
+				Console.WriteLine(ex.Message);
 				throw new Exception("Could not delete");
 			}
 			finally
