@@ -428,7 +428,7 @@ namespace i_Fetch
                                 {
                                     bool booShow = Convert.ToBoolean(objXmlElement.InnerText);
                                     ClassVarColumns.booPublished = booShow;
-                                    this.FnShowColumns(54, booShow);
+                                    this.FnShowColumns(ID.VIEW_COLUMNS_PUBLISHED, booShow);
                                 }
                                 catch
                                 {
@@ -439,7 +439,7 @@ namespace i_Fetch
                                 {
                                     bool booShow = Convert.ToBoolean(objXmlElement.InnerText);
                                     ClassVarColumns.booFlagged = booShow;
-                                    this.FnShowColumns(55, booShow);
+                                    this.FnShowColumns(ID.VIEW_COLUMNS_FLAG, booShow);
                                 }
                                 catch
                                 {
@@ -450,7 +450,7 @@ namespace i_Fetch
                                 {
                                     bool booShow = Convert.ToBoolean(objXmlElement.InnerText);
                                     ClassVarColumns.booAuthor = booShow;
-                                    this.FnShowColumns(56, booShow);
+                                    this.FnShowColumns(ID.VIEW_COLUMNS_AUTHOR, booShow);
                                 }
                                 catch
                                 {
@@ -461,7 +461,7 @@ namespace i_Fetch
                                 {
                                     bool booShow = Convert.ToBoolean(objXmlElement.InnerText);
                                     ClassVarColumns.booSource = booShow;
-                                    this.FnShowColumns(57, booShow);
+                                    this.FnShowColumns(ID.VIEW_COLUMNS_SOURCE, booShow);
                                 }
                                 catch
                                 {
@@ -472,7 +472,7 @@ namespace i_Fetch
                                 {
                                     bool booShow = Convert.ToBoolean(objXmlElement.InnerText);
                                     ClassVarColumns.booCategory = booShow;
-                                    this.FnShowColumns(58, booShow);
+                                    this.FnShowColumns(ID.VIEW_COLUMNS_CATEGORY, booShow);
                                 }
                                 catch
                                 {

@@ -17,7 +17,7 @@ namespace i_Fetch
         {
             switch (((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1]).Id)
             {
-                case 2:
+                case ID.FILE_NEW:
                     CommandBarPopup barPopupFeed = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
 
                     if (strGroupName == "" || strGroupName == null)
@@ -40,7 +40,7 @@ namespace i_Fetch
 
                     break;
 
-                case 42:
+                case ID.VIEW_BROWSEPOS:
                     CommandBarPopup barPopupArticle = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
 
                     ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[3]).Checked = booMaxBrowser;
@@ -72,7 +72,7 @@ namespace i_Fetch
 
                     break;
 
-                case 22:
+                case ID.EDIT_MARKREADUNREAD:
                     CommandBarPopup barPopupTools = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3];
                     CommandBarPopup barPopupNew = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
 
@@ -149,7 +149,7 @@ namespace i_Fetch
 
                     break;
 
-                case 72:
+                case ID.TOOLS_UPDATE:
                     CommandBarPopup barPopupChannel = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
                     CommandBarPopup barPopupAutoDiscover = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[5];
 
@@ -183,17 +183,17 @@ namespace i_Fetch
                     }
 
                     ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).DeleteAll();
-                    ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, 86, "Clear All Discovered Feeds", null, null);
+                    ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, "Clear All Discovered Feeds", null, null);
 
                     for (int i = 0; i < contextMenuAutoDiscover.MenuItems.Count; i++)
                     {
                         if (i == 2)
                         {
-                            CommandBarButton barButton = (CommandBarButton)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, 86, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
+                            CommandBarButton barButton = (CommandBarButton)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
                             barButton.BeginGroup = true;
                         }
                         else if (i > 2)
-                            ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, 86, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
+                            ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
                         
                     }
 

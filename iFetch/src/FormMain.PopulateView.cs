@@ -54,16 +54,16 @@ namespace i_Fetch
 				if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(2))
 				{
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Watch";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 5;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_WATCH;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Watch";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 32;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_WATCH;
 
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
 
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 39;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_WATCHPROP;
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
 
 
@@ -73,14 +73,14 @@ namespace i_Fetch
 				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(1))
 				{
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Channel";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 4;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_CHANNEL;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Channel";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 29;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_CHANNEL;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = true;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 35;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_CHANNELPROP;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = true;
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = true;
@@ -90,15 +90,15 @@ namespace i_Fetch
 				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(3))
 				{
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Archive";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = 6;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_ARCHIVE;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Archive";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = 33;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_ARCHIVE;
 
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = 40;
+					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_ARCHIVEPROP;
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
 
 					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
@@ -158,9 +158,9 @@ namespace i_Fetch
 
 			switch (((XtremeCommandBars.CommandBarControl) e.control).Id)
 			{
-				case 102:
-				case 107:
-				case 108:
+				case ID.FILTER:
+				case ID.FILTEROPTIONS:
+				case ID.GOSEARCH:
 					if (strSearchString.Trim() == "")
 					{
 						return;
@@ -378,7 +378,7 @@ namespace i_Fetch
 					
 				}
 
-				barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, 6, "Create New Archive", null, null);
+				barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "Create New Archive", null, null);
                 barButton.BeginGroup = true; 
 
 			}
@@ -758,10 +758,10 @@ namespace i_Fetch
 			
 			switch (intID)
 			{
-				case 54:
+				case ID.VIEW_COLUMNS_PUBLISHED:
 					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(4)).Visible = booCheck;
 					break;
-				case 55:
+				case ID.VIEW_COLUMNS_FLAG:
 
 					if (booCheck)
 					{
@@ -776,16 +776,16 @@ namespace i_Fetch
 					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(1)).Visible = booCheck;
 					break;
 
-				case 56:
+				case ID.VIEW_COLUMNS_AUTHOR:
 					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(5)).Visible = booCheck;
 					break;
-				case 57:
+				case ID.VIEW_COLUMNS_SOURCE:
 					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(6)).Visible = booCheck;
 					break;
-				case 58:
+				case ID.VIEW_COLUMNS_CATEGORY:
 					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(7)).Visible = booCheck;
 					break;
-				case 53:
+				case ID.VIEW_COLUMNS_READ:
 					break;
 			}
 

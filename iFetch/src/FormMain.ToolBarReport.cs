@@ -14,94 +14,94 @@ namespace i_Fetch
         {
             switch (e.control.Id)
             {
-                case 3:
+                case ID.FILE_NEW_GROUP:
                     this.FnCreateNewGroup();
                     break;
-                case 4:
+                case ID.FILE_NEW_CHANNEL:
                     this.FnCreateNewChannel();
                     break;
-                case 101:
+                case ID.GROUPBY:
                     this.FnChangeGroupBy();
                     break;
-                case 25:
+                case ID.EDIT_MARKREADUNREAD_TOGGLEARTICLE:
                     this.FnToggleFlagRead("read");
                     break;
-                case 26:
+                case ID.EDIT_TOGGLEFLAG:
                     this.FnToggleFlagRead("flag");
                     break;
-                case 251:
+                case ID.COPYMOVECHANNEL:
                     this.FnCopyMoveChannel();
                     break;
-                case 53:
+                case ID.VIEW_COLUMNS_READ:
                     ClassVarColumns.booRead = !ClassVarColumns.booRead;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(53, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_READ, e.control.Checked);
                     break;
-                case 54:
+                case ID.VIEW_COLUMNS_PUBLISHED:
                     ClassVarColumns.booPublished = !ClassVarColumns.booPublished;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(54, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_PUBLISHED, e.control.Checked);
                     break;
-                case 55:
+                case ID.VIEW_COLUMNS_FLAG:
                     ClassVarColumns.booFlagged = !ClassVarColumns.booFlagged;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(55, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_FLAG, e.control.Checked);
                     break;
-                case 56:
+                case ID.VIEW_COLUMNS_AUTHOR:
                     ClassVarColumns.booAuthor = !ClassVarColumns.booAuthor;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(56, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_AUTHOR, e.control.Checked);
                     break;
-                case 57:
+                case ID.VIEW_COLUMNS_SOURCE:
                     ClassVarColumns.booSource = !ClassVarColumns.booSource;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(57, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_SOURCE, e.control.Checked);
                     break;
-                case 58:
+                case ID.VIEW_COLUMNS_CATEGORY:
                     ClassVarColumns.booCategory = !ClassVarColumns.booCategory;
                     e.control.Checked = !e.control.Checked;
-                    this.FnShowColumns(58, e.control.Checked);
+                    this.FnShowColumns(ID.VIEW_COLUMNS_CATEGORY, e.control.Checked);
                     break;
-                case 35:
+                case ID.EDIT_CHANNELPROP:
                     this.FnProperties();
                     break;
-                case 36:
+                case ID.EDIT_COPYCHANNELLINK:
                     this.FnCopyChannelLink();
                     break;
-                case 37:
+                case ID.EDIT_COPYARTICLELINK:
                     this.FnCopyArticleLink();
                     break;
-                case 39:
+                case ID.EDIT_WATCHPROP:
                     this.FnCreateNewWatch(false);
                     break;
-                case 5:
+                case ID.FILE_NEW_WATCH:
                     this.FnCreateNewWatch(true);
                     break;
-                case 6:
+                case ID.FILE_NEW_ARCHIVE:
                     this.FnCreateNewArchive(true);
                     break;
-                case 40:
+                case ID.EDIT_ARCHIVEPROP:
                     this.FnCreateNewArchive(false);
                     break;
-                case 73:
+                case ID.TOOLS_UPDATE_CHANNEL:
                     this.FnUpdateChannelGroup(true);
                     break;
-                case 74:
+                case ID.TOOLS_UPDATE_GROUP:
                     this.FnUpdateChannelGroup(false);
                     break;
-                case 30:
+                case ID.EDIT_DELETE_ARTICLES:
                     this.FnDeleteArticle();
                     break;
-                case 29:
+                case ID.EDIT_DELETE_CHANNEL:
                     this.FnDeleteChannel();
                     break;
-                case 32:
+                case ID.EDIT_DELETE_WATCH:
                     this.FnDeleteWatch();
                     break;
-                case 33:
+                case ID.EDIT_DELETE_ARCHIVE:
                     this.FnDeleteArchive();
                     break;
-                case 47:
+                case ID.VIEW_SHOWCHANNEL:
                     e.control.Checked = !e.control.Checked;
 
                     if (e.control.Checked)
@@ -116,7 +116,7 @@ namespace i_Fetch
                     this.booShowChannelBar = e.control.Checked;
                     this.FnShowChannel(e.control.Checked);
                     break;
-                case 48:
+                case ID.VIEW_SHOWFILTER:
                     e.control.Checked = !e.control.Checked;
 
                     if (e.control.Checked)
@@ -131,7 +131,7 @@ namespace i_Fetch
                     this.booShowFilter = e.control.Checked;
                     this.FnShowFilter(e.control.Checked);
                     break;
-                case 49:
+                case ID.VIEW_SHOWDES:
                     e.control.Checked = !e.control.Checked;
                     if (e.control.Checked)
                     {
@@ -145,12 +145,12 @@ namespace i_Fetch
                     this.booShowDescription = e.control.Checked;
                     this.FnShowDescription(e.control.Checked);
                     break;
-                case 59:
+                case ID.VIEW_COLLEXPAND:
                     e.control.Checked = !e.control.Checked;
                     this.booExpanded = e.control.Checked;
                     this.FnExpandCollapse(e.control.Checked);
                     break;
-                case 50:
+                case ID.VIEW_HIDEREAD:
                     e.control.Checked = !e.control.Checked;
 
                     if (e.control.Checked)
@@ -165,7 +165,7 @@ namespace i_Fetch
                     this.booHideRead = e.control.Checked;
                     this.FnHideUnflaggedRead();
                     break;
-                case 51:
+                case ID.VIEW_HIDEUNFLAGGED:
                     e.control.Checked = !e.control.Checked;
                     if (e.control.Checked)
                     {
@@ -179,7 +179,7 @@ namespace i_Fetch
                     this.booHideUnFlagged = e.control.Checked;
                     FnHideUnflaggedRead();
                     break;
-                case 82:
+                case ID.TOOLS_EMAILARTICLE:
                     FnEmailArticle();
                     break;
             }
@@ -196,7 +196,7 @@ namespace i_Fetch
         {
             switch (e.commandBar.Controls[1].Id)
             {
-                case 3:
+                case ID.FILE_NEW_GROUP:
                     if (strGroupName == "" || strGroupName == null)
                     {
                         e.commandBar.Controls[2].Enabled = false;
@@ -211,7 +211,7 @@ namespace i_Fetch
                         e.commandBar.Controls[5].IconId = 35;
                     }
                     break;
-                case 73:
+                case ID.TOOLS_UPDATE_CHANNEL:
                     if (strGroupName == "" || strGroupName == null)
                     {
                         e.commandBar.Controls[2].Enabled = false;
@@ -319,7 +319,7 @@ namespace i_Fetch
                 }
 
                 XtremeCommandBars.CommandBarButton objButton = (XtremeCommandBars.CommandBarButton)objPopup.CommandBar.Controls.Add(
-                    XtremeCommandBars.XTPControlType.xtpControlButton, 6,
+                    XtremeCommandBars.XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE,
                     "Create New Archive", null, null);
 
                 objButton.BeginGroup = true;

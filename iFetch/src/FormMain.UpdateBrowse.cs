@@ -660,7 +660,7 @@ namespace i_Fetch
 
 			switch(intID)
 			{
-				case 201 : FnGroupChange();
+				case ID.GROUPBOX : FnGroupChange();
 					break;
 			}
 		}
@@ -671,7 +671,7 @@ namespace i_Fetch
 			
 			switch(intID)
 			{
-				case 43 : 
+				case ID.VIEW_BROWSEPOS_MAX : 
 					e.control.Checked = !(e.control.Checked);
 					booMaxBrowser = e.control.Checked;
 
@@ -686,31 +686,31 @@ namespace i_Fetch
 					FnMaxBrowse(e.control.Checked);
 					break;
 				
-				case 62 : //("Back Button");
+				case ID.BROWSE_BACK : //("Back Button");
 					FnBrowseBack();
 					break;
 				
-				case 63 : //("Forward Button");
+				case ID.BROWSE_FORWARD : //("Forward Button");
 					FnBrowseForward();
 					break;
 				
-				case 64 : //("Stop Button");
+				case ID.BROWSE_STOP : //("Stop Button");
 					FnBrowseStop();
 					break;
 				
-				case 66 : //("Home Button");
+				case ID.BROWSE_HOME : //("Home Button");
 					FnBrowseHome();
 					break;
 					
-				case 65 : //("Refresh Button");
+				case ID.BROWSE_REFRESH : //("Refresh Button");
 					FnBrowseRefresh();
 					break;
 				
-				case 249 : //("Address CompoBox");
+				case ID.ADDRESS_BAR : //("Address CompoBox");
 					FnNavigate(cbComboAddress.Text);
 					break;
 
-				case 250 : //("Address Go Button");
+				case ID.GOIE : //("Address Go Button");
 					FnNavigate(cbComboAddress.Text);
 					break;
 			}		
