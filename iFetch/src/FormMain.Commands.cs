@@ -228,7 +228,7 @@ namespace i_Fetch
                     {
                         if (!axReportControliFetch.Rows[intCounter].GroupRow)
                         {
-                            axReportControliFetch.Rows[intCounter].Record[2].Icon = 3;
+                            axReportControliFetch.Rows[intCounter].Record[2].Icon = (int)eIcon.iFetchIconRead;
                             axReportControliFetch.Rows[intCounter].Record[3].Bold = false;
                             axReportControliFetch.Rows[intCounter].Record[2].Value = "read";
                         }
@@ -240,7 +240,7 @@ namespace i_Fetch
                     {
                         if (!axReportControliFetch.Rows[intCounter].GroupRow)
                         {
-                            axReportControliFetch.Rows[intCounter].Record[2].Icon = 1;
+                            axReportControliFetch.Rows[intCounter].Record[2].Icon = (int)eIcon.iFetchIconUnread;
                             axReportControliFetch.Rows[intCounter].Record[3].Bold = true;
                             axReportControliFetch.Rows[intCounter].Record[2].Value = "unread";
                         }

@@ -592,12 +592,12 @@ namespace i_Fetch
 								myReRecordItem = myRecord.AddItem("");
 
 								myReRecordItem = myRecord.AddItem("unflag");
-								myReRecordItem.Icon = 5;
+								myReRecordItem.Icon = (int)eIcon.iFetchIconUnflag;
 								myReRecordItem.GroupCaption = "UnFlagged";
 				
 
 								myReRecordItem = myRecord.AddItem("unread");
-								myReRecordItem.Icon = 1;
+								myReRecordItem.Icon = (int)eIcon.iFetchIconUnread;
 								myReRecordItem.GroupCaption = "UnRead";
 								
 								myReRecordItem = myRecord.AddItem(ClassFileName.FnIncludeSingleCode(dv[i][0].ToString().Trim()));
