@@ -52,7 +52,7 @@ namespace i_Fetch
                 xmlNodeSetting.AppendChild(xmlNodeSubs);
 
                 xmlNodeSubs = xmlDocPrefFile.CreateElement("hidebrowser");
-                xmlNodeSubs.InnerText = ((CommandBar)((CommandBarPopup)((CommandBar)((CommandBarPopup)axCommandBarsiFetchMain.ActiveMenuBar.Controls[3]).CommandBar).Controls[1]).CommandBar).Controls[4].Checked.ToString();
+                xmlNodeSubs.InnerText = ((CommandBarPopup)((CommandBarPopup)axCommandBarsiFetchMain.ActiveMenuBar.Controls[3]).CommandBar.Controls[1]).CommandBar.Controls[4].Checked.ToString();
                 xmlNodeSetting.AppendChild(xmlNodeSubs);
 
                 xmlNodeSubs = xmlDocPrefFile.CreateElement("showchannelbar");

@@ -290,7 +290,7 @@ namespace i_Fetch
 				{
 					FnInitPopUp();
 				}
-				axPopupControliFetch.AnimateDelay = (short)100;
+				axPopupControliFetch.AnimateDelay = 100;
 				FnAddArticleInPopup(strChName,intArticles);
 			}
 			catch (Exception e)
@@ -302,7 +302,7 @@ namespace i_Fetch
 		{
 			try
 			{
-				axPopupControliFetch.AnimateDelay = (short)500;
+				axPopupControliFetch.AnimateDelay = 500;
 				axPopupControliFetch.RemoveAllItems();
 			
 			
@@ -336,7 +336,7 @@ namespace i_Fetch
 			MyItem2 = axPopupControlAutoDiscovery.AddItem(0,0,250,90,"",HexToDecimal("E1FFFF"),0);
 			
 			MyItem2 = axPopupControlAutoDiscovery.AddItem(10,8,17,17,"",-1,-1);
-			MyItem2.SetIcons((int)SetBitmap(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+			MyItem2.SetIcons(SetBitmap(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 
 			MyItem2 = axPopupControlAutoDiscovery.AddItem(45,5,170,25,"Auto Discovery",-1,-1);
 			MyItem2.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignVCenter | XtremeSuiteControls.XTPItemAlignment.xtpItemAlignSingleLine;
@@ -351,7 +351,7 @@ namespace i_Fetch
 			MyItem2.HyperLink = false;
 
 			MyItem2 = axPopupControlAutoDiscovery.AddItem(230,5,248,20,"",-1,-1);
-			MyItem2.SetIcons((int)SetBitmap(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
+			MyItem2.SetIcons(SetBitmap(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
 			MyItem2.Id = 501;
 
 			axPopupControlAutoDiscovery.VisualTheme = XtremeSuiteControls.XTPPopupPaintTheme.xtpPopupThemeCustom;
@@ -556,8 +556,8 @@ namespace i_Fetch
 			{
 				try
 				{
-					((XtremeSuiteControls.TaskPanelGroupItem)((XtremeSuiteControls.TaskPanelGroupItems)tpgChannel.Items)[intChannelIndex]).Caption = formProperties.strChannelName;
-					((XtremeSuiteControls.TaskPanelGroupItem)((XtremeSuiteControls.TaskPanelGroupItems)tpgChannel.Items)[intChannelIndex]).Tag = formProperties.strUrl;
+					tpgChannel.Items[intChannelIndex].Caption = formProperties.strChannelName;
+					tpgChannel.Items[intChannelIndex].Tag = formProperties.strUrl;
 					this.strChannelName = formProperties.strChannelName;
 
 					((ClassInterval) arrListInterval[intChannelIndex-1]).GetChannelTitle = formProperties.strChannelName;
@@ -729,23 +729,23 @@ namespace i_Fetch
 		{
 			XtremeSuiteControls.TaskPanelGroupItem tempItem = default(XtremeSuiteControls.TaskPanelGroupItem);
 			
-			for (int i1 = 1; i1 <= ((XtremeSuiteControls.TaskPanelGroupItems) tpgChannel.Items).Count; i1++)
+			for (int i1 = 1; i1 <= tpgChannel.Items.Count; i1++)
 			{
-				tempItem = (XtremeSuiteControls.TaskPanelGroupItem) ((XtremeSuiteControls.TaskPanelGroupItems) tpgChannel.Items)[i1];
+				tempItem = tpgChannel.Items[i1];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}
 
-			for (int i1 = 1; i1 <= ((XtremeSuiteControls.TaskPanelGroupItems) tpgArchive.Items).Count; i1++)
+			for (int i1 = 1; i1 <= tpgArchive.Items.Count; i1++)
 			{
-				tempItem = (XtremeSuiteControls.TaskPanelGroupItem) ((XtremeSuiteControls.TaskPanelGroupItems) tpgArchive.Items)[i1];
+				tempItem = tpgArchive.Items[i1];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}
 
-			for (int i1 = 1; i1 <= ((XtremeSuiteControls.TaskPanelGroupItems) tpgWatch.Items).Count; i1++)
+			for (int i1 = 1; i1 <= tpgWatch.Items.Count; i1++)
 			{
-				tempItem = (XtremeSuiteControls.TaskPanelGroupItem) ((XtremeSuiteControls.TaskPanelGroupItems) tpgWatch.Items)[i1];
+				tempItem = tpgWatch.Items[i1];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}

@@ -131,7 +131,7 @@ namespace i_Fetch
                 case ID.VIEW_BROWSEPOS_MAX:
                     e.control.Checked = !e.control.Checked;
                     booMaxBrowser = e.control.Checked;
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsIE[2]).Controls[1] as CommandBarControl).Checked = booMaxBrowser;
+                    axCommandBarsIE[2].Controls[1].Checked = booMaxBrowser;
                     FnMaxBrowse(booMaxBrowser);
                     break;
                 case ID.VIEW_BROWSEPOS_HIDE:
@@ -142,37 +142,37 @@ namespace i_Fetch
                     e.control.Checked = !e.control.Checked;
                     booShowChannelBar = e.control.Checked;
                     FnShowChannel(e.control.Checked);
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[3] as CommandBarControl).Checked = booShowChannelBar;
+                    axCommandBarsToolBar[2].Controls[3].Checked = booShowChannelBar;
                     break;
                 case ID.VIEW_SHOWFILTER:
                     e.control.Checked = !e.control.Checked;
                     booShowFilter = e.control.Checked;
                     FnShowFilter(e.control.Checked);
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[4] as CommandBarControl).Checked = booShowFilter;
+                    axCommandBarsToolBar[2].Controls[4].Checked = booShowFilter;
                     break;
                 case ID.VIEW_SHOWDES:
                     e.control.Checked = !e.control.Checked;
                     booShowDescription = e.control.Checked;
                     FnShowDescription(e.control.Checked);
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[5] as CommandBarControl).Checked = booShowDescription;
+                    axCommandBarsToolBar[2].Controls[5].Checked = booShowDescription;
                     break;
                 case ID.VIEW_COLLEXPAND:
                     e.control.Checked = !e.control.Checked;
                     booExpanded = e.control.Checked;
                     FnExpandCollapse(e.control.Checked);
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[6] as CommandBarControl).Checked = booExpanded;
+                    axCommandBarsToolBar[2].Controls[6].Checked = booExpanded;
                     break;
                 case ID.VIEW_HIDEREAD:
                     e.control.Checked = !e.control.Checked;
                     booHideRead = e.control.Checked;
                     FnHideUnflaggedRead();
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[8] as CommandBarControl).Checked = booHideRead;
+                    axCommandBarsToolBar[2].Controls[8].Checked = booHideRead;
                     break;
                 case ID.VIEW_HIDEUNFLAGGED:
                     e.control.Checked = !e.control.Checked;
                     booHideUnFlagged = e.control.Checked;
                     FnHideUnflaggedRead();
-                    (((XtremeCommandBars.ICommandBar)axCommandBarsToolBar[2]).Controls[9] as CommandBarControl).Checked = booHideUnFlagged;
+                    axCommandBarsToolBar[2].Controls[9].Checked = booHideUnFlagged;
                     break;
                 case ID.VIEW_COLUMNS_READ:
                     ClassVarColumns.booRead = !ClassVarColumns.booRead;

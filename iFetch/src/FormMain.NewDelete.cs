@@ -15,185 +15,185 @@ namespace i_Fetch
 
         private void axCommandBarsiFetchMain_InitCommandsPopup(object sender, AxXtremeCommandBars._DCommandBarsEvents_InitCommandsPopupEvent e)
         {
-            switch (((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1]).Id)
+            switch (e.commandBar.Controls[1].Id)
             {
                 case ID.FILE_NEW:
-                    CommandBarPopup barPopupFeed = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
+                    CommandBarPopup barPopupFeed = (CommandBarPopup)e.commandBar.Controls[1];
 
                     if (strGroupName == "" || strGroupName == null)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupFeed).CommandBar).Controls)[2]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = false;
+                        barPopupFeed.CommandBar.Controls[2].Enabled = false;
+                        e.commandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[4].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupFeed).CommandBar).Controls)[2]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = true;
+                        barPopupFeed.CommandBar.Controls[2].Enabled = true;
+                        e.commandBar.Controls[3].Enabled = true;
+                        e.commandBar.Controls[4].Enabled = true;
                     }
 
                     if (strChannelName == "")
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Enabled = false;
+                        e.commandBar.Controls[6].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Enabled = true;
+                        e.commandBar.Controls[6].Enabled = true;
 
                     break;
 
                 case ID.VIEW_BROWSEPOS:
-                    CommandBarPopup barPopupArticle = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
+                    CommandBarPopup barPopupArticle = (CommandBarPopup)e.commandBar.Controls[1];
 
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[3]).Checked = booMaxBrowser;
+                    barPopupArticle.CommandBar.Controls[3].Checked = booMaxBrowser;
 
-                    if (((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[3]).Checked == true)
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[4]).Enabled = false;
+                    if (barPopupArticle.CommandBar.Controls[3].Checked == true)
+                        barPopupArticle.CommandBar.Controls[4].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[4]).Enabled = true;
+                        barPopupArticle.CommandBar.Controls[4].Enabled = true;
 
-                    if (((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[4]).Checked == true)
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[3]).Enabled = false;
+                    if (barPopupArticle.CommandBar.Controls[4].Checked == true)
+                        barPopupArticle.CommandBar.Controls[3].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupArticle).CommandBar).Controls)[3]).Enabled = true;
+                        barPopupArticle.CommandBar.Controls[3].Enabled = true;
 
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[2]).Checked = booShowChannelBar;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3]).Checked = booShowFilter;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Checked = booShowDescription;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[5]).Checked = booExpanded;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Checked = booHideRead;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[7]).Checked = booHideUnFlagged;
+                    e.commandBar.Controls[2].Checked = booShowChannelBar;
+                    e.commandBar.Controls[3].Checked = booShowFilter;
+                    e.commandBar.Controls[4].Checked = booShowDescription;
+                    e.commandBar.Controls[5].Checked = booExpanded;
+                    e.commandBar.Controls[6].Checked = booHideRead;
+                    e.commandBar.Controls[7].Checked = booHideUnFlagged;
 
-                    CommandBarPopup barPopupColumn = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[10];
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[1]).Checked = ClassVarColumns.booRead;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[2]).Checked = ClassVarColumns.booPublished;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[3]).Checked = ClassVarColumns.booFlagged;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[4]).Checked = ClassVarColumns.booAuthor;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[5]).Checked = ClassVarColumns.booSource;
-                    ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupColumn).CommandBar).Controls)[6]).Checked = ClassVarColumns.booCategory;
+                    CommandBarPopup barPopupColumn = (CommandBarPopup)e.commandBar.Controls[10];
+                    barPopupColumn.CommandBar.Controls[1].Checked = ClassVarColumns.booRead;
+                    barPopupColumn.CommandBar.Controls[2].Checked = ClassVarColumns.booPublished;
+                    barPopupColumn.CommandBar.Controls[3].Checked = ClassVarColumns.booFlagged;
+                    barPopupColumn.CommandBar.Controls[4].Checked = ClassVarColumns.booAuthor;
+                    barPopupColumn.CommandBar.Controls[5].Checked = ClassVarColumns.booSource;
+                    barPopupColumn.CommandBar.Controls[6].Checked = ClassVarColumns.booCategory;
 
                     break;
 
                 case ID.EDIT_MARKREADUNREAD:
-                    CommandBarPopup barPopupTools = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3];
-                    CommandBarPopup barPopupNew = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
+                    CommandBarPopup barPopupTools = (CommandBarPopup)e.commandBar.Controls[3];
+                    CommandBarPopup barPopupNew = (CommandBarPopup)e.commandBar.Controls[1];
 
                     if (strGroupName == "" || strGroupName == null)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[1]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = false;
+                        barPopupTools.CommandBar.Controls[1].Enabled = false;
+                        e.commandBar.Controls[4].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[1]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = true;
+                        barPopupTools.CommandBar.Controls[1].Enabled = true;
+                        e.commandBar.Controls[4].Enabled = true;
                     }
 
                     if (strChannelName == "" || strChannelName == null)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[1]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[2]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[2]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[5]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Enabled = false;
+                        barPopupNew.CommandBar.Controls[1].Enabled = false;
+                        barPopupNew.CommandBar.Controls[2].Enabled = false;
+                        barPopupTools.CommandBar.Controls[2].Enabled = false;
+                        e.commandBar.Controls[5].Enabled = false;
+                        e.commandBar.Controls[6].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[1]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[2]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[2]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[5]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[6]).Enabled = true;
+                        barPopupNew.CommandBar.Controls[1].Enabled = true;
+                        barPopupNew.CommandBar.Controls[2].Enabled = true;
+                        barPopupTools.CommandBar.Controls[2].Enabled = true;
+                        e.commandBar.Controls[5].Enabled = true;
+                        e.commandBar.Controls[6].Enabled = true;
                     }
 
                     if (strChannelName == "" && strWatchName == "" && strArchiveName == "")
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[4]).Enabled = false;
+                        barPopupTools.CommandBar.Controls[4].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[4]).Enabled = true;
+                        barPopupTools.CommandBar.Controls[4].Enabled = true;
 
                     if (strWatchName == "" && strArchiveName == "" && strChannelName == "")
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[2]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[7]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[8]).Enabled = false;
+                        barPopupNew.CommandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[2].Enabled = false;
+                        barPopupTools.CommandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[7].Enabled = false;
+                        e.commandBar.Controls[8].Enabled = false;
                     }
                     else if (axReportControliFetch.SelectedRows.Count == 0)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[2]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[7]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[8]).Enabled = false;
+                        barPopupNew.CommandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[2].Enabled = false;
+                        barPopupTools.CommandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[7].Enabled = false;
+                        e.commandBar.Controls[8].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupNew).CommandBar).Controls)[3]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[2]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[3]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[7]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[8]).Enabled = true;
+                        barPopupNew.CommandBar.Controls[3].Enabled = true;
+                        e.commandBar.Controls[2].Enabled = true;
+                        barPopupTools.CommandBar.Controls[3].Enabled = true;
+                        e.commandBar.Controls[7].Enabled = true;
+                        e.commandBar.Controls[8].Enabled = true;
                     }
 
                     if (strWatchName == "")
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[5]).Enabled = false;
+                        barPopupTools.CommandBar.Controls[5].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[5]).Enabled = true;
+                        barPopupTools.CommandBar.Controls[5].Enabled = true;
 
                     if (strArchiveName == "")
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[6]).Enabled = false;
+                        barPopupTools.CommandBar.Controls[6].Enabled = false;
                     else
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupTools).CommandBar).Controls)[6]).Enabled = true;
+                        barPopupTools.CommandBar.Controls[6].Enabled = true;
 
-                    ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)((CommandBarPopup)((ICommandBarControls)((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1]).Controls)[8])).CommandBar).Controls).DeleteAll();
-                    FnPopulateArchiveMenu(((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1]);
+                    ((CommandBarPopup)e.commandBar.Controls[1].Controls[8]).CommandBar.Controls.DeleteAll();
+                    FnPopulateArchiveMenu(e.commandBar.Controls[1]);
 
                     break;
 
                 case ID.TOOLS_UPDATE:
-                    CommandBarPopup barPopupChannel = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[1];
-                    CommandBarPopup barPopupAutoDiscover = (CommandBarPopup)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[5];
+                    CommandBarPopup barPopupChannel = (CommandBarPopup)e.commandBar.Controls[1];
+                    CommandBarPopup barPopupAutoDiscover = (CommandBarPopup)e.commandBar.Controls[5];
 
                     if (strGroupName == "" || strGroupName == null)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupChannel).CommandBar).Controls)[2]).Enabled = false;
+                        barPopupChannel.CommandBar.Controls[2].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupChannel).CommandBar).Controls)[2]).Enabled = true;
+                        barPopupChannel.CommandBar.Controls[2].Enabled = true;
                     }
 
                     if (strChannelName == "")
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupChannel).CommandBar).Controls)[1]).Enabled = false;
+                        barPopupChannel.CommandBar.Controls[1].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupChannel).CommandBar).Controls)[1]).Enabled = true;
+                        barPopupChannel.CommandBar.Controls[1].Enabled = true;
                     }
 
                     if (axReportControliFetch.SelectedRows.Count == 0)
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3]).Enabled = false;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = false;
+                        e.commandBar.Controls[3].Enabled = false;
+                        e.commandBar.Controls[4].Enabled = false;
                     }
                     else
                     {
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[3]).Enabled = true;
-                        ((ICommandBarControl)((ICommandBarControls)((ICommandBar)e.commandBar).Controls)[4]).Enabled = false;
+                        e.commandBar.Controls[3].Enabled = true;
+                        e.commandBar.Controls[4].Enabled = false;
                     }
 
-                    ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).DeleteAll();
-                    ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, "Clear All Discovered Feeds", null, null);
+                    barPopupAutoDiscover.CommandBar.Controls.DeleteAll();
+                    barPopupAutoDiscover.CommandBar.Controls.Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, "Clear All Discovered Feeds", null, null);
 
                     for (int i = 0; i < contextMenuAutoDiscover.MenuItems.Count; i++)
                     {
                         if (i == 2)
                         {
-                            CommandBarButton barButton = (CommandBarButton)((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
+                            CommandBarButton barButton = (CommandBarButton)barPopupAutoDiscover.CommandBar.Controls.Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
                             barButton.BeginGroup = true;
                         }
                         else if (i > 2)
-                            ((ICommandBarControls)((ICommandBar)((ICommandBarPopup)barPopupAutoDiscover).CommandBar).Controls).Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
+                            barPopupAutoDiscover.CommandBar.Controls.Add(XTPControlType.xtpControlButton, ID.TOOLS_AUTODISCOVERY_ITEM, contextMenuAutoDiscover.MenuItems[i].Text, null, null);
                         
                     }
 

@@ -21,10 +21,10 @@ namespace i_Fetch
 			try
 			{
 
-				if (!((XtremeSuiteControls.ITaskPanelItem) e.item).IsGroup())
+				if (!e.item.IsGroup())
 				{
 					string strCompareString = "";
-					switch (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Caption)
+					switch (e.item.Group.Caption)
 					{
 						case "Channels":
 							strCompareString = strChannelName;
@@ -37,81 +37,81 @@ namespace i_Fetch
 							break;
 					}
 
-					if (strCompareString != ((XtremeSuiteControls.ITaskPanelItem) e.item).Caption)
+					if (strCompareString != e.item.Caption)
 					{
 						FnChangeItem((XtremeSuiteControls.TaskPanelGroupItem) e.item);
 					}
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = true;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = true;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = true;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Enabled = true;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Enabled = true;
+					this.cbPopUpChannel.Controls[2].Enabled = true;
+					this.cbPopUpChannel.Controls[3].Enabled = true;
+					this.cbPopUpChannel.Controls[4].Enabled = true;
+					this.cbPopUpChannel.Controls[5].Enabled = true;
+					this.cbPopUpChannel.Controls[6].Enabled = true;
 
 
 				}
 
-				if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(2))
+				if (e.item.Group.Tag.Equals(2))
 				{
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Watch";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_WATCH;
+					this.cbPopUpChannel.Controls[1].Caption = "&New Watch";
+					this.cbPopUpChannel.Controls[1].Id = ID.FILE_NEW_WATCH;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Watch";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_WATCH;
-
-
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
+					this.cbPopUpChannel.Controls[5].Caption = "Delete Watch";
+					this.cbPopUpChannel.Controls[5].Id = ID.EDIT_DELETE_WATCH;
 
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_WATCHPROP;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
+					this.cbPopUpChannel.Controls[2].Enabled = false;
 
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
+					this.cbPopUpChannel.Controls[6].Id = ID.EDIT_WATCHPROP;
+					this.cbPopUpChannel.Controls[6].IconId = -1;
+
+
+					this.cbPopUpChannel.Controls[3].Enabled = false;
+					this.cbPopUpChannel.Controls[4].Enabled = false;
 				}
-				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(1))
+				else if (e.item.Group.Tag.Equals(1))
 				{
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Channel";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_CHANNEL;
+					this.cbPopUpChannel.Controls[1].Caption = "&New Channel";
+					this.cbPopUpChannel.Controls[1].Id = ID.FILE_NEW_CHANNEL;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Channel";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_CHANNEL;
+					this.cbPopUpChannel.Controls[5].Caption = "Delete Channel";
+					this.cbPopUpChannel.Controls[5].Id = ID.EDIT_DELETE_CHANNEL;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = true;
+					this.cbPopUpChannel.Controls[2].Enabled = true;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_CHANNELPROP;
+					this.cbPopUpChannel.Controls[6].Id = ID.EDIT_CHANNELPROP;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = true;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = true;
+					this.cbPopUpChannel.Controls[3].Enabled = true;
+					this.cbPopUpChannel.Controls[4].Enabled = true;
 
 
 				}
-				else if (((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelItem) e.item).Group).Tag.Equals(3))
+				else if (e.item.Group.Tag.Equals(3))
 				{
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Caption = "&New Archive";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[1]).Id = ID.FILE_NEW_ARCHIVE;
+					this.cbPopUpChannel.Controls[1].Caption = "&New Archive";
+					this.cbPopUpChannel.Controls[1].Id = ID.FILE_NEW_ARCHIVE;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Caption = "Delete Archive";
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Id = ID.EDIT_DELETE_ARCHIVE;
+					this.cbPopUpChannel.Controls[5].Caption = "Delete Archive";
+					this.cbPopUpChannel.Controls[5].Id = ID.EDIT_DELETE_ARCHIVE;
 
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
+					this.cbPopUpChannel.Controls[2].Enabled = false;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Id = ID.EDIT_ARCHIVEPROP;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).IconId = -1;
+					this.cbPopUpChannel.Controls[6].Id = ID.EDIT_ARCHIVEPROP;
+					this.cbPopUpChannel.Controls[6].IconId = -1;
 
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
+					this.cbPopUpChannel.Controls[3].Enabled = false;
+					this.cbPopUpChannel.Controls[4].Enabled = false;
 				}
 
-				if (((XtremeSuiteControls.ITaskPanelItem) e.item).IsGroup())
+				if (e.item.IsGroup())
 				{
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[2]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[3]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[4]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[5]).Enabled = false;
-					((XtremeCommandBars.CommandBarControl) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.CommandBar) this.cbPopUpChannel).Controls)[6]).Enabled = false;
+					this.cbPopUpChannel.Controls[2].Enabled = false;
+					this.cbPopUpChannel.Controls[3].Enabled = false;
+					this.cbPopUpChannel.Controls[4].Enabled = false;
+					this.cbPopUpChannel.Controls[5].Enabled = false;
+					this.cbPopUpChannel.Controls[6].Enabled = false;
 
 				}
 
@@ -123,7 +123,7 @@ namespace i_Fetch
 			}
 			finally
 			{
-				((XtremeCommandBars.CommandBar) this.cbPopUpChannel).ShowPopup(null, null, null);
+				this.cbPopUpChannel.ShowPopup(null, null, null);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace i_Fetch
 		{
 			try
 			{
-				FnChangeItem((XtremeSuiteControls.TaskPanelGroupItem) e.item);
+				FnChangeItem(e.item);
 			}
 			catch (Exception Ex)
 			{
@@ -154,9 +154,9 @@ namespace i_Fetch
 
 		private void axCommandBarsFilter_Execute(object sender, AxXtremeCommandBars._DCommandBarsEvents_ExecuteEvent e)
 		{
-			strSearchString = ((XtremeCommandBars.CommandBarComboBox) cbComboFilter).Text.Trim();
+			strSearchString = cbComboFilter.Text.Trim();
 
-			switch (((XtremeCommandBars.CommandBarControl) e.control).Id)
+			switch (e.control.Id)
 			{
 				case ID.FILTER:
 				case ID.FILTEROPTIONS:
@@ -364,21 +364,21 @@ namespace i_Fetch
 			try
 			{
 
-				XtremeCommandBars.CommandBarPopup barPopupMain = (XtremeCommandBars.CommandBarPopup) ((XtremeCommandBars.CommandBarControls) cbControl.Controls)[8];
+				XtremeCommandBars.CommandBarPopup barPopupMain = (XtremeCommandBars.CommandBarPopup) cbControl.Controls[8];
 				barPopupMain.IconId = 300;
 			
 				XtremeCommandBars.CommandBarButton barButton = null;
 			
-				for (int i = 1; i <= ((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) tpgArchive).Items).Count; i++)
+				for (int i = 1; i <= tpgArchive.Items.Count; i++)
 				{
 				
-					barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, 1000 + i, ((XtremeSuiteControls.ITaskPanelGroupItem) ((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) tpgArchive).Items)[i]).Caption, null, null);
+					barButton = (XtremeCommandBars.CommandBarButton) barPopupMain.CommandBar.Controls.Add(XtremeCommandBars.XTPControlType.xtpControlButton, 1000 + i, tpgArchive.Items[i].Caption, null, null);
 
 					barButton = null;
 					
 				}
 
-				barButton = (XtremeCommandBars.CommandBarButton) ((XtremeCommandBars.CommandBarControls) ((XtremeCommandBars.ICommandBarPopup) barPopupMain).CommandBar.Controls).Add(XtremeCommandBars.XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "Create New Archive", null, null);
+				barButton = (XtremeCommandBars.CommandBarButton) barPopupMain.CommandBar.Controls.Add(XtremeCommandBars.XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "Create New Archive", null, null);
                 barButton.BeginGroup = true; 
 
 			}
@@ -396,11 +396,11 @@ namespace i_Fetch
 
 				if (strType == "Archive")
 				{
-					((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgArchive).Group).Items).Clear();
+					this.tpgArchive.Group.Items.Clear();
 				}
 				else
 				{
-					((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgWatch).Group).Items).Clear();
+					this.tpgWatch.Group.Items.Clear();
 				}
 
 				XmlDocument xDoc = new XmlDocument();
@@ -428,11 +428,11 @@ namespace i_Fetch
 						{
 							if (strType == "Archive")
 							{
-								((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgArchive).Items).Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 6);
+								this.tpgArchive.Items.Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 6);
 							}
 							else
 							{
-								((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgWatch).Items).Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 5);
+								this.tpgWatch.Items.Add(0, ClassFileName.FnIncludeSingleCode(xNode.InnerText), XtremeSuiteControls.XTPTaskPanelItemType.xtpTaskItemTypeLink, (short) 5);
 							}
 						}
 
@@ -455,7 +455,7 @@ namespace i_Fetch
 		{
 			try
 			{
-				((XtremeSuiteControls.ITaskPanelGroupItems) ((XtremeSuiteControls.ITaskPanelGroup) ((XtremeSuiteControls.ITaskPanelGroup) this.tpgChannel).Group).Items).Clear();
+				this.tpgChannel.Group.Items.Clear();
 
 				XmlDocument xDoc = new XmlDocument();
 				xDoc.XmlResolver = null;
@@ -543,13 +543,13 @@ namespace i_Fetch
 
 				string[] strArrFolders = Directory.GetDirectories(ClassInit.strGroupPath);
 
-				((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Clear();
+				cbComboGroup.Clear();
 				for (int i = 0; i < strArrFolders.Length; i++)
 				{
 					try
 					{
 						DirectoryInfo dirTemp = new DirectoryInfo(strArrFolders[i]);
-						((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).AddItem(ClassFileName.FnDecryptFileName(dirTemp.Name), null);
+						cbComboGroup.AddItem(ClassFileName.FnDecryptFileName(dirTemp.Name), null);
 						dirTemp = null;
 					}
 					catch (Exception e)
@@ -625,12 +625,12 @@ namespace i_Fetch
 
             try
             {
-                string strComboGroupText = ((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Text;
+                string strComboGroupText = cbComboGroup.Text;
 
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     FnPopulateGroups();
-                    ((XtremeCommandBars.ICommandBarComboBox) cbComboGroup).Text = strComboGroupText;
+                    cbComboGroup.Text = strComboGroupText;
                 }
 
             }
@@ -759,7 +759,7 @@ namespace i_Fetch
 			switch (intID)
 			{
 				case ID.VIEW_COLUMNS_PUBLISHED:
-					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(4)).Visible = booCheck;
+					axReportControliFetch.Columns.get_Column(4).Visible = booCheck;
 					break;
 				case ID.VIEW_COLUMNS_FLAG:
 
@@ -773,17 +773,17 @@ namespace i_Fetch
 					}
 
 					axReportControliFetch.Redraw();
-					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(1)).Visible = booCheck;
+					axReportControliFetch.Columns.get_Column(1).Visible = booCheck;
 					break;
 
 				case ID.VIEW_COLUMNS_AUTHOR:
-					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(5)).Visible = booCheck;
+					axReportControliFetch.Columns.get_Column(5).Visible = booCheck;
 					break;
 				case ID.VIEW_COLUMNS_SOURCE:
-					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(6)).Visible = booCheck;
+					axReportControliFetch.Columns.get_Column(6).Visible = booCheck;
 					break;
 				case ID.VIEW_COLUMNS_CATEGORY:
-					((XtremeReportControl.IReportColumn) ((XtremeReportControl.IReportColumns) axReportControliFetch.Columns).get_Column(7)).Visible = booCheck;
+					axReportControliFetch.Columns.get_Column(7).Visible = booCheck;
 					break;
 				case ID.VIEW_COLUMNS_READ:
 					break;
@@ -797,13 +797,13 @@ namespace i_Fetch
 			XtremeReportControl.ReportRow Row;
 			try
 			{
-				for (int i = 0; i < (((XtremeReportControl.IReportRows) axReportControliFetch.Rows).Count); i++)
+				for (int i = 0; i < axReportControliFetch.Rows.Count; i++)
 				{
-					Row = ((XtremeReportControl.IReportRows) axReportControliFetch.Rows).get_Row(i);
+					Row = axReportControliFetch.Rows.get_Row(i);
 
-					if (((XtremeReportControl.IReportRow) Row).GroupRow)
+					if (Row.GroupRow)
 					{
-						((XtremeReportControl.IReportRow) Row).Expanded = booExColl;
+						Row.Expanded = booExColl;
 					}
 
 				}

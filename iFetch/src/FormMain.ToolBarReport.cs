@@ -388,13 +388,13 @@ namespace i_Fetch
                 {
                     ilRowCount = 1;
 
-                    record = (XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Record;
+                    record = axReportControliFetch.SelectedRows[0].Record;
 
 
                     dvChannel.RowFilter = "title='" + ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())
                         + "' and link='" + record.Tag + "' ";
 
-                    if (ClassOptions.booBro1 && ((XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Record).PreviewText == "")
+                    if (ClassOptions.booBro1 && axReportControliFetch.SelectedRows[0].Record.PreviewText == "")
                     {
                         FnNavigate(dvChannel[0][2].ToString());
                         return;
@@ -421,16 +421,16 @@ namespace i_Fetch
                         {
                             if (axReportControliFetch.SelectedRows[0].GroupRow == true)
                             {
-                                record = (XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
+                                record = axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
                             }
                             else
                             {
-                                record = (XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Record;
+                                record = axReportControliFetch.SelectedRows[0].Record;
                             }
                         }
                         else
                         {
-                            record = (XtremeReportControl.ReportRecord)axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
+                            record = axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
                         }
 
                         dvChannel = null;
