@@ -488,7 +488,7 @@ namespace i_Fetch
 			try
 			{
 				ReportRecord record;
-				XmlDocument tfavDoc = new XmlDocument();
+				XmlDocument xmlDocument = new XmlDocument();
 
 				string strFilePath = null;
 
@@ -509,11 +509,11 @@ namespace i_Fetch
 	
 				try
 				{
-					tfavDoc.Load(strFilePath);
+					xmlDocument.Load(strFilePath);
 				}
 				catch(Exception ex)
 				{
-					tfavDoc = null;
+					xmlDocument = null;
 					Console.WriteLine(ex.Message);
 
 					return;
@@ -529,7 +529,7 @@ namespace i_Fetch
 					{
 						record = this.axReportControliFetch.SelectedRows.get_Row(i).Record;
 
-						node = tfavDoc.SelectSingleNode("//channel//item[title=" + FnXPathLiteral(ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())) + " and link=" + FnXPathLiteral(Convert.ToString(record.Tag)) + "]");
+						node = xmlDocument.SelectSingleNode("//channel//item[title=" + FnXPathLiteral(ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())) + " and link=" + FnXPathLiteral(Convert.ToString(record.Tag)) + "]");
 
 						if(node != null)
 						{
@@ -588,7 +588,7 @@ namespace i_Fetch
 				}
 				
 				this.axReportControliFetch.Redraw();
-				tfavDoc.Save(strFilePath);
+				xmlDocument.Save(strFilePath);
 			}
 			catch(Exception ex)
 			{

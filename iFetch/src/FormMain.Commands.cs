@@ -177,7 +177,7 @@ namespace i_Fetch
         {
             try
             {
-                XmlDocument node = new XmlDocument();
+                XmlDocument xmlDocument = new XmlDocument();
                 string strFilePath = null;
 
 
@@ -190,25 +190,25 @@ namespace i_Fetch
                 //load the file
                 try
                 {
-                    node.Load(strFilePath);
+                    xmlDocument.Load(strFilePath);
                 }
                 catch (Exception ex)
                 {
-                    node = null;
+                    xmlDocument = null;
                     Console.WriteLine(ex.Message);
                     return;
                 }
 
                 try
                 {
-                    XmlNodeList lstNode = node.DocumentElement.SelectNodes("//channel//item");
+                    XmlNodeList lstNode = xmlDocument.DocumentElement.SelectNodes("//channel//item");
 
                     foreach (XmlNode xmlNode in lstNode)
                     {
                         xmlNode.ChildNodes.Item(0).Attributes.Item(0).Value = cRead.ToString();
                     }
                     lstNode = null;
-                    node.Save(strFilePath);
+                    xmlDocument.Save(strFilePath);
                 }
                 catch
                 {
@@ -220,7 +220,7 @@ namespace i_Fetch
                 }
                 finally
                 {
-                    node = null;
+                    xmlDocument = null;
                 }
                 if (cRead == '1') //1 means read
                 {
@@ -367,8 +367,8 @@ namespace i_Fetch
 
             try
             {
-                ClassLog fnLog = new ClassLog();
-                fnLog.FnPrepareArticleLog(arrListArticlesLog);
+                ClassLog classLog = new ClassLog();
+                classLog.FnPrepareArticleLog(arrListArticlesLog);
                 arrListArticlesLog.RemoveRange(0, arrListArticlesLog.Count);
             }
             catch (Exception ex)
@@ -495,9 +495,9 @@ namespace i_Fetch
 
         private void FnImportPreviousData()
         {
-            DialogResult dialresultExit = MessageBox.Show("Importing from previous version will clear all your existing data. " +
+            DialogResult dlgResult = MessageBox.Show("Importing from previous version will clear all your existing data. " +
                 "\nDo you wish to continue ?", "i-Fetch", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (dialresultExit == DialogResult.Yes)
+            if (dlgResult == DialogResult.Yes)
             {
                 try
                 {

@@ -40,19 +40,19 @@ namespace i_Fetch
 				strFilteredText = "";
 				strStart = "";
 				strEnd = "";
-				for(int j1 = 0;j1 <= strFilter.GetUpperBound(0) ;j1++)
+				for(int j = 0;j <= strFilter.GetUpperBound(0) ;j++)
 				{
-					if (strFilter[j1]!="")
+					if (strFilter[j]!="")
 					{
-						if (j1 == strFilter.GetUpperBound(0))
+						if (j == strFilter.GetUpperBound(0))
 						{
-							strStart += "contains(translate(title,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j1] +"') ";
-							strEnd += "contains(translate(description,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j1] +"') ";
+							strStart += "contains(translate(title,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j] +"') ";
+							strEnd += "contains(translate(description,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j] +"') ";
 						}	
 						else
 						{
-							strStart += "contains(translate(title,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j1] +"') and ";
-							strEnd += "contains(translate(description,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j1] +"') and ";
+							strStart += "contains(translate(title,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j] +"') and ";
+							strEnd += "contains(translate(description,'abcdefghijklmnopqrstuvwxyz','ABCDEFGHIJKLMNOPQRSTUVWXYZ'),'" + strFilter[j] +"') and ";
 						}
 					}
 				}
@@ -101,15 +101,15 @@ namespace i_Fetch
 					this.strChannelName = this.strWatchName = this.strArchiveName = "";
 					try
 					{
-						XmlDocument doc1=new XmlDocument();
+						XmlDocument xDoc=new XmlDocument();
 
-						doc1.Load(strFilePath);
-						XmlNodeList nodeList1 = doc1.SelectNodes(strFilteredText);
-						if(nodeList1 != null)
+						xDoc.Load(strFilePath);
+						XmlNodeList xNodeList = xDoc.SelectNodes(strFilteredText);
+						if(xNodeList != null)
 						{
-							FnPopulateDataSet(nodeList1);
+							FnPopulateDataSet(xNodeList);
 						}
-						nodeList1 = null;
+						xNodeList = null;
 					}
 					catch (Exception eX)
 					{
@@ -136,26 +136,26 @@ namespace i_Fetch
 					string [] arrFile = Directory.GetFiles(strFilePath ,"*.ifh");
 					progressBariFetch.Visible = true;
 					progressBariFetch.Maximum = arrFile.Length;
-					for(int i1=0;i1<arrFile.Length;i1++)
+					for(int i=0;i<arrFile.Length;i++)
 					{
-						XmlDocument doc1=new XmlDocument();
+						XmlDocument xDoc=new XmlDocument();
 						try
 						{
-							doc1.Load(arrFile[i1]);
+							xDoc.Load(arrFile[i]);
 
-							XmlNodeList nodeList1 = doc1.SelectNodes(strFilteredText);
-							if(nodeList1 != null)
+							XmlNodeList xNodeList = xDoc.SelectNodes(strFilteredText);
+							if(xNodeList != null)
 							{
-								FnPopulateDataSet(nodeList1);
+								FnPopulateDataSet(xNodeList);
 							}
-							nodeList1 = null;
+							xNodeList = null;
 						}
 						catch(Exception eX)
 						{
 							Console.WriteLine(eX.Message);
 						}
-						doc1 = null;
-						progressBariFetch.Value = i1+1;
+						xDoc = null;
+						progressBariFetch.Value = i+1;
 						Application.DoEvents();
 					}
 					arrFile = null;
@@ -169,31 +169,31 @@ namespace i_Fetch
 					string [] arrDir = Directory.GetDirectories(strFilePath);
 					progressBariFetch.Visible = true;
 					progressBariFetch.Maximum = arrDir.Length*10;
-					for(int i1=0;i1<arrDir.Length;i1++)
+					for(int i=0;i<arrDir.Length;i++)
 					{
-						string [] arrFile = Directory.GetFiles(arrDir[i1] ,"*.ifh");
-						for(int j1=0;j1<arrFile.Length;j1++)
+						string [] arrFile = Directory.GetFiles(arrDir[i] ,"*.ifh");
+						for(int j=0;j<arrFile.Length;j++)
 						{
-							XmlDocument doc1=new XmlDocument();
+							XmlDocument xDoc=new XmlDocument();
 							try
 							{
-								doc1.Load(arrFile[j1]);
+								xDoc.Load(arrFile[j]);
 
-								XmlNodeList nodeList1 = doc1.SelectNodes(strFilteredText);
-								if(nodeList1 != null)
+								XmlNodeList xNodeList = xDoc.SelectNodes(strFilteredText);
+								if(xNodeList != null)
 								{
-									FnPopulateDataSet(nodeList1);
+									FnPopulateDataSet(xNodeList);
 								}
-								nodeList1 = null;
+								xNodeList = null;
 							}
 							catch(Exception eX)
 							{
 								Console.WriteLine(eX.Message);
 							}
-							doc1 = null;
+							xDoc = null;
 							Application.DoEvents();
 						}
-						progressBariFetch.Value = (i1+1)*10;
+						progressBariFetch.Value = (i+1)*10;
 						arrFile = null;
 					}
 					arrDir = null;
@@ -306,20 +306,20 @@ namespace i_Fetch
 				axPopupControliFetch.RemoveAllItems();
 			
 			
-				XtremeSuiteControls.PopupControlItem MyItem1 = null;
+				XtremeSuiteControls.PopupControlItem popupItem = null;
 
 			
-				MyItem1 = axPopupControliFetch.AddItem(15,15,31,31,"",-1,-1);
+				popupItem = axPopupControliFetch.AddItem(15,15,31,31,"",-1,-1);
 
-				MyItem1.SetIcon(SetIcon(Application.StartupPath + @"\i-Fetch.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+				popupItem.SetIcon(SetIcon(Application.StartupPath + @"\i-Fetch.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 		
-				MyItem1 = axPopupControliFetch.AddItem(45,18,120,45,"i-Fetch",-1,-1);
-				MyItem1.Bold = true;
+				popupItem = axPopupControliFetch.AddItem(45,18,120,45,"i-Fetch",-1,-1);
+				popupItem.Bold = true;
 
-				MyItem1 = axPopupControliFetch.AddItem(255,15,271,31,"",-1,-1);
-				MyItem1.SetIcon(SetIcon(Application.StartupPath + @"\images\close.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
-				MyItem1.Button = true;
-				MyItem1.Id= 500;
+				popupItem = axPopupControliFetch.AddItem(255,15,271,31,"",-1,-1);
+				popupItem.SetIcon(SetIcon(Application.StartupPath + @"\images\close.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+				popupItem.Button = true;
+				popupItem.Id= 500;
 
 
 				intPopUpTop = 45;
@@ -332,27 +332,27 @@ namespace i_Fetch
 
 		private void FnInitPopUpAutoDiscovery()
 		{
-			XtremeSuiteControls.PopupControlItem MyItem2 = null;
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(0,0,250,90,"",HexToDecimal("E1FFFF"),0);
+			XtremeSuiteControls.PopupControlItem popupItem = null;
+			popupItem = axPopupControlAutoDiscovery.AddItem(0,0,250,90,"",HexToDecimal("E1FFFF"),0);
 			
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(10,8,17,17,"",-1,-1);
-			MyItem2.SetIcons(SetBitmap(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+			popupItem = axPopupControlAutoDiscovery.AddItem(10,8,17,17,"",-1,-1);
+			popupItem.SetIcons(SetBitmap(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(45,5,170,25,"Auto Discovery",-1,-1);
-			MyItem2.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignVCenter | XtremeSuiteControls.XTPItemAlignment.xtpItemAlignSingleLine;
-			MyItem2.Bold = true;
-			MyItem2.HyperLink = false;
+			popupItem = axPopupControlAutoDiscovery.AddItem(45,5,170,25,"Auto Discovery",-1,-1);
+			popupItem.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignVCenter | XtremeSuiteControls.XTPItemAlignment.xtpItemAlignSingleLine;
+			popupItem.Bold = true;
+			popupItem.HyperLink = false;
 
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(15,30,200,100,"New Channels discovered !",-1,-1);
-			MyItem2.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignLeft;
+			popupItem = axPopupControlAutoDiscovery.AddItem(15,30,200,100,"New Channels discovered !",-1,-1);
+			popupItem.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignLeft;
 
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(15,50,250,100,"You can view the discovered channels from statusbar or Tools->Auto-discovery on menu bar.",-1,-1);
-			MyItem2.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignWordBreak;
-			MyItem2.HyperLink = false;
+			popupItem = axPopupControlAutoDiscovery.AddItem(15,50,250,100,"You can view the discovered channels from statusbar or Tools->Auto-discovery on menu bar.",-1,-1);
+			popupItem.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignWordBreak;
+			popupItem.HyperLink = false;
 
-			MyItem2 = axPopupControlAutoDiscovery.AddItem(230,5,248,20,"",-1,-1);
-			MyItem2.SetIcons(SetBitmap(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
-			MyItem2.Id = 501;
+			popupItem = axPopupControlAutoDiscovery.AddItem(230,5,248,20,"",-1,-1);
+			popupItem.SetIcons(SetBitmap(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
+			popupItem.Id = 501;
 
 			axPopupControlAutoDiscovery.VisualTheme = XtremeSuiteControls.XTPPopupPaintTheme.xtpPopupThemeCustom;
 			axPopupControlAutoDiscovery.SetSize(250,90);
@@ -460,12 +460,12 @@ namespace i_Fetch
 		
 			try
 			{
-				ClassHtmlWriter h = new ClassHtmlWriter(ClassInit.strMiscPath + @"\" + "preview.htm");
-				h.FnWriteHeader();
-				h.FnWriteDataAll(dtV);
-				h.FnWriteFooter();
+				ClassHtmlWriter classHtmlWriter = new ClassHtmlWriter(ClassInit.strMiscPath + @"\" + "preview.htm");
+				classHtmlWriter.FnWriteHeader();
+				classHtmlWriter.FnWriteDataAll(dtV);
+				classHtmlWriter.FnWriteFooter();
 
-				h = null;
+				classHtmlWriter = null;
 
 				FnNavigate(ClassInit.strMiscPath + @"\" + "preview.htm");
 			}
@@ -581,17 +581,17 @@ namespace i_Fetch
             {
                 int lnImageId;
 
-                string strDecode = ClassFileName.FnEncryptFileName(ClassFileName.FnIncludeSingleCode(strChannelName)) + ".ico";
-                string strDecodePath = FormMain.strGroupPath + @"\favicons\" + strDecode;
-                if (File.Exists(strDecodePath))
+                string strFaviconFileName = ClassFileName.FnEncryptFileName(ClassFileName.FnIncludeSingleCode(strChannelName)) + ".ico";
+                string strFaviconPath = FormMain.strGroupPath + @"\favicons\" + strFaviconFileName;
+                if (File.Exists(strFaviconPath))
                 {
                     try
                     {
-                        Icon i = new Icon(strDecodePath);
-                        i.Dispose();
-                        i = null;
+                        Icon icon = new Icon(strFaviconPath);
+                        icon.Dispose();
+                        icon = null;
 
-                        axImageManagerFormMain.Icons.LoadIcon(strDecodePath, intLoadId, XtremeCommandBars.XTPImageState.xtpImageNormal);
+                        axImageManagerFormMain.Icons.LoadIcon(strFaviconPath, intLoadId, XtremeCommandBars.XTPImageState.xtpImageNormal);
                         lnImageId = intLoadId;
                     }
                     catch
@@ -626,9 +626,9 @@ namespace i_Fetch
 			{
 				FnWriteSettingsInXml();
 				
-				ClassLog clogg = new ClassLog();
-				clogg.FnWriteAppClose();
-				clogg = null;
+				ClassLog classLog = new ClassLog();
+				classLog.FnWriteAppClose();
+				classLog = null;
 			}
 			catch(Exception eX)
 			{
@@ -701,10 +701,10 @@ namespace i_Fetch
 		{
 			try
 			{
-				Process pro1 = Process.GetCurrentProcess();
+				Process process = Process.GetCurrentProcess();
 			
-				pro1.MaxWorkingSet = (IntPtr) lnMaxSize;
-				pro1.MinWorkingSet = (IntPtr) lnMinSize;
+				process.MaxWorkingSet = (IntPtr) lnMaxSize;
+				process.MinWorkingSet = (IntPtr) lnMinSize;
 			}
 			catch(Exception eX)
 			{
@@ -729,23 +729,23 @@ namespace i_Fetch
 		{
 			XtremeSuiteControls.TaskPanelGroupItem tempItem = default(XtremeSuiteControls.TaskPanelGroupItem);
 			
-			for (int i1 = 1; i1 <= tpgChannel.Items.Count; i1++)
+			for (int i = 1; i <= tpgChannel.Items.Count; i++)
 			{
-				tempItem = tpgChannel.Items[i1];
+				tempItem = tpgChannel.Items[i];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}
 
-			for (int i1 = 1; i1 <= tpgArchive.Items.Count; i1++)
+			for (int i = 1; i <= tpgArchive.Items.Count; i++)
 			{
-				tempItem = tpgArchive.Items[i1];
+				tempItem = tpgArchive.Items[i];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}
 
-			for (int i1 = 1; i1 <= tpgWatch.Items.Count; i1++)
+			for (int i = 1; i <= tpgWatch.Items.Count; i++)
 			{
-				tempItem = tpgWatch.Items[i1];
+				tempItem = tpgWatch.Items[i];
 				tempItem.Bold = false;
 				tempItem.Selected = false;
 			}

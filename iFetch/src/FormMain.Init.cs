@@ -262,10 +262,10 @@ namespace i_Fetch
                 // First process the toolbar buttons
                 foreach (XmlElement objXmlElement in objOutline.ChildNodes)
                 {
-                    System.Object tmp = ClassCommon.hashComponents[objXmlElement.Name.ToLower()];
-                    if (tmp != null)
+                    System.Object objSettingIndex = ClassCommon.hashComponents[objXmlElement.Name.ToLower()];
+                    if (objSettingIndex != null)
                     {
-                        switch ((int)tmp)
+                        switch ((int)objSettingIndex)
                         {
                             case 0:// "browserpos"
                                 try

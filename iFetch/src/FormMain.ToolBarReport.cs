@@ -377,16 +377,16 @@ namespace i_Fetch
                     dvChannel = new DataView(dsChannel.Tables[0]);
                 }
 
-                int ilRowCount = 0;
+                int intRowCount = 0;
 
                 XtremeReportControl.ReportRecord record;
                 if (axReportControliFetch.SelectedRows[0].GroupRow == true)
                 {
-                    ilRowCount = axReportControliFetch.SelectedRows[0].Childs.Count;
+                    intRowCount = axReportControliFetch.SelectedRows[0].Childs.Count;
                 }
                 else
                 {
-                    ilRowCount = 1;
+                    intRowCount = 1;
 
                     record = axReportControliFetch.SelectedRows[0].Record;
 
@@ -415,13 +415,13 @@ namespace i_Fetch
                 {
                     objClassHtmlWriter.FnWriteHeader();
 
-                    for (int ilCounter = 0; ilCounter < ilRowCount; ilCounter++)
+                    for (int intCounter = 0; intCounter < intRowCount; intCounter++)
                     {
-                        if (ilRowCount == 1)
+                        if (intRowCount == 1)
                         {
                             if (axReportControliFetch.SelectedRows[0].GroupRow == true)
                             {
-                                record = axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
+                                record = axReportControliFetch.SelectedRows[0].Childs[intCounter].Record;
                             }
                             else
                             {
@@ -430,7 +430,7 @@ namespace i_Fetch
                         }
                         else
                         {
-                            record = axReportControliFetch.SelectedRows[0].Childs[ilCounter].Record;
+                            record = axReportControliFetch.SelectedRows[0].Childs[intCounter].Record;
                         }
 
                         dvChannel = null;

@@ -260,9 +260,9 @@ namespace i_Fetch
 
 				ClassAutoDiscover classAutoDiscover = new ClassAutoDiscover(mDocument);
 
-				string FnSearchRSSReturn = (string)Invoke(new Func<string>(classAutoDiscover.FnSearchRSS));
+				string strFeeds = (string)Invoke(new Func<string>(classAutoDiscover.FnSearchRSS));
 
-				Invoke(new Action<string, string>(FnProcessFeeds), FnSearchRSSReturn, strUrl);
+				Invoke(new Action<string, string>(FnProcessFeeds), strFeeds, strUrl);
 
 			}
 			catch(Exception ex)
@@ -540,21 +540,21 @@ namespace i_Fetch
 
 				if(strGrName == strGroupName)
 				{
-					int intTemp = 1500 + (20 * cbComboGroup.ListIndex) + intChIndex;
+					int intIconId = 1500 + (20 * cbComboGroup.ListIndex) + intChIndex;
 
 					string strFaviconFileName =  ClassFileName.FnEncryptFileName(ClassFileName.FnIncludeSingleCode(strChName))  +  ".ico";
-					string strPath2 = strGroupPath + "\\favicons\\" + strFaviconFileName;
+					string strFaviconPath = strGroupPath + "\\favicons\\" + strFaviconFileName;
 
-					if(File.Exists(strPath2))
+					if(File.Exists(strFaviconPath))
 					{
 						try
 						{
-							Icon icon = new Icon(strPath2);
+							Icon icon = new Icon(strFaviconPath);
 							icon.Dispose();
 							icon = null;
 
-							axImageManagerFormMain.Icons.LoadIcon(strPath2,intTemp,XtremeCommandBars.XTPImageState.xtpImageNormal);
-							tpgChannel.Items[intChIndex].IconIndex = intTemp;
+							axImageManagerFormMain.Icons.LoadIcon(strFaviconPath,intIconId,XtremeCommandBars.XTPImageState.xtpImageNormal);
+							tpgChannel.Items[intChIndex].IconIndex = intIconId;
 						}
 						catch
 						{
