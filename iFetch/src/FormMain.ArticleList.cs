@@ -14,7 +14,7 @@ namespace i_Fetch
 	public partial class FormMain : System.Windows.Forms.Form
 	{
 		#region FnChangeItem
-		private void FnChangeItem(TaskPanelGroupItem e)
+		private void FnChangeItem(TaskPanelGroupItem item)
 		{
 			intTotalDisplayedArticles = 0;
 			intTotalHiddenArticles = 0;
@@ -22,18 +22,18 @@ namespace i_Fetch
 
 			try
 			{
-				switch(e.Group.Tag.ToString())
+				switch(item.Group.Tag.ToString())
 				{ 
 					case "1":
 
-						intChannelIndex = e.Index;
-						strChannelName = e.Caption;
+						intChannelIndex = item.Index;
+						strChannelName = item.Caption;
 						strWatchName = strArchiveName = "";
 						strSelectType = eSelectType.Channel.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedChannelName = ClassFileName.FnEncryptFileName(strChannelName);
 
@@ -95,14 +95,14 @@ namespace i_Fetch
 
 					case "2":
 
-						intWatchIndex = e.Index;
-						strWatchName = e.Caption;
+						intWatchIndex = item.Index;
+						strWatchName = item.Caption;
 						strArchiveName = strChannelName = "";
 						strSelectType = eSelectType.Watch.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedWatchName = ClassFileName.FnEncryptFileName(strWatchName);
 						
@@ -146,14 +146,14 @@ namespace i_Fetch
 					case "3":
 						
 					
-						intArchiveIndex = e.Index;
-						strArchiveName = e.Caption;
+						intArchiveIndex = item.Index;
+						strArchiveName = item.Caption;
 						strChannelName = strWatchName = "";
 						strSelectType = eSelectType.Archive.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedArchiveName = ClassFileName.FnEncryptFileName(strArchiveName);
 						

@@ -11,7 +11,7 @@ namespace i_Fetch
 {
 	public partial class FormMain : Form
 	{
-        #region axCommandBars Events 2
+        #region axCommandBars Events
 
         private void axCommandBarsiFetchMain_InitCommandsPopup(object sender, AxXtremeCommandBars._DCommandBarsEvents_InitCommandsPopupEvent e)
         {
