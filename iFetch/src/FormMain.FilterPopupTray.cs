@@ -311,13 +311,13 @@ namespace i_Fetch
 			
 				popupItem = axPopupControliFetch.AddItem(15,15,31,31,"",-1,-1);
 
-				popupItem.SetIcon(SetIcon(Application.StartupPath + @"\i-Fetch.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+				popupItem.SetIcon(FnGetIconHandle(Application.StartupPath + @"\i-Fetch.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 		
 				popupItem = axPopupControliFetch.AddItem(45,18,120,45,"i-Fetch",-1,-1);
 				popupItem.Bold = true;
 
 				popupItem = axPopupControliFetch.AddItem(255,15,271,31,"",-1,-1);
-				popupItem.SetIcon(SetIcon(Application.StartupPath + @"\images\close.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+				popupItem.SetIcon(FnGetIconHandle(Application.StartupPath + @"\images\close.ico",16,16),XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 				popupItem.Button = true;
 				popupItem.Id= 500;
 
@@ -336,7 +336,7 @@ namespace i_Fetch
 			popupItem = axPopupControlAutoDiscovery.AddItem(0,0,250,90,"",HexToDecimal("E1FFFF"),0);
 			
 			popupItem = axPopupControlAutoDiscovery.AddItem(10,8,17,17,"",-1,-1);
-			popupItem.SetIcons(SetBitmap(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
+			popupItem.SetIcons(FnGetBitmapHandle(Application.StartupPath + @"\images\AutoDiscovery.bmp"),1,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal);
 
 			popupItem = axPopupControlAutoDiscovery.AddItem(45,5,170,25,"Auto Discovery",-1,-1);
 			popupItem.TextAlignment = XtremeSuiteControls.XTPItemAlignment.xtpItemAlignVCenter | XtremeSuiteControls.XTPItemAlignment.xtpItemAlignSingleLine;
@@ -351,7 +351,7 @@ namespace i_Fetch
 			popupItem.HyperLink = false;
 
 			popupItem = axPopupControlAutoDiscovery.AddItem(230,5,248,20,"",-1,-1);
-			popupItem.SetIcons(SetBitmap(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
+			popupItem.SetIcons(FnGetBitmapHandle(Application.StartupPath + @"\images\CloseTooltip.bmp"),0,XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconNormal | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconSelected | XtremeSuiteControls.XTPPopupItemIcon.xtpPopupItemIconPressed);
 			popupItem.Id = 501;
 
 			axPopupControlAutoDiscovery.VisualTheme = XtremeSuiteControls.XTPPopupPaintTheme.xtpPopupThemeCustom;
@@ -391,7 +391,7 @@ namespace i_Fetch
 			}
 		}
 
-		private int SetIcon(string path, int w, int h)
+		private int FnGetIconHandle(string path, int w, int h)
 		{
 			
 			try
@@ -408,7 +408,7 @@ namespace i_Fetch
 			}
 		}
 
-		private int SetBitmap(string path)
+		private int FnGetBitmapHandle(string path)
 		{
 			using(FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
 			using(System.Drawing.Bitmap bitmap = new Bitmap(stream))
@@ -514,8 +514,8 @@ namespace i_Fetch
 
 			try
 			{
-				DialogResult r = formOptions.ShowDialog();
-				if (r == DialogResult.OK)
+				DialogResult dlgResult = formOptions.ShowDialog();
+				if (dlgResult == DialogResult.OK)
 				{
 					if (ClassOptions.strSystemTrayApp == "n")
 					{
@@ -551,8 +551,8 @@ namespace i_Fetch
 		{
 			FormProperties formProperties = new FormProperties(this.strChannelName);
 			
-			DialogResult r = formProperties.ShowDialog();
-			if (r == DialogResult.OK)
+			DialogResult dlgResult = formProperties.ShowDialog();
+			if (dlgResult == DialogResult.OK)
 			{
 				try
 				{
