@@ -301,9 +301,8 @@ namespace i_Fetch
                 cbPopUpArticles.Controls[6].Enabled = true;
 
 
-                EventArgs oEventClick = null;
                 e.row.Selected = true;
-                axReportControliFetch_SelectionChanged(sender, oEventClick);
+                axReportControliFetch_SelectionChanged(sender, null);
 
                 XtremeCommandBars.CommandBarPopup objPopup;
 
