@@ -14,7 +14,7 @@ namespace i_Fetch
 	public partial class FormMain : System.Windows.Forms.Form
 	{
 		#region FnChangeItem
-		private void FnChangeItem(TaskPanelGroupItem e)
+		private void FnChangeItem(TaskPanelGroupItem item)
 		{
 			intTotalDisplayedArticles = 0;
 			intTotalHiddenArticles = 0;
@@ -22,18 +22,18 @@ namespace i_Fetch
 
 			try
 			{
-				switch(e.Group.Tag.ToString())
+				switch(item.Group.Tag.ToString())
 				{ 
 					case "1":
 
-						intChannelIndex = e.Index;
-						strChannelName = e.Caption;
+						intChannelIndex = item.Index;
+						strChannelName = item.Caption;
 						strWatchName = strArchiveName = "";
 						strSelectType = eSelectType.Channel.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedChannelName = ClassFileName.FnEncryptFileName(strChannelName);
 
@@ -95,14 +95,14 @@ namespace i_Fetch
 
 					case "2":
 
-						intWatchIndex = e.Index;
-						strWatchName = e.Caption;
+						intWatchIndex = item.Index;
+						strWatchName = item.Caption;
 						strArchiveName = strChannelName = "";
 						strSelectType = eSelectType.Watch.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedWatchName = ClassFileName.FnEncryptFileName(strWatchName);
 						
@@ -146,14 +146,14 @@ namespace i_Fetch
 					case "3":
 						
 					
-						intArchiveIndex = e.Index;
-						strArchiveName = e.Caption;
+						intArchiveIndex = item.Index;
+						strArchiveName = item.Caption;
 						strChannelName = strWatchName = "";
 						strSelectType = eSelectType.Archive.ToString();
 
 						FnUnBoldItems();
-						e.Bold = true;
-						e.Selected = true;
+						item.Bold = true;
+						item.Selected = true;
 
 						string strEncryptedArchiveName = ClassFileName.FnEncryptFileName(strArchiveName);
 						
@@ -488,7 +488,7 @@ namespace i_Fetch
 			try
 			{
 				ReportRecord record;
-				XmlDocument tfavDoc = new XmlDocument();
+				XmlDocument xmlDocument = new XmlDocument();
 
 				string strFilePath = null;
 
@@ -509,11 +509,11 @@ namespace i_Fetch
 	
 				try
 				{
-					tfavDoc.Load(strFilePath);
+					xmlDocument.Load(strFilePath);
 				}
 				catch(Exception ex)
 				{
-					tfavDoc = null;
+					xmlDocument = null;
 					Console.WriteLine(ex.Message);
 
 					return;
@@ -529,7 +529,7 @@ namespace i_Fetch
 					{
 						record = this.axReportControliFetch.SelectedRows.get_Row(i).Record;
 
-						node = tfavDoc.SelectSingleNode("//channel//item[title=" + FnXPathLiteral(ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())) + " and link=" + FnXPathLiteral(Convert.ToString(record.Tag)) + "]");
+						node = xmlDocument.SelectSingleNode("//channel//item[title=" + FnXPathLiteral(ClassFileName.FnRemoveSingleCode(record[3].Value.ToString())) + " and link=" + FnXPathLiteral(Convert.ToString(record.Tag)) + "]");
 
 						if(node != null)
 						{
@@ -588,7 +588,7 @@ namespace i_Fetch
 				}
 				
 				this.axReportControliFetch.Redraw();
-				tfavDoc.Save(strFilePath);
+				xmlDocument.Save(strFilePath);
 			}
 			catch(Exception ex)
 			{

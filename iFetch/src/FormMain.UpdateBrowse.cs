@@ -260,9 +260,9 @@ namespace i_Fetch
 
 				ClassAutoDiscover classAutoDiscover = new ClassAutoDiscover(mDocument);
 
-				string FnSearchRSSReturn = (string)Invoke(new Func<string>(classAutoDiscover.FnSearchRSS));
+				string strFeeds = (string)Invoke(new Func<string>(classAutoDiscover.FnSearchRSS));
 
-				Invoke(new Action<string, string>(FnProcessFeeds), FnSearchRSSReturn, strUrl);
+				Invoke(new Action<string, string>(FnProcessFeeds), strFeeds, strUrl);
 
 			}
 			catch(Exception ex)
@@ -540,21 +540,21 @@ namespace i_Fetch
 
 				if(strGrName == strGroupName)
 				{
-					int intTemp = 1500 + (20 * cbComboGroup.ListIndex) + intChIndex;
+					int intIconId = 1500 + (20 * cbComboGroup.ListIndex) + intChIndex;
 
 					string strFaviconFileName =  ClassFileName.FnEncryptFileName(ClassFileName.FnIncludeSingleCode(strChName))  +  ".ico";
-					string strPath2 = strGroupPath + "\\favicons\\" + strFaviconFileName;
+					string strFaviconPath = strGroupPath + "\\favicons\\" + strFaviconFileName;
 
-					if(File.Exists(strPath2))
+					if(File.Exists(strFaviconPath))
 					{
 						try
 						{
-							Icon icon = new Icon(strPath2);
+							Icon icon = new Icon(strFaviconPath);
 							icon.Dispose();
 							icon = null;
 
-							axImageManagerFormMain.Icons.LoadIcon(strPath2,intTemp,XtremeCommandBars.XTPImageState.xtpImageNormal);
-							tpgChannel.Items[intChIndex].IconIndex = intTemp;
+							axImageManagerFormMain.Icons.LoadIcon(strFaviconPath,intIconId,XtremeCommandBars.XTPImageState.xtpImageNormal);
+							tpgChannel.Items[intChIndex].IconIndex = intIconId;
 						}
 						catch
 						{
@@ -592,12 +592,12 @@ namespace i_Fetch
 								myReRecordItem = myRecord.AddItem("");
 
 								myReRecordItem = myRecord.AddItem("unflag");
-								myReRecordItem.Icon = 5;
+								myReRecordItem.Icon = (int)eIcon.iFetchIconUnflag;
 								myReRecordItem.GroupCaption = "UnFlagged";
 				
 
 								myReRecordItem = myRecord.AddItem("unread");
-								myReRecordItem.Icon = 1;
+								myReRecordItem.Icon = (int)eIcon.iFetchIconUnread;
 								myReRecordItem.GroupCaption = "UnRead";
 								
 								myReRecordItem = myRecord.AddItem(ClassFileName.FnIncludeSingleCode(dv[i][0].ToString().Trim()));
@@ -660,7 +660,7 @@ namespace i_Fetch
 
 			switch(intID)
 			{
-				case 201 : FnGroupChange();
+				case ID.GROUPBOX : FnGroupChange();
 					break;
 			}
 		}
@@ -671,7 +671,7 @@ namespace i_Fetch
 			
 			switch(intID)
 			{
-				case 43 : 
+				case ID.VIEW_BROWSEPOS_MAX : 
 					e.control.Checked = !(e.control.Checked);
 					booMaxBrowser = e.control.Checked;
 
@@ -686,31 +686,31 @@ namespace i_Fetch
 					FnMaxBrowse(e.control.Checked);
 					break;
 				
-				case 62 : //("Back Button");
+				case ID.BROWSE_BACK : //("Back Button");
 					FnBrowseBack();
 					break;
 				
-				case 63 : //("Forward Button");
+				case ID.BROWSE_FORWARD : //("Forward Button");
 					FnBrowseForward();
 					break;
 				
-				case 64 : //("Stop Button");
+				case ID.BROWSE_STOP : //("Stop Button");
 					FnBrowseStop();
 					break;
 				
-				case 66 : //("Home Button");
+				case ID.BROWSE_HOME : //("Home Button");
 					FnBrowseHome();
 					break;
 					
-				case 65 : //("Refresh Button");
+				case ID.BROWSE_REFRESH : //("Refresh Button");
 					FnBrowseRefresh();
 					break;
 				
-				case 249 : //("Address CompoBox");
+				case ID.ADDRESS_BAR : //("Address CompoBox");
 					FnNavigate(cbComboAddress.Text);
 					break;
 
-				case 250 : //("Address Go Button");
+				case ID.GOIE : //("Address Go Button");
 					FnNavigate(cbComboAddress.Text);
 					break;
 			}		
