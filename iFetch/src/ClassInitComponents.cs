@@ -11,7 +11,7 @@ namespace i_Fetch
 {
     public class ClassInitComponents
     {
-        CommandBarPopup cbpFile;
+        CommandBarPopup cbpMenu;
         CommandBarPopup cbpPopup;
         CommandBarButton cbButton;
 
@@ -29,31 +29,31 @@ namespace i_Fetch
             axCmbInit.ActiveMenuBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
             axCmbInit.ActiveMenuBar.EnableDocking(XTPToolBarFlags.xtpFlagHideWrap);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.FILE, "&File");
-            cbpFile.CommandBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.FILE, "&File");
+            cbpMenu.CommandBar.ModifyStyle(XTPCommandBarStyle.xtpNoDelayPopup, XTPCommandBarStyle.xtpNoDelayPopup);
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.FILE_NEW, "&New");
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.FILE_NEW, "&New");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_GROUP, "Channel Group");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_CHANNEL, "Channel");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_WATCH, "Watch", true);
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_NEW_ARCHIVE, "Archive");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTOPML, "Import From OPML...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTGROUPOPML, "Export Channel Group To OPML...");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORALLGROUPOPML, "Export All Channel Groups To OPML...");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTACCESS, "Import From Previous Version...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTRSS, "Export Channel To RSS...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_SAVEHTML, "Save as HTML", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXIT, "Exit i-Fetch", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTOPML, "Import From OPML...", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTGROUPOPML, "Export Channel Group To OPML...");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORALLGROUPOPML, "Export All Channel Groups To OPML...");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_IMPORTACCESS, "Import From Previous Version...", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXPORTRSS, "Export Channel To RSS...", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_SAVEHTML, "Save as HTML", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.FILE_EXIT, "Exit i-Fetch", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.EDIT, "&Edit");
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.EDIT, "&Edit");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_MARKREADUNREAD, "Mark as Read/Unread");
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_MARKREADUNREAD, "Mark as Read/Unread");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_CHANNELREAD, "Mark Channel as Read");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_CHANNELUNREAD, "Mark Channel as Unread");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_MARKREADUNREAD_TOGGLEARTICLE, "Toggle Article Read/Unread", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_TOGGLEFLAG, "Toggle Article Flag");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_TOGGLEFLAG, "Toggle Article Flag");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_DELETE, "Delete", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_DELETE, "Delete", true);
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_GROUP, "Delete Channel Group");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_CHANNEL, "Delete Channel");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ARTICLES, "Delete Articles", true);
@@ -61,35 +61,35 @@ namespace i_Fetch
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_WATCH, "Delete Watch", true);
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_DELETE_ARCHIVE, "Delete Archive");
 
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_RENAMEGROUP, "Rename Channel Group", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_CHANNELPROP, "Channel Properties");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYCHANNELLINK, "Copy Channel Link", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYARTICLELINK, "Copy Article Link");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_COPYTOARCHIVE, "Copy To Archive", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_RENAMEGROUP, "Rename Channel Group", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_CHANNELPROP, "Channel Properties");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYCHANNELLINK, "Copy Channel Link", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.EDIT_COPYARTICLELINK, "Copy Article Link");
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.EDIT_COPYTOARCHIVE, "Copy To Archive", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.VIEW, "&View");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_BROWSEPOS, "Layout");
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.VIEW, "&View");
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_BROWSEPOS, "Layout");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_RIGHT, "Browser At Right");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_BOTTOM, "Browser At Bottom");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_MAX, "Maximize Browser");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_BROWSEPOS_HIDE, "Hide Browser");
             cbpPopup.CommandBar.SetIconSize(26, 26);
             cbpPopup.CommandBar.SetPopupToolBar(true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWCHANNEL, "Show Navigation Panel",
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWCHANNEL, "Show Navigation Panel",
                 true, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWFILTER, "Show Filter Bar",
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWFILTER, "Show Filter Bar",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWDES, "Show Article Description",
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_SHOWDES, "Show Article Description",
                 true, "", XTPButtonStyle.xtpButtonAutomatic, false);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLLEXPAND, "Expand/Collapse articles", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide Unflagged Articles");
-            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLLEXPAND, "Expand/Collapse articles", true, "", XTPButtonStyle.xtpButtonAutomatic, true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide Unflagged Articles");
+            cbButton = (CommandBarButton)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEREAD, "Hide Read Articles", true);
             cbButton.Visible = false;
-            cbButton = (CommandBarButton)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide UnFlagged Articles");
+            cbButton = (CommandBarButton)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_HIDEUNFLAGGED, "Hide UnFlagged Articles");
             cbButton.Visible = false;
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_COLUMNS, "Columns", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.VIEW_COLUMNS, "Columns", true);
 
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_READ, "Read", false, "",
                XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booRead);
@@ -105,20 +105,20 @@ namespace i_Fetch
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.VIEW_COLUMNS_CATEGORY, "Category",
                 false, "", XTPButtonStyle.xtpButtonAutomatic, ClassVarColumns.booCategory);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.BROWSE, "&Browser");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_BACK, "Back");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_FORWARD, "Forward");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_STOP, "Stop");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_REFRESH, "Refresh");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_HOME, "Browse Home", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_EXTERNAL, "Show in External Browser", true);
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.BROWSE, "&Browser");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_BACK, "Back");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_FORWARD, "Forward");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_STOP, "Stop");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_REFRESH, "Refresh");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_HOME, "Browse Home", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.BROWSE_EXTERNAL, "Show in External Browser", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS, "&Tools");
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_UPDATE, "Update");
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS, "&Tools");
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_UPDATE, "Update");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_CHANNEL, "Update Channel");
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_UPDATE_GROUP, "Update Channel Group");
 
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS_LANGUAGE, "Language", true);
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlPopup, ID.TOOLS_LANGUAGE, "Language", true);
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LANGUAGE_DETUCH, "Deutsch");
             cbButton.Enabled = false;
             AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LANGUAGE_ENGLISH, "English", false, "", XTPButtonStyle.xtpButtonAutomatic, true);
@@ -129,20 +129,20 @@ namespace i_Fetch
             cbButton = (CommandBarButton)AddButton(cbpPopup.CommandBar.Controls, XTPControlType.xtpControlButton, -1, "Chinese (Simplified)");
             cbButton.Enabled = false;
 
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_EMAILARTICLE, "Email Article", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_ADDTOFILE, "Add To File", false);
-            cbpPopup = (CommandBarPopup)AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_AUTODISCOVERY, "Auto-discovery", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_CLEANUP, "Cleanup Wizard...", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LOG, "Session Log", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_OPTIONS, "Options...", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_EMAILARTICLE, "Email Article", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_ADDTOFILE, "Add To File", false);
+            cbpPopup = (CommandBarPopup)AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButtonPopup, ID.TOOLS_AUTODISCOVERY, "Auto-discovery", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_CLEANUP, "Cleanup Wizard...", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_LOG, "Session Log", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.TOOLS_OPTIONS, "Options...", true);
 
-            cbpFile = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.HELP, "&Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_IFETCH, "i-Fetch Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ONLINE, "Online Help");
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_EVBETIX, "Visit EvbeTix", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ABOUT, "About i-Fetch", true);
-            AddButton(cbpFile.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_FEEDBACK, "Send Feedback", true);
-            cbpFile = null;
+            cbpMenu = (CommandBarPopup)AddButton(axCmbInit.ActiveMenuBar.Controls, XTPControlType.xtpControlPopup, ID.HELP, "&Help");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_IFETCH, "i-Fetch Help");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ONLINE, "Online Help");
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_EVBETIX, "Visit EvbeTix", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_ABOUT, "About i-Fetch", true);
+            AddButton(cbpMenu.CommandBar.Controls, XTPControlType.xtpControlButton, ID.HELP_FEEDBACK, "Send Feedback", true);
+            cbpMenu = null;
             cbButton = null;
             cbpPopup = null;
         }
